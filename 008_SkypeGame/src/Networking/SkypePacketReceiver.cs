@@ -1,0 +1,32 @@
+using System.IO;
+using System.Xml;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace SkypeGame.Networking
+{
+    public static class SkypePacketReceiver
+    {
+        /// <summary>
+        /// Returns null for empty input or text the serializer cannot read, so callers must check
+        /// for null.
+        /// </summary>
+        public static SkypePacket DecodePacket(string transmission)
+        {
+            if(string.IsNullOrEmpty(transmission))
+                return null;
+            XmlSerializer xmlSerializer = new XmlSerializer(typeof(Dictionary<string, string>));
+            XmlTextReader xmlReader = new XmlTextReader(new StringReader(transmission));
+            // External entity resolution is turned off while parsing the received XML.
+            xmlReader.XmlResolver = null;
+
+            if (xmlSerializer.CanDeserialize(xmlReader))
+            {
+                Dictionary<string, string> data = (Dictionary<string, string>) xmlSerializer.Deserialize(xmlReader);
+                return new SkypePacket() { Data = data };
+            }
+
+            return null;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace PhysX.NET
+{
+	/// <summary>
+	/// Double precision, unlike the float matrices.
+	/// </summary>
+	public struct NxExtendedVec3
+	{
+		public double x, y, z;
+	}
+}

@@ -1,0 +1,9 @@
+namespace PhysX
+{
+    /// <summary>
+    /// Empty type with no members; it only reserves the name.
+    /// </summary>
+    public class VehicleUtilSetup
+    {
+    }
+}
