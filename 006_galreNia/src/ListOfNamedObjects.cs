@@ -20,6 +20,7 @@ namespace galreNia
         {
             // Subscribing before the item is stored means rename checks are active as soon as the
             // item is in the list. A null item throws here, before anything is added.
+            ValidName(item);
             item.onNameChanged += new EventHandler(item_onNameChanged);
             base.Add(item);
         }
@@ -34,6 +35,7 @@ namespace galreNia
         /// <param name="item">The item that has been added</param>
         public override void Insert(int index, T item)
         {
+            ValidName(item);
             item.onNameChanged += new EventHandler(item_onNameChanged);
             base.Insert(index, item);
         }
