@@ -21,7 +21,7 @@ public struct NxQuat {
 [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 12)]
 [Microsoft.VisualC.DebugInfoInPDB]
 [Microsoft.VisualC.MiscellaneousBits(64)]
-public struct NxVec3 {
+public partial struct NxVec3 {
 	/// <summary>
 	/// Three floats, matching the 12-byte layout.
 	/// </summary>

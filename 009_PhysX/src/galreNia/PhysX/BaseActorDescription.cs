@@ -17,6 +17,14 @@ namespace galreNia.PhysX {
 		public virtual event EventHandler onDisposed;
 		protected virtual void raise_onDisposed( object value0, EventArgs value1 ) { EventHandler handler0; handler0 = onDisposed; if ( handler0 != null ) { handler0( value0, value1 ); } }
 
+		/// <summary>
+		/// Allocates the native description and fills in its defaults.
+		/// </summary>
+		protected unsafe BaseActorDescription() {
+			this._desc = (NxActorDesc*)Module1.@new( (uint)sizeof( NxActorDesc ) );
+			this.SetToDefault();
+		}
+
 		#region Finalize
 
 		private void _Dispose() {
@@ -73,7 +81,7 @@ namespace galreNia.PhysX {
 		public virtual unsafe void SetToDefault() {
 			byte* desc = (byte*)this._desc;
 
-			*(Int32*)( desc + 48 ) = 0; // body
+			this._desc->body = null; // body
 			*(Single*)( desc + 52 ) = 0.0f; // density
 
 			// global pose: identity rotation, no translation
@@ -92,7 +100,7 @@ namespace galreNia.PhysX {
 
 			*(Int32*)( desc + 56 ) = 0; // flags
 			*(Int32*)( desc + 64 ) = 0;
-			*(Int32*)( desc + 68 ) = 0; // name
+			this._desc->name = null; // name
 			*(Int16*)( desc + 60 ) = 0; // group
 			*(Int16*)( desc + 62 ) = 0; // dominance group
 			*(Int32*)( desc + 72 ) = 0;
@@ -104,20 +112,18 @@ namespace galreNia.PhysX {
 		#region Properties
 
 		/// <summary>
-		/// The setter stores a newly converted native string at offset 68 and does not release the
-		/// earlier one.
+		/// The setter stores a newly converted native string and does not release the earlier one.
 		/// </summary>
-		public unsafe String Name { get { return Functions.UnmanagedToManagedString( *(sbyte**)( (byte*)this._desc + 68 ) ); } set { *(sbyte**)( (byte*)this._desc + 68 ) = Functions.ManagedToUnmanagedString( value ); } }
+		public unsafe String Name { get { return Functions.UnmanagedToManagedString( this._desc->name ); } set { this._desc->name = Functions.ManagedToUnmanagedString( value ); } }
 		public virtual unsafe ActorDescriptionType Type { get { return (ActorDescriptionType)( *(Int32*)( (byte*)this._desc + 76 ) ); } }
 
 		public unsafe BodyDescription BodyDescription {
 			get { return this._body; }
 			// The managed body reference is kept beside the native pointer so the BodyDescription
-			// wrapper outlives its use by this description; setting null clears the native link at
-			// offset 48.
+			// wrapper outlives its use by this description; setting null clears the native link.
 			set {
 				this._body = value;
-				*(NxBodyDesc**)( (byte*)this._desc + 48 ) = ( value == null ? (NxBodyDesc*)null : value.UnmanagedPointer );
+				this._desc->body = ( value == null ? (NxBodyDesc*)null : value.UnmanagedPointer );
 			}
 		}
 

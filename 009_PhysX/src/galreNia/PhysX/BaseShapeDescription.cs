@@ -60,6 +60,7 @@ namespace galreNia.PhysX
         unsafe public string Name{get{return Functions.UnmanagedToManagedString(_desc->name);}set{_desc->name = Functions.ManagedToUnmanagedString(value);}}
         unsafe public Matrix LocalPose{get{return Math.Mat34ToMatrix(&_desc->localPose);}}
         unsafe public Matrix LocalRotation{get{return Math.Mat33ToMatrix(&_desc->localPose.M);}}
+        unsafe public Vector3 LocalPosition{get{return new Vector3(_desc->localPose.t.x, _desc->localPose.t.y, _desc->localPose.t.z);}set{_desc->localPose.t.x = value.X; _desc->localPose.t.y = value.Y; _desc->localPose.t.z = value.Z;}}
         /// <summary>
         /// Only the material index reaches the descriptor; a null value fails when Index is read,
         /// after the managed field has already been set.

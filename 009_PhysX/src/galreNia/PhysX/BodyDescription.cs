@@ -235,6 +235,7 @@ namespace galreNia.PhysX
 
         unsafe public Matrix MassLocalPose{get{return Math.Mat34ToMatrix(&_desc->massLocalPose);}}
         unsafe public float Mass{get{return _desc->mass;}set{_desc->mass = value;}}
+        unsafe public Vector3 MassSpaceInertia{get{return new Vector3(_desc->massSpaceInertia.x, _desc->massSpaceInertia.y, _desc->massSpaceInertia.z);}set{_desc->massSpaceInertia.x = value.X; _desc->massSpaceInertia.y = value.Y; _desc->massSpaceInertia.z = value.Z;}}
         unsafe public float WakeUpCounter{get{return _desc->wakeUpCounter;}set{_desc->wakeUpCounter = value;}}
         unsafe public float LinearDamping{get{return _desc->linearDamping;}set{_desc->linearDamping = value;}}
         unsafe public float AngularDamping{get{return _desc->angularDamping;}set{_desc->angularDamping = value;}}

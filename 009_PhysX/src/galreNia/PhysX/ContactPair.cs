@@ -5,14 +5,10 @@ namespace galreNia.PhysX
 	/// <summary>
 	/// A <see cref="ContactPair"/> represents two shapes that are in contact.
 	/// </summary>
-	public class ContactPair
+	public partial class ContactPair
 	{
 		#region Fields (4) 
 
-		/// <summary>
-		/// No member shown here assigns these fields, so they keep their defaults: null actors and
-		/// zero vectors.
-		/// </summary>
 		private Actor _actorA;
 		private Actor _actorB;
 

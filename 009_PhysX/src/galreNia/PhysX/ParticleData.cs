@@ -151,11 +151,11 @@ namespace galreNia.PhysX
 			{
 				// Reads the name back from the userData slot, which holds the string pointer
 				// stored by the setter.
-				return Functions.UnmanagedToManagedString( new IntPtr( _data->userData ) );
+				return Functions.UnmanagedToManagedString( (sbyte*)_data->userData );
 			}
 			set
 			{
-				_data->userData = Functions.ManagedToUnmanagedString( value ).ToPointer();
+				_data->userData = Functions.ManagedToUnmanagedString( value );
 			}
 		}
 

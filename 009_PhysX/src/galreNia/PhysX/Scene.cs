@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Microsoft.DirectX;
 
 using d = Microsoft.DirectX;
-using d3d = Microsoft.DirectX.Direct3D;
 
 namespace galreNia.PhysX {
 	public partial class Scene : Dependency, IDisposable {
@@ -277,8 +276,8 @@ namespace galreNia.PhysX {
 		public UserNotify UserNotify { get { return _userNotify; } }
 		public FluidUserNotify FluidUserNotify { get { return _FluidUserNotify; } }
 		public UserContactModify UserContactModify { get { return _userContactModify; } }
-		public UserContactReport UserContactReport { get { return _userContactReport; } }
-		public UserTriggerReport UserTriggerReport { get { return _userTriggerReport; } }
+		public unsafe UserContactReport UserContactReport { get { return _userContactReport; } set { _userContactReport = value; _scene->State.ContactReport = ( value == null ? null : value.UnmanagedPointer ); } }
+		public unsafe UserTriggerReport UserTriggerReport { get { return _userTriggerReport; } set { _userTriggerReport = value; _scene->State.TriggerReport = ( value == null ? null : value.UnmanagedPointer ); } }
 		public UserActorPairFiltering UserActorPairFiltering { get { return _userActorPairFiltering; } }
 
 		public string Name { get { return _name; } set { _name = value; } }

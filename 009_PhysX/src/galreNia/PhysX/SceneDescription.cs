@@ -401,6 +401,23 @@ namespace galreNia.PhysX
 			}
 		}
 		
+		/// <summary>
+		/// Gravity of the scene, at offsets 0 to 8.
+		/// </summary>
+		public Microsoft.DirectX.Vector3 Gravity
+		{
+			get
+			{
+				return new Microsoft.DirectX.Vector3(*(float*)((nint)_sceneDescription), *(float*)((nint)_sceneDescription + 4), *(float*)((nint)_sceneDescription + 8));
+			}
+			set
+			{
+				*(float*)((nint)_sceneDescription) = value.X;
+				*(float*)((nint)_sceneDescription + 4) = value.Y;
+				*(float*)((nint)_sceneDescription + 8) = value.Z;
+			}
+		}
+
 		public float MaximumTimestep
 		{
 			get

@@ -12,14 +12,10 @@ namespace galreNia.PhysX
 	/// 
 	/// http://developer.nvidia.com/docs/io/8230/physxsdkdocumentation/sdk/Manual/Statistics.html
 	/// </remarks>
-	public class SceneStatistics : IDisposable
+	public partial class SceneStatistics : IDisposable
 	{
 		#region Fields (1) 
 
-		/// <summary>
-		/// Not assigned by any member shown, so it stays null and every property read would
-		/// dereference null.
-		/// </summary>
 		private unsafe NxSceneStats* _stats;
 
 		#endregion Fields 

@@ -35,6 +35,7 @@ namespace galreNia.PhysX
 
         #region Public Properties
 
+        unsafe public float Radius{get{return UnmanagedPointer->getRadius();}set{UnmanagedPointer->setRadius(value);}}
         [CLSCompliant(false)]
         unsafe new public NxSphereShape * UnmanagedPointer{get{return (NxSphereShape *)base.UnmanagedPointer;}}
 

@@ -21,6 +21,20 @@ namespace galreNia.PhysX
         #endregion
 
 
+        #region Public Methods
+
+        [CLSCompliant(false)]
+        unsafe public static TriangleMeshShape FromUnmanagedPointer(Actor actor, NxTriangleMeshShape * triangleMeshShape, TriangleMesh triangleMesh)
+        {
+            TriangleMeshShape shape = new TriangleMeshShape(triangleMeshShape, actor);
+            shape._triangleMesh = triangleMesh;
+
+            return shape;
+        }
+
+        #endregion
+
+
         #region Public Properties
 
         public TriangleMesh TriangleMesh{get{return _triangleMesh;}}

@@ -17,6 +17,10 @@ namespace galreNia.PhysX
         {
         }
 
+        unsafe public TriangleMeshShapeDescription(): base(NativeShapeDescription.New(ShapeType.Mesh, sizeof(NxTriangleMeshShapeDesc)))
+        {
+        }
+
         #endregion
 
         #region Public Methods

@@ -14,7 +14,7 @@ namespace galreNia.PhysX
 	/// <p>For more advanced users, the physics computations can also be split up to something which we call later in this section asynchronous or concurrent mode. If you handle synchronization of the runtime and your application on your own, it is possible to issue other API calls while the simulation is running. So in this scenario, one would call simulate() in the beginning of the frame, which returns immediately, so that in the remainder of the frame rendering and other application processing such as collision queries or script evaluation can take place in parallel with the simulation. Before the beginning of the next simulate() call (i.e. at the end of the frame), one needs to call checkResults() to synchronize with the SDK. At this point all the work is complete and physics data can be accessed again; it does not matter whether this work was performed on other threads/CPUs or not.</p>
 	/// <p>http://developer.nvidia.com/docs/io/8230/physxsdkdocumentation/sdk/Manual/DLLUserCallbacks.html#UserContactReport</p>
 	/// </remarks>
-	public abstract class UserContactReport : IDisposable
+	public abstract partial class UserContactReport : IDisposable
 	{
 		#region Fields (2) 
 

@@ -8,14 +8,10 @@ namespace galreNia.PhysX
 	/// <summary>
 	/// Represents a complex <see cref="galreNia.PhysX.UserTriggerReport"/> interface.
 	/// </summary>
-	public abstract class UserTriggerReport : IDisposable
+	public abstract partial class UserTriggerReport : IDisposable
 	{
 		#region Fields (2) 
 
-		/// <summary>
-		/// Nothing in this class assigns this pointer or the scene, so both stay null unless set
-		/// elsewhere.
-		/// </summary>
 		private unsafe InternalUserTriggerReport* _internalUserTriggerReport;
 		private Scene _scene;
 
