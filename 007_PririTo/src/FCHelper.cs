@@ -266,4 +266,12 @@ namespace PririTo
             return new Vector3D(xzRot, 0, yRot);
         }
     }
+
+    /// <summary>
+    /// Single-precision maths constants, which net48's System lacks.
+    /// </summary>
+    public static class MathF
+    {
+        public const float PI = (float)Math.PI;
+    }
 }

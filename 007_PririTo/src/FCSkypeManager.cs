@@ -37,6 +37,39 @@ namespace PririTo
         public static event NetData NetDataRecieved;
 
         /// <summary>
+        /// Creates the Skype client, hooks its attachment, call and application events to this
+        /// manager and attaches. Without Skype installed the status becomes NotInstalled.
+        /// </summary>
+        public void Initialize(string appName)
+        {
+            _appName = appName;
+            try
+            {
+                _skype = new SKYPE4COMLib.Skype();
+            }
+            catch (COMException)
+            {
+                _status = SkypeStatus.NotInstalled;
+                return;
+            }
+            _callChannelManager = new SKYPE4COMLib.CallChannelManager();
+
+            _skypeEvents = (SKYPE4COMLib._ISkypeEvents_Event)_skype;
+            _skypeEvents.AttachmentStatus += _skypeEvents_AttachmentStatus;
+            _skypeEvents.ConnectionStatus += ConnectionStatus;
+            _skypeEvents.CallStatus += CallStatusChanged;
+            _skypeEvents.ApplicationDatagram += RecievedData;
+            _skypeEvents.ApplicationConnecting += ConnectionEstablished;
+
+            _callChannelManagerEvents = (SKYPE4COMLib._ICallChannelManagerEvents_Event)_callChannelManager;
+            _callChannelManagerEvents.Channels += CallChannelChanged;
+            _callChannelManagerEvents.Message += CallChannelMessageRecieved;
+
+            _status = SkypeStatus.Initialized;
+            Attach();
+        }
+
+        /// <summary>
         /// Forces an attach to skype if it hasn't already tried to attach
         /// </summary>
         public static void Attach()

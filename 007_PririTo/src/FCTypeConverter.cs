@@ -108,4 +108,18 @@ namespace PririTo
             return data;
         }
     }
+
+    /// <summary>
+    /// The conversions of FCTypeConverter as extension methods.
+    /// </summary>
+    public static class FCTypeConverterExtensions
+    {
+        /// <summary>
+        /// Convert from Vector3D to DxVector3
+        /// </summary>
+        public static Microsoft.DirectX.Vector3 ToDx(this Vector3D value)
+        {
+            return FCTypeConverter.ToDx(value);
+        }
+    }
 }

@@ -163,9 +163,6 @@ namespace Microsoft.DirectX.DirectInput
 
 		public void Unacquire() { _acquired = false; }
 
-		/// <summary>
-		/// Takes in the lines written for this controller since the last poll.
-		/// </summary>
 		public void Poll()
 		{
 			if (!ControllerInput.IsAttached(_pad))
@@ -175,15 +172,18 @@ namespace Microsoft.DirectX.DirectInput
 			}
 			if (!_acquired)
 				throw new NotAcquiredException();
-			ControllerInput.Apply(_pad, Properties.ranges, ref _state);
 		}
 
+		/// <summary>
+		/// The state after the lines written for this controller since the last read.
+		/// </summary>
 		public JoystickState CurrentJoystickState
 		{
 			get
 			{
 				if (!_acquired)
 					throw new NotAcquiredException();
+				ControllerInput.Apply(_pad, Properties.ranges, ref _state);
 				return _state;
 			}
 		}
@@ -197,11 +197,11 @@ namespace Microsoft.DirectX.DirectInput
 	/// pad 0 x -300 y 1500 z 0     set axes (any of x, y, z; values clamped to the axis range)
 	/// pad 0 press A               hold a button down (A = 0, B = 1, or a number 0..3)
 	/// pad 0 release A             let it go
-	/// pad 0 tap A                 down for one poll, then up
+	/// pad 0 tap A                 down for one frame, then up
 	/// pad 1 plug | pad 1 unplug   attach or pull out a controller
 	/// </code>
-	/// The state holds until a line changes it. A line takes effect at that controller's next
-	/// poll (once a frame), in the order written, so a scripted run is repeatable.
+	/// The state holds until a line changes it. A line takes effect when that controller's state is
+	/// next read (once a frame), in the order written, so a scripted run is repeatable.
 	/// </summary>
 	public static class ControllerInput
 	{

@@ -92,6 +92,28 @@ namespace PririTo.IO
             }
         }
 
+        public static uint ParseAsUint(string text)
+        {
+            try
+            {
+                uint data = System.UInt32.Parse(text);
+                return data;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+                return 0;
+            }
+        }
+
+        /// <summary>
+        /// Reads a mouse event by its name, such as "EMIE_LMOUSE_PRESSED_DOWN".
+        /// </summary>
+        public static EMOUSE_INPUT_EVENT ParseAsMouseEnum(string text)
+        {
+            return (EMOUSE_INPUT_EVENT)ParseAsEnumeration(text, typeof(EMOUSE_INPUT_EVENT));
+        }
+
         public static object ParseAsEnumeration(string text, Type enumType)
         {
             if (string.IsNullOrEmpty(text))

@@ -1,10 +1,5 @@
 namespace PririTo.Input
 {
-    /// <summary>
-    /// Raised with the ID of the controller that was removed.
-    /// </summary>
-    public delegate void ControllerUnpluggedEvent(int controllerID);
-
     public enum KeyState
     {
         Up = 0,
@@ -22,5 +17,56 @@ namespace PririTo.Input
         WirelessFriiHand = 2,
         ITooHammer = 3,
         PXN365 = 4,
+    }
+}
+
+namespace PririTo
+{
+    /// <summary>
+    /// Axis numbers that FCMotionControllers.GetAxis takes.
+    /// </summary>
+    public static class ControllerAxis
+    {
+        public const int X = 0;
+        public const int Y = 1;
+        public const int Z = 2;
+    }
+
+    /// <summary>
+    /// Button numbers that FCMotionControllers.GetButton and GetButtonPress take: A is the left
+    /// (OK) button, B the right (back) one.
+    /// </summary>
+    public static class ControllerButton
+    {
+        public const int A = 0;
+        public const int B = 1;
+    }
+
+    /// <summary>
+    /// The same axis numbers under the name the games use.
+    /// </summary>
+    public static class Axes
+    {
+        public const int X = ControllerAxis.X;
+        public const int Y = ControllerAxis.Y;
+        public const int Z = ControllerAxis.Z;
+    }
+
+    /// <summary>
+    /// The same button numbers under the name the games use; Start is the right (back) button.
+    /// </summary>
+    public static class Buttons
+    {
+        public const int A = ControllerButton.A;
+        public const int Start = ControllerButton.B;
+    }
+
+    /// <summary>
+    /// The same button numbers by their menu job.
+    /// </summary>
+    public static class GameButton
+    {
+        public const int MENU_OK = ControllerButton.A;
+        public const int MENU_CANCEL = ControllerButton.B;
     }
 }

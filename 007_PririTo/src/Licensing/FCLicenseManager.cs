@@ -336,8 +336,11 @@ namespace PririTo.Licensing
             // The part number goes straight into the URL, so it must be URL-safe.
             string cartURL = "http://store.kagi.com/cgi-bin/store.cgi?storeID=SUPPLIERID_LIVE&view=cart&product/" + KRMProductPartNo + "/0/quantity=1&order/javascript=YES";
 
-            // Start the default web browser...
-            Process.Start(cartURL);
+            // Start the default web browser (through xdg-open where the runtime can't open an address)...
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", cartURL);
+            else
+                Process.Start(cartURL);
         }
     }
 }

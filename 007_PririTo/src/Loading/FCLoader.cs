@@ -20,6 +20,7 @@ namespace PririTo.Loading
             Ready,
             Loading,
             Finished,
+            Error,
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace PririTo.Menus
         Visible = 1,
         Selected = 2,
         Activated = 3,
+        Active = Activated,
     }
 
     public delegate void FCMenuStatusChanged(FCMenuItem item, FCMenuItemStatus newStatus);

@@ -1,5 +1,4 @@
 using galreNia.PhysX;
-using IrrlichtNETCP;
 
 namespace PririTo.Physics
 {

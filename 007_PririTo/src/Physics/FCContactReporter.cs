@@ -208,47 +208,47 @@ namespace PririTo.Physics
             // also fire when PhysX reports the pair as (B, A).
             if (MappingExists(contactInfo.ActorA, true))
             {
-                GetMapping(contactInfo.ActorA, true).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorA, true).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorB, true))
             {
-                GetMapping(contactInfo.ActorB, true).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorB, true).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorA, contactInfo.ActorB))
             {
-                GetMapping(contactInfo.ActorA, contactInfo.ActorB).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorA, contactInfo.ActorB).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorB, contactInfo.ActorA))
             {
-                GetMapping(contactInfo.ActorB, contactInfo.ActorA).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorB, contactInfo.ActorA).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorA, contactInfo.ActorB.Group))
             {
-                GetMapping(contactInfo.ActorA, contactInfo.ActorB.Group).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorA, contactInfo.ActorB.Group).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorB, contactInfo.ActorA.Group))
             {
-                GetMapping(contactInfo.ActorB, contactInfo.ActorA.Group).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorB, contactInfo.ActorA.Group).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorA.Group, contactInfo.ActorB.Group))
             {
-                GetMapping(contactInfo.ActorA.Group, contactInfo.ActorB.Group).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorA.Group, contactInfo.ActorB.Group).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorB.Group, contactInfo.ActorA.Group))
             {
-                GetMapping(contactInfo.ActorB.Group, contactInfo.ActorA.Group).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorB.Group, contactInfo.ActorA.Group).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorA.Group, true))
             {
-                GetMapping(contactInfo.ActorA.Group, true).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorA.Group, true).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
             if (MappingExists(contactInfo.ActorB.Group, true))
             {
-                GetMapping(contactInfo.ActorB.Group, true).GetReceivers(events, ref tempReceivers);
+                GetMapping(contactInfo.ActorB.Group, true).GetReceivers((ContactFlag)events, ref tempReceivers);
             }
 
             // Receivers registered for all contacts get every event that matches their flags.
-            _allMapping.GetReceivers(events, ref tempReceivers);
+            _allMapping.GetReceivers((ContactFlag)events, ref tempReceivers);
 
             // Putting the receivers into a dictionary removes duplicates, so a receiver that
             // matches several mappings is called only once per contact.
@@ -263,7 +263,7 @@ namespace PririTo.Physics
                 FCTypeConverter.ToIrr(contactInfo.NormalForce), FCTypeConverter.ToIrr(contactInfo.FrictionForce));
             foreach (KeyValuePair<IFCReportReceiver, bool> receiver in receiverList)
             {
-                receiver.Key.OnContactRecieved(createdReport, events);
+                receiver.Key.OnContactRecieved(createdReport, (ContactFlag)events);
             }
         }
 

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using TDxInput = Microsoft.DirectX.DirectInput;
 using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
-using IrrlichtNETCP.Mapper;
 using galreNia.PhysX;
-using CPhysics = PririTo.Physics.Physics;
-using DxMatrix = Microsoft.DirectX.Matrix;
 
 namespace PririTo.Physics
 {

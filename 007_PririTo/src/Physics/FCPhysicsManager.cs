@@ -6,7 +6,6 @@ using galreNia.PhysX;
 
 
 using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
 
 
 namespace PririTo.Physics
@@ -111,7 +110,7 @@ namespace PririTo.Physics
             _scene.TimingInformation = sceneTiming;
 
             // Initial Material Properties
-            Material defaultMaterial = _scene.DefaultMaterial;
+            galreNia.PhysX.Material defaultMaterial = _scene.DefaultMaterial;
             // Restitution 0 means objects do not bounce unless DefaultRestitution is raised later.
             defaultMaterial.Restitution = 0.0f;
             defaultMaterial.StaticFriction = 0.5f;
@@ -583,7 +582,7 @@ namespace PririTo.Physics
         public void RegisterReceiver(IFCReportReceiver receiver, FCEntity entityA, FCEntity entityB, ContactFlag flags)
         {
             // this has to happen in both, otherwise no collision event is called
-            ContactPairFlag pairFlags = flags;
+            ContactPairFlag pairFlags = (ContactPairFlag)flags;
             // PhysX only reports contacts for actor pairs whose pair flags are set. Without this
             // call the reporter never receives an event for these two entities, whatever mappings
             // exist.
@@ -648,7 +647,7 @@ namespace PririTo.Physics
         {
             // The ContactFlag value is converted directly to the pair flags PhysX expects, so the
             // requested phases and the reported phases stay the same.
-            ContactPairFlag pairFlags = flags;
+            ContactPairFlag pairFlags = (ContactPairFlag)flags;
             // As with actor pairs, contacts between these groups are only reported once the group
             // pair flags are set, and the mapping is stored in both orders.
             this._scene.SetActorGroupPairFlags(groupA, groupB, pairFlags);

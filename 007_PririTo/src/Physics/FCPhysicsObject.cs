@@ -73,7 +73,7 @@ namespace PririTo.Physics
         {
             // FCForceMode is passed straight to the PhysX call, so its values must line up with
             // the library's force modes.
-            _actor.AddForce(force.X, force.Y, force.Z, forceMode);
+            _actor.AddForce(force.X, force.Y, force.Z, (ForceMode)forceMode);
         }
 
         //// Get/Set methods ////

@@ -1,8 +1,5 @@
 using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
-using IrrlichtNETCP.Mapper;
 using galreNia.PhysX;
-using Plane = IrrlichtNETCP.Plane;
 
 namespace PririTo.Physics
 {

@@ -1,9 +1,4 @@
-using TDxInput = Microsoft.DirectX.DirectInput;
 using galreNia.PhysX;
-using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
-using IrrlichtNETCP.Mapper;
-using CPhysics = PririTo.Physics.Physics;
 
 namespace PririTo.Physics
 {

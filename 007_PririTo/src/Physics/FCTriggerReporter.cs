@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using galreNia.PhysX;
-using IrrlichtNETCP;
 
 namespace PririTo.Physics
 {
@@ -74,17 +73,17 @@ namespace PririTo.Physics
             {
                 // GetReceivers appends to tempReceivers, which is why the three lookups can share
                 // one list.
-                GetMapping(report.Trigger, true).GetReceivers(status, ref tempReceivers);
+                GetMapping(report.Trigger, true).GetReceivers((TriggerReportFlag)status, ref tempReceivers);
             }           
             // If otherShape has no entity, the lookup key may be null, and a null Dictionary key
             // throws.
             if (MappingExists(report.Trigger, report.Entity))
             {
-                GetMapping(report.Trigger, report.Entity).GetReceivers(status, ref tempReceivers);
+                GetMapping(report.Trigger, report.Entity).GetReceivers((TriggerReportFlag)status, ref tempReceivers);
             }
 
             //owner _after_ entities so entities go first
-            _allMap.GetReceivers(status, ref tempReceivers);
+            _allMap.GetReceivers((TriggerReportFlag)status, ref tempReceivers);
 
             //Perform mapping
             foreach (IFCTriggerReceiver receiver in tempReceivers)
@@ -94,7 +93,7 @@ namespace PririTo.Physics
             // called only once. Dictionary enumeration order is not guaranteed, so the gathering
             // order above may not hold when calling.
             foreach(KeyValuePair<IFCTriggerReceiver, bool> kvp in receiverList)
-                kvp.Key.OnTriggerActivated(report, status);
+                kvp.Key.OnTriggerActivated(report, (TriggerReportFlag)status);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using GalreNia.PhysX;
 
 namespace PririTo.Physics
 {
@@ -19,6 +18,7 @@ namespace PririTo.Physics
         OnRoll = 32,
         OnSlide = 64,
         OnStartTouch = 2,
+        StartTouching = OnStartTouch,
         OnTouch = 8,
     }
 
@@ -54,6 +54,7 @@ namespace PririTo.Physics
         Box = 1,
         Capsule = 2,
         Mesh = 3,
+        TriangleMesh = Mesh,
     }
 
     /// <summary>

@@ -1,8 +1,4 @@
-using PhysX;
-using IrrlichtNETCP;
-using PririTo.Graphics;
 using PririTo.IO;
-using PririTo.Requests;
 
 namespace PririTo.Physics
 {

@@ -1,5 +1,4 @@
 using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
 
 namespace PririTo.Resources
 {

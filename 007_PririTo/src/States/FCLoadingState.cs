@@ -12,7 +12,9 @@ namespace PririTo.States
             Ready,
             Loading,
             Waiting,
-            Finished
+            Finished,
+            LoadComplete = Finished,
+            LoadError = 4
         }
 
         private  FCLoader _loader;

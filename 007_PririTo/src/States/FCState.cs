@@ -1,7 +1,5 @@
 using System;
 using PririTo.Loading;
-using IrrlichtNETCP;
-using SdlDotNet.Input;
 using PririTo.Input;
 using PririTo.Physics;
 
@@ -24,7 +22,25 @@ namespace PririTo.States
             TransitionOn,
             Active,
             TransitionOff,
-            Hidden
+            Hidden,
+
+            /// <summary>
+            /// Names the games use for Active: the state is the live one on top.
+            /// </summary>
+            Visible = Active,
+            Live = Active,
+            Running = Active,
+
+            /// <summary>
+            /// Names the games use for Hidden: the state is gone from the screen.
+            /// </summary>
+            Dead = Hidden,
+            Teardown = Hidden,
+            Exiting = Hidden,
+            Terminating = Hidden,
+            Paused = Hidden,
+            Invisible = Hidden,
+            Inactive = Hidden
         }
 
         private FCStateManager _stateManager;

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Runtime.InteropServices;
-using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
 using PririTo.Loading;
-using CPhysics = PririTo.Physics.Physics;
 using PririTo.IO;
-using PririTo.Graphics;
 
 namespace PririTo.States
 {

@@ -187,13 +187,15 @@ namespace PririTo.EventScripting.Instructions
         /// <returns>True if the pause time has elapsed.</returns>
         internal override bool Execute(float deltaInSec, object referencedObject, EventScript scriptCtx)
         {
-            // The elapsed time is never reset, so after a goto jumps back, this pause completes at
-            // once. For example, a 2 s pause hit a second time takes no wait.
             elapsedSinceOn += deltaInSec;
 
-            // A zero or negative pause returns true on the first call, in the same frame.
+            // A zero or negative pause returns true on the first call, in the same frame. The
+            // elapsed time starts again from zero, so a goto back to this pause waits again.
             if (elapsedSinceOn >= sleepTimeInSec)
+            {
+                elapsedSinceOn = 0;
                 return true;
+            }
 
             return false;
         }

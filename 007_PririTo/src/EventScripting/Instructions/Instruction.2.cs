@@ -9,7 +9,7 @@ namespace PririTo.EventScripting.Instructions
     /// this instruction).  If it has executed to completion the function returns true
     /// and the instruction pointer will point to the next instruction.
     /// </summary>
-    abstract class Instruction
+    abstract partial class Instruction
     {
         /// <summary>
         /// Whether the instruction performed a blocking call and must wait some
@@ -20,15 +20,5 @@ namespace PririTo.EventScripting.Instructions
             // This always returns false; blocking is shown only by Execute's return value.
             get { return false; }
         }
-
-        /// <summary>
-        /// Executes the instruction.  The instruction pointer increments automatically
-        /// if we are not blocking.
-        /// </summary>
-        /// <param name="deltaInSec">Time elapsed since last update.</param>
-        /// <param name="referencedObject">Object being manipulated (need not be one that we pass).</param>
-        /// <param name="scriptCtx">Reference to the script context.</param>
-        /// <returns>Whether the instruction completed.</returns>
-        internal abstract bool Execute(float deltaInSec, object referencedObject, EventScript scriptCtx);
     }
 }

@@ -3,7 +3,7 @@ namespace PririTo.EventScripting.Instructions
     /// <summary>
     /// Base class for script instructions.
     /// </summary>
-    public abstract class Instruction
+    public abstract partial class Instruction
     {
         /// <summary>
         /// Execute the code of the instruction.

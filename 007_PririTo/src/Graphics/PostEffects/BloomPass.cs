@@ -1,6 +1,4 @@
 using IrrlichtNETCP;
-using IrrlichtNETCP.Inheritable;
-using IrrlichtNETCP.Extensions;
 
 namespace PririTo.Graphics.PostEffects
 {

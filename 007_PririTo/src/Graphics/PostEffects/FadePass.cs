@@ -1,9 +1,6 @@
 using IrrlichtNETCP;
-using IrrlichtNETCP.Extensions;
-using PririTo.Graphics;
 using PririTo.Graphics.Shaders;
 using PririTo.Timing;
-using Microsoft.DirectX;
 
 namespace PririTo.Graphics.PostEffects
 {

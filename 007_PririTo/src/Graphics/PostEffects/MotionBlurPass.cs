@@ -1,5 +1,3 @@
-using IrrlichtNETCP;
-
 namespace PririTo.Graphics.PostEffects
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using PInvoke;
 using IrrlichtNETCP;
 
 namespace PririTo.Graphics.Shaders
