@@ -106,8 +106,8 @@ namespace PririTo.Physics
 
         public static BoxShapeDescription BuildBox( Box3D bounds )
         {
-            // Uses the full extent on each axis; a box from -1 to 3 gives a size of 4.
-            return new BoxShapeDescription( ( bounds.MaxEdge - bounds.MinEdge ).ToDx( ) );
+            // The box takes half extents; a box from -1 to 3 gives 2.
+            return new BoxShapeDescription( ( bounds.MaxEdge - bounds.MinEdge ).ToDx( ) * 0.5f );
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace PririTo.Physics
         {
             Vector3D dim = mesh.BoundingBox.MaxEdge - mesh.BoundingBox.MinEdge;
             float height = dim.Y;
-            // The average of the full X and Z widths, not their halves; widths 2 and 4 give 3.
-            float rad = ( dim.X + dim.Z ) / 2;
+            // The average of the X and Z half widths; widths 2 and 4 give 1.5.
+            float rad = ( dim.X + dim.Z ) / 4;
 
             return BuildCapsule( height, rad );
         }
