@@ -5,7 +5,6 @@ using PririTo.Resources;
 using PririTo.Physics;
 using PririTo.Timing;
 using SkypeGame.Games;
-using SkypeGame.Effects;
 
 namespace Baseball
 {

@@ -12,6 +12,7 @@ using PririTo.Physics;
 using PririTo.Loading;
 using PririTo.Timing;
 using PririTo.Resources;
+using PririTo.Input;
 
 namespace Baseball
 {
@@ -42,7 +43,6 @@ namespace Baseball
 		private Texture _ROB1;
 		private Texture _ROB2;
 		private Texture _ROB3;
-        private float _fade;
         private bool _playedOpeningSound;
 
         private FCIntegratedTimeSpan _aiPitchTimer;
@@ -171,13 +171,7 @@ namespace Baseball
                 _scoreboard.DrawPitchType(_ball.LastPitch);
             }
 
-            // _fade runs from 0 to 1 and becomes the alpha of a full-screen black rectangle. For
-            // example, 0.5 gives alpha 127.
-            if (_fade > 0)
-            {
-                FCRoot.VideoDriver.Draw2DRectangle(new Rect(new Position2D(), FCRoot.VideoDriver.ScreenSize),
-                    new Color((int)(255 * _fade), 0, 0, 0));
-            }
+            DrawFade();
 
             if (_batter1 != null)
             {
@@ -299,35 +293,6 @@ namespace Baseball
                 FCRoot.SceneManager.GetSceneNodeFromName("batter").AbsolutePosition + _height;
             FCRoot.SceneManager.ActiveCamera.Target =
                 FCRoot.SceneManager.GetSceneNodeFromName("lookat").AbsolutePosition;
-        }
-
-        /// <summary>
-        /// Adds 0.04 per call, so a full fade takes about 25 calls. Returns true once _fade is
-        /// clamped at 1.
-        /// </summary>
-        public bool FadeOut()
-        {
-            _fade += .04f;
-            if (_fade > 1)
-            {
-                _fade = 1;
-                return true;
-            }
-            return false;
-        }
-
-        /// <summary>
-        /// The reverse of FadeOut. Returns true once _fade is clamped at 0.
-        /// </summary>
-        public bool FadeIn()
-        {
-            _fade -= .04f;
-            if (_fade < 0)
-            {
-                _fade = 0;
-                return true;
-            }
-            return false;
         }
 
         /// <summary>

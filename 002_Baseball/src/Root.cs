@@ -7,7 +7,6 @@ using IrrlichtNETCP.Extensions;
 using IrrlichtNETCP;
 using SkypeGame;
 using SkypeGame.Games;
-using SkypeGame.Effects;
 using SkypeGame.Characters;
 
 namespace Baseball

@@ -6,7 +6,6 @@ using PririTo.Physics;
 using IrrlichtNETCP.Extensions;
 using IrrlichtNETCP;
 using SkypeGame.Games;
-using SkypeGame.Effects;
 using SkypeGame.Characters;
 using PririTo.Resources;
 

@@ -3,10 +3,8 @@ using IrrlichtNETCP;
 using IrrlichtNETCP.Extensions;
 using PririTo;
 using PririTo.Resources;
-using PririTo.SFX;
 using PririTo.Physics;
 using PririTo.Timing;
-using PririTo.Effects;
 using SkypeGame;
 
 namespace Baseball
@@ -83,12 +81,12 @@ namespace Baseball
             }
         }
         /// <summary>
-        /// Ends only once nine innings have been entered and the totals differ; a tie keeps adding
-        /// innings.
+        /// Ends only once nine innings have been played (EndInning has opened a tenth entry) and the
+        /// totals differ; a tie keeps adding innings.
         /// </summary>
         internal bool GameOver()
         {
-            return _scores1.Count >= 9 && TotalScore(true) != TotalScore(false);
+            return _scores1.Count > 9 && TotalScore(true) != TotalScore(false);
         }
 
         /// <summary>

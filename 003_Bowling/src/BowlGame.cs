@@ -8,11 +8,8 @@ using SkypeGame;
 using SkypeGame.Games;
 using SkypeGame.Characters;
 using Bowling.Objects;
-using SkypeGame.GUI;
-using SkypeGame.GUI.Elements;
 using PririTo.Timing;
 using PririTo.Loading;
-using PririTo.Sounds;
 using IrrlichtNETCP.Extensions;
 
 

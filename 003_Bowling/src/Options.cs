@@ -1,9 +1,7 @@
 using PririTo;
-using PririTo.Entities;
 using PririTo.Input;
 using PririTo.Licensing;
 using PririTo.Loading;
-using PririTo.Motion_Controller;
 using PririTo.Physics;
 using PririTo.Resources;
 using PririTo.States;
@@ -11,10 +9,7 @@ using IrrlichtNETCP;
 using IrrlichtNETCP.Extensions;
 using SkypeGame;
 using SkypeGame.Games;
-using SkypeGame.Physics;
 using SkypeGame.States;
-using NetPacket = libs.NetPackets;
-using Rect = IrrlichtTK.UI.Rect;
 
 namespace Bowling
 {

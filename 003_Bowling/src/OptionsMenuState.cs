@@ -3,21 +3,13 @@ using IrrlichtNETCP.Extensions;
 using Bowling.Objects;
 using PririTo.Physics;
 using PririTo;
-using PririTo.Entities;
 using PririTo.States;
 using PririTo.Menus;
 using PririTo.Resources;
-using PririTo.Objects.Curves;
-using PririTo.Scene_Management;
 using SkypeGame.States;
-using IrrlichtTK.UI;
-using Rect = IrrlichtTK.UI.Rect;
 using PririTo.Loading;
-using Bowling.Scene_Management;
-using Bowling.UI;
 using PririTo.Input;
 using System.Windows.Forms;
-using NodeEditor;
 namespace Bowling
 {
     /// <summary>

@@ -1,18 +1,13 @@
 using System;
 using IrrlichtNETCP;
 using PririTo.Physics;
-using PririTo.Extensions;
 using PririTo.Resources;
-using PririTo.Scene_Management;
 using PririTo.States;
 using PririTo;
 using System.IO;
 using System.Windows.Forms;
 using PririTo.Input;
-using PririTo.Entities;
 using PririTo.Loading;
-using PririTo.Objects.Curves;
-using PririTo.Objects.Lighting;
 using IrrlichtNETCP.Extensions;
 
 namespace Bowling

@@ -1,40 +1,20 @@
 using PririTo;
 using PririTo.Loading;
-using PririTo.Scene_Management;
 using PririTo.States;
 using PririTo.Resources;
 using PririTo.Input;
 using IrrlichtNETCP;
-using PririTo.Entities;
-using PririTo.Extensions;
 using SkypeGame.States;
-using IrrlichtTK.UI;
 using IrrlichtNETCP.Extensions;
 using SkypeGame;
-using SkypeGame.Menus;
-using NetPacket = libs.NetPackets;
 using SkypeGame.Games;
-using Rect = IrrlichtTK.UI.Rect;
 using SkypeGame.Characters;
-using IrrlichtNETCP.GUI;
-using SkypeGame.Windows_Controller;
-using PririTo.Motion_Controller;
-using PririTo.Sound;
-using SkypeGame.Motion_Controllers;
 using PririTo.Physics;
 using Bowling.Objects;
-using PririTo.Objects.Curves;
 using PririTo.Menus;
 using SkypeGame.Networking;
-using SkypeGame.Games.Curves;
 using FCMenu = PririTo.Menus.FCMenu;
-using TTLabel = PririTo.Menus.TTLabel;
-using PririTo.Input.Inputs;
-using SkypeGame.Physics;
 using PririTo.Licensing;
-using IrrlichtTK.StateMachine;
-using NodeEditor;
-using SkypeGame.Modifications;
 
 namespace Bowling
 {

@@ -146,17 +146,17 @@ namespace DrivingRange
 
         private void DrawWinnerAndGameOverInstructions()
         {
-            if (SkypeGameRoot.Player2.Name == "")
+            if (this._practiceMode)
             {
                 this._font.Draw("Game Over!", new Position2D(20, 344), Color.White, false, false);
             }
             else if (this._myScore > this._hisScore)
             {
-                this._font.Draw(SkypeGameRoot.Player1.Name + " Wins!", new Position2D(20, 344), Color.White, false, false);
+                this._font.Draw((SkypeGameRoot.Player1.Name == "" ? "Player 1" : SkypeGameRoot.Player1.Name) + " Wins!", new Position2D(20, 344), Color.White, false, false);
             }
             else if (this._myScore < this._hisScore)
             {
-                this._font.Draw(SkypeGameRoot.Player2.Name + " Wins!", new Position2D(20, 344), Color.White, false, false);
+                this._font.Draw((SkypeGameRoot.Player2.Name == "" ? "Player 2" : SkypeGameRoot.Player2.Name) + " Wins!", new Position2D(20, 344), Color.White, false, false);
             }
             else
             {

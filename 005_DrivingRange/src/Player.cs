@@ -11,7 +11,7 @@ namespace DrivingRange
         #region Constructors
 
         public Player(Game game, Character who)
-            : base(FCResourceManager.GetMesh(who.BodyType == BodyType.Male ? "Models/boySwing.x" : "Models/girlSwing.x"), game)
+            : base(FCResourceManager.GetMesh(who.BodyType == BodyType.Boy ? "Models/boySwing.x" : "Models/girlSwing.x"), game)
         {
             this.Node.Scale = new Vector3D(1f, 1f, 1f) * 1f;
             this.Node.UpdateAbsolutePosition();
@@ -26,6 +26,8 @@ namespace DrivingRange
 
         internal void PlayAnimation()
         {
+            // Plays the swing mesh's animation once.
+            this.Node.Play(1, true);
         }
 
         #endregion

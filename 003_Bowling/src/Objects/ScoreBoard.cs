@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using IrrlichtNETCP;
 using IrrlichtNETCP.Extensions;
-using PririTo.Extensions;
 using PririTo;
 using PririTo.Resources;
 using SkypeGame;
@@ -105,8 +104,9 @@ namespace Bowling.Objects
 
                 _myScores.Add(actualScore);
 
-                // When the first roll of frame 2 to 9 is added, the total so far is saved as the
-                // score of the frame before. Bonuses added later do not change that saved value.
+                // When the first roll of frame 2 to 10 is added, the total so far is saved as the
+                // score of the frame before. A bonus added later goes to the saved frames it counts
+                // for: the last one, and for a triple the one before as well.
                 if (_myScores.Count % 2 == 1 && _myScores.Count > 2 && _myScores.Count < 20)
                 {
                     _myFrameScores.Add(_myTotal);
@@ -122,12 +122,15 @@ namespace Bowling.Objects
                     if (_myDoubledScores > 0)
                     {
                         _myTotal += actualScore;
+                        _myFrameScores[_myFrameScores.Count - 1] += actualScore;
                         _myDoubledScores--;
                     }
 
                     if (_myTripledScore)
                     {
                         _myTotal += actualScore;
+                        _myFrameScores[_myFrameScores.Count - 2] += actualScore;
+                        _myFrameScores[_myFrameScores.Count - 1] += actualScore;
                         _myTripledScore = false;
                     }
                 }
@@ -138,6 +141,7 @@ namespace Bowling.Objects
                 if (_myScores.Count == 20 && _myScores[18] == 10 && _myScores[16] == 10)
                 {
                     _myTotal += actualScore;
+                    _myFrameScores[_myFrameScores.Count - 1] += actualScore;
                 }
 
                 // A strike is 10 on a first roll, or any 10 in frame 10. The -1 filler takes the
@@ -184,12 +188,15 @@ namespace Bowling.Objects
                     if (_hisDoubledScores > 0)
                     {
                         _hisTotal += actualScore;
+                        _hisFrameScores[_hisFrameScores.Count - 1] += actualScore;
                         _hisDoubledScores--;
                     }
 
                     if (_hisTripledScore)
                     {
                         _hisTotal += actualScore;
+                        _hisFrameScores[_hisFrameScores.Count - 2] += actualScore;
+                        _hisFrameScores[_hisFrameScores.Count - 1] += actualScore;
                         _hisTripledScore = false;
                     }
                 }
@@ -197,6 +204,7 @@ namespace Bowling.Objects
                 if (_hisScores.Count == 20 && _hisScores[18] == 10 && _hisScores[16] == 10)
                 {
                     _hisTotal += actualScore;
+                    _hisFrameScores[_hisFrameScores.Count - 1] += actualScore;
                 }
 
                 if (actualScore == 10 && (_hisScores.Count > 18 || _hisScores.Count % 2 == 1))

@@ -81,7 +81,8 @@ namespace Darts.Games
                 }
             }
 
-            return _pointRanges[i-1].PointValue;
+            // Past the last bound the angle has come round to the segment that straddles zero.
+            return _pointRanges[1].PointValue;
         }
     }
 }

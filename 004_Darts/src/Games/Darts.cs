@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using Darts.Objects;
 using PririTo;
-using PririTo.Cameras;
 using PririTo.Loading;
 using PririTo.Physics;
 using PririTo.Resources;
@@ -574,6 +573,7 @@ namespace Darts.Games
                 {
                     _myScore += k;
                 }
+                _scores.Clear();
             }
             // Runs after the bust flags are set, so the message can show Bust or the double-out
             // note.
@@ -684,6 +684,7 @@ namespace Darts.Games
                 {
                     _hisScore += k;
                 }
+                _scores.Clear();
             }
             SetScoreString(lastScore);
 

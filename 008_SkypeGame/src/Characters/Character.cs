@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
 using IrrlichtNETCP;
-using Irrlicht.Extensions;
 using PririTo.Resources;
 using PririTo;
 using PririTo.Input;
-using PririTo.Casting;
-using PririTo.Helper;
 
 namespace SkypeGame.Characters
 {

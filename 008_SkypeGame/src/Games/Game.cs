@@ -7,7 +7,6 @@ using PririTo.IO;
 using PririTo.Loading;
 using PririTo.EventScripting;
 using PririTo.Resources;
-using PririTo.Camera;
 using System.Reflection;
 
 namespace SkypeGame.Games

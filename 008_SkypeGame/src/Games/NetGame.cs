@@ -1,22 +1,12 @@
 using System;
 using System.Collections.Generic;
 using PririTo;
-using PririTo.Casting;
-using PririTo.Games;
 using PririTo.States;
-using PririTo.Modes;
 using PririTo.Loading;
 using PririTo.Timing;
-using PririTo.Content;
-using PririTo.Controllers;
 using PririTo.Resources;
-using PririTo.ScreenEffects;
 using PririTo.Input;
-using PririTo.Events;
-using PririTo.Sound;
-using PririTo.GameInterface;
 using SkypeGame.Characters;
-using SkypeGame.Styles;
 using SkypeGame.States;
 using PririTo.Licensing;
 
@@ -190,6 +180,8 @@ namespace SkypeGame.Games
 			if (!FCLicenseManager.HasValidLicense)
 			{
 				bool registrationDisabled = SkypeGameRoot.DISABLE_REGISTRATION;
+				if (!registrationDisabled)
+					FCRoot.StateManager.PushState(new UnlockState(UnlockStateType.PlaysExpired));
 			}
 		}
 

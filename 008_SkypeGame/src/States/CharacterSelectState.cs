@@ -7,14 +7,10 @@ using PririTo.Loading;
 using PririTo.Physics;
 using PririTo.IO;
 using SkypeGame.Games;
-using SkypeGame.Physics;
 using IrrlichtNETCP;
 using PririTo.Resources;
 using SkypeGame.Characters;
-using PririTo.Collider;
-using PririTo.Emitter;
 using PririTo.Menus;
-using PririTo.Controls;
 
 namespace SkypeGame.States
 {

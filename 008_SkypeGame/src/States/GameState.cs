@@ -3,7 +3,6 @@ using SkypeGame.Games;
 using IrrlichtNETCP;
 using PririTo;
 using PririTo.Loading;
-using PririTo.Emitter;
 using PririTo.IO;
 using PririTo.Resources;
 

@@ -1,15 +1,10 @@
 using System;
 using System.Xml.Serialization;
 using PririTo;
-using PririTo.Databinding;
-using PririTo.GameInfo;
 using PririTo.Resources;
 using PririTo.States;
-using PririTo.Scenes;
-using PririTo.Avatars;
 using PririTo.Loading;
 using IrrlichtNETCP;
-using GradientColor=PririTo.Databinding.GradientColor;
 using IrrlichtNETCP.Extensions;
 using PririTo.Timing;
 
@@ -77,6 +72,8 @@ namespace SkypeGame.States
                 }
                 else
                     _progress = (_progress * 9 + DataLoader.LoadProgress) / 10;
+                if (DataLoader.LoadStatus == FCLoader.Status.Finished)
+                    LoadingStatus = LoadStatus.Finished;
             }
 
             base.Update(elapsed);

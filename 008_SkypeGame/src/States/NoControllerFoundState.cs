@@ -1,10 +1,6 @@
 using IrrlichtNETCP;
-using PririTo.Audio;
-using PririTo.GameInterface;
 using PririTo.Input;
 using PririTo.Loading;
-using PririTo.ScreenEffects;
-using PririTo.Sound;
 using PririTo.States;
 using PririTo.Timing;
 using PririTo;

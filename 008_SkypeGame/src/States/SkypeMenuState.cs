@@ -106,7 +106,7 @@ namespace SkypeGame.States
                 case SkypeStatus.AccessRefused:
                     SetGuiText("Access to Skype has been Refused.\nPlease allow access in the Skype options menu.");
                     break;
-                case SkypeStatus.Initialized:
+                case SkypeStatus.Attached:
                     InitializeMenu();
                     break;
                 case SkypeStatus.Connecting:
@@ -174,7 +174,7 @@ namespace SkypeGame.States
                             FCRoot.StateManager.PopState();
 
                         break;
-                    case SkypeStatus.Initialized:
+                    case SkypeStatus.Attached:
                         if (!_menuInit)
                         {
                             InitializeMenu();
@@ -259,7 +259,7 @@ namespace SkypeGame.States
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0,0), false);
 
                 // The menu draws only after it has been built for an initialized connection.
-                if (FCSkypeManager.Status == SkypeStatus.Initialized && _menuInit)
+                if (FCSkypeManager.Status == SkypeStatus.Attached && _menuInit)
                     _menu.Draw();
             
                 FCRoot.SceneManager.GUIEnvironment.DrawAll();
