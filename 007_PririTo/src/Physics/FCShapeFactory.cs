@@ -180,6 +180,7 @@ namespace PririTo.Physics
                 for ( uint j = 0; j < mesh.GetMeshBuffer( i ).VertexCount; ++j )
                 {
                     Vector3D vertexPos = mesh.GetMeshBuffer( i ).GetVertex( j ).Position;
+                    modelMatrix.TransformVect( ref vertexPos );
 
                     if ( vertexPos.X < box.MinEdge.X )
                         box.MinEdge.X = vertexPos.X;
