@@ -4,8 +4,10 @@
 // application's text stream over loopback. The port is the setting SKYPE_STUB_PORT (both instances
 // use the same one: the first listens on 127.0.0.1:port, the second connects to it). With the
 // setting absent, Skype is not installed: creating a Skype throws COMException, as an unregistered
-// COM class does. The user's handle is SKYPE_STUB_NAME, or "player" and the process id. An
-// incoming call is answered when this side has created an application, otherwise refused.
+// COM class does. The user's handle is SKYPE_STUB_NAME, or "player" and the process id. An attach
+// is granted a second later, unless SKYPE_STUB_ATTACH says "refused" or "unavailable". An incoming
+// call rings for a second and is answered when this side is attached and has created an
+// application, otherwise refused.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -219,7 +221,8 @@ namespace SKYPE4COMLib
 	/// </summary>
 	public class Skype : _ISkypeEvents_Event
 	{
-		private const int RING_MILLISECONDS = 300;
+		private const int RING_MILLISECONDS = 1000;
+		private const int ATTACH_MILLISECONDS = 1000;
 		private static int _instances;
 		private static int _callIds = System.Diagnostics.Process.GetCurrentProcess().Id % 100000 * 1000;
 
@@ -271,14 +274,24 @@ namespace SKYPE4COMLib
 		public string CurrentUserHandle { get { return _handle; } }
 
 		/// <summary>
-		/// The host program always grants access.
+		/// The host program answers a moment later, on its own thread: access granted, unless the
+		/// setting SKYPE_STUB_ATTACH is "refused" (the user denied this program access) or
+		/// "unavailable" (the client is not running).
 		/// </summary>
 		public void Attach(int protocol, bool wait)
 		{
-			_attached = true;
-			_ISkypeEvents_AttachmentStatusEventHandler handler = AttachmentStatus;
-			if (handler != null)
-				handler(TAttachmentStatus.apiAttachSuccess);
+			ThreadPool.QueueUserWorkItem(delegate
+			{
+				Thread.Sleep(ATTACH_MILLISECONDS);
+				string answer = Environment.GetEnvironmentVariable("SKYPE_STUB_ATTACH");
+				TAttachmentStatus status = answer == "refused" ? TAttachmentStatus.apiAttachRefused
+					: answer == "unavailable" ? TAttachmentStatus.apiAttachNotAvailable : TAttachmentStatus.apiAttachSuccess;
+				lock (_lock)
+					_attached = status == TAttachmentStatus.apiAttachSuccess;
+				_ISkypeEvents_AttachmentStatusEventHandler handler = AttachmentStatus;
+				if (handler != null)
+					handler(status);
+			});
 		}
 
 		public TConnectionStatus ConnectionStatus

@@ -46,8 +46,17 @@ namespace SkypeGame.States
             }
             else
             {
-                FCRoot.SkypeManager.Connect(item.Text);
-                SetGuiText("Connecting...");
+                // A friend who has gone offline since the list was built is not found: the list
+                // is rebuilt instead.
+                try
+                {
+                    FCRoot.SkypeManager.Connect(item.Text);
+                    SetGuiText("Connecting...");
+                }
+                catch (IndexOutOfRangeException)
+                {
+                    _menuInit = false;
+                }
             }
         }
 

@@ -118,7 +118,7 @@ namespace Games.Tests.DrivingRange
 
 		private static string V(string name, float x, float y, float z)
 		{
-			return string.Format(CultureInfo.CurrentCulture, "{0}{1} Y {2} Z {3}", name, x, y, z);
+			return string.Format(CultureInfo.InvariantCulture, "{0}{1} Y {2} Z {3}", name, x, y, z);
 		}
 
 		[Fact]
