@@ -84,7 +84,7 @@ namespace Baseball
 			loader.TaskDescription = "Building Stadium";
 
             PhysicsManager.CreateEntity(new AnimatedMeshSceneNode(
-                FCRoot.SceneManager.GetSceneNodeFromName("world").Raw), ShapeType.TriangleMesh, true, true);
+                FCRoot.SceneManager.GetSceneNodeFromName("world").Raw), ShapeType.Mesh, true, true);
 
             loader.LoadProgress = .5f;
 			loader.TaskDescription = "Cleaning Scoreboard";
@@ -436,12 +436,12 @@ namespace Baseball
             // on the first frame Y falls below that peak, provided the peak passed 1100 and the
             // ball is within reach.
             if (FCRoot.MotionControllers.GetAxis(
-                (int)FCMotionControllers.MotionControllersAxis.Y, controller) > _maxY)
+                (int)ControllerAxis.Y, controller) > _maxY)
             {
                 _maxY = FCRoot.MotionControllers.GetAxis(
-                    (int)FCMotionControllers.MotionControllersAxis.Y, controller);
+                    (int)ControllerAxis.Y, controller);
                 _z = FCRoot.MotionControllers.GetAxis(
-                    (int)FCMotionControllers.MotionControllersAxis.Z, controller);
+                    (int)ControllerAxis.Z, controller);
             }
             else if (_maxY > 1100 && GetDistance("pitcher", _ball) > _swingRadius)   //if ball is released
             {
@@ -531,7 +531,7 @@ namespace Baseball
         private bool IsBunting(int controller)
         {
             return Math.Abs(FCRoot.MotionControllers.GetAxis(
-                (int)FCMotionControllers.MotionControllersAxis.Y, controller)) < 100;
+                (int)ControllerAxis.Y, controller)) < 100;
         }
 
         /// <summary>
@@ -963,14 +963,14 @@ namespace Baseball
         private bool Pitch(int controller)
         {
             int x = FCRoot.MotionControllers.GetAxis(
-                (int)FCMotionControllers.MotionControllersAxis.X, controller);
+                (int)ControllerAxis.X, controller);
             int y = FCRoot.MotionControllers.GetAxis(
-                (int)FCMotionControllers.MotionControllersAxis.Y, controller);
+                (int)ControllerAxis.Y, controller);
             int z = FCRoot.MotionControllers.GetAxis(
-                (int)FCMotionControllers.MotionControllersAxis.Z, controller);
+                (int)ControllerAxis.Z, controller);
 
             if (FCRoot.MotionControllers.GetButton(
-                (int)FCMotionControllers.MotionControllersButton.Action, controller))
+                (int)ControllerButton.A, controller))
             {
                 if (!_pitchAnimated)
                 {

@@ -703,11 +703,11 @@ namespace Bowling
             // clears it.
             _readyToBowl = true;
 
-            if (FCRoot.MotionControllers.GetButtonPress((int)Buttons.A, controllerNum))
+            if (FCRoot.MotionControllers.GetButtonPress((int)ControllerButton.A, controllerNum))
             {
                 // The X reading at the press sets the sideways aim. _minZ is reset so the deepest
                 // Z of this swing can be tracked.
-                _initX = FCRoot.MotionControllers.GetAxis((int)Axes.X, controllerNum);
+                _initX = FCRoot.MotionControllers.GetAxis((int)ControllerAxis.X, controllerNum);
                 _minZ = -1000;
                 return true;
             }
@@ -717,14 +717,14 @@ namespace Bowling
 
         public bool BowlMotionEnd(int controllerNum)
         {
-            if (FCRoot.MotionControllers.GetAxis((int)Axes.Z, controllerNum) < _minZ)
+            if (FCRoot.MotionControllers.GetAxis((int)ControllerAxis.Z, controllerNum) < _minZ)
             {
-                _minZ = FCRoot.MotionControllers.GetAxis((int)Axes.Z, controllerNum);
+                _minZ = FCRoot.MotionControllers.GetAxis((int)ControllerAxis.Z, controllerNum);
             }
 
             // The swing ends when the A button is released. Until then, the lowest Z reading is
             // kept.
-            return !FCRoot.MotionControllers.GetButton((int)Buttons.A, controllerNum);
+            return !FCRoot.MotionControllers.GetButton((int)ControllerButton.A, controllerNum);
         }
 
         public void ShootBall(int controllerNum)
@@ -745,7 +745,7 @@ namespace Bowling
             {
                 // Spin comes from the X reading at release. A reading of 160 gives -2. With
                 // bumpers on, the ball is always thrown with zero spin.
-                rot = new Vector3D(FCRoot.MotionControllers.GetAxis((int)Axes.X, controllerNum) / -80f, 0, 0);
+                rot = new Vector3D(FCRoot.MotionControllers.GetAxis((int)ControllerAxis.X, controllerNum) / -80f, 0, 0);
             }
 
             if (_isNetworked)

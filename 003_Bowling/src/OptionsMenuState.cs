@@ -113,7 +113,7 @@ namespace Bowling
         public override void Update(float elapsed)
         {
 
-            if (StateStatus == Status.Running)
+            if (StateStatus == Status.Active)
             {
                 // With no controllers, it tries to connect again on every running frame. If none
                 // is found, it pushes the no-controller state over this one.
@@ -142,7 +142,7 @@ namespace Bowling
 
         public override void Draw()
         {
-            if (StateStatus != Status.Invisible)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, new Color(255, 255, 255, 255)); 
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0), false);

@@ -129,7 +129,7 @@ namespace Darts
 
         public override void Draw()
         {
-            if (StateStatus != Status.Inactive)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.White);
 

@@ -15,13 +15,6 @@ namespace PririTo
         NoConnection = 6,
         Connecting = 7,
         Connected = 8,
-
-        // The names the game screens use for the same states.
-        SkypeInstalled = NotInstalled,
-        StartingSkype = NotInitialized,
-        StartingAPI = Initialized,
-        AccessRefused = AttachRefused,
-        Disconnected = NotRunning,
     }
 
     /// <summary>
@@ -33,12 +26,6 @@ namespace PririTo
         Calling = 1,
         Refused = 2,
         Connected = 3,
-
-        // The names the game screens use for the same states.
-        Finished = NotConnected,
-        WaitingForPeer = Calling,
-        Rejected = Refused,
-        InProgress = Connected,
     }
 
     /// <summary>

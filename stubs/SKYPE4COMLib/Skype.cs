@@ -4,7 +4,7 @@
 // application's text stream over loopback. The port is the setting SKYPE_STUB_PORT (both instances
 // use the same one: the first listens on 127.0.0.1:port, the second connects to it). With the
 // setting absent, Skype is not installed: creating a Skype throws COMException, as an unregistered
-// COM class does. The user's handle is SKYPE_STUB_NAME, or "player" and the process id. An attach
+// COM class does. Every instance met stays a friend, offline once its link drops. The user's handle is SKYPE_STUB_NAME, or "player" and the process id. An attach
 // is granted a second later, unless SKYPE_STUB_ATTACH says "refused" or "unavailable". An incoming
 // call rings for a second and is answered when this side is attached and has created an
 // application, otherwise refused.
@@ -54,13 +54,15 @@ namespace SKYPE4COMLib
 
 	public class User
 	{
-		internal User(string handle) { Handle = handle; }
+		private readonly bool _online;
+
+		internal User(string handle, bool online) { Handle = handle; _online = online; }
 
 		public string Handle { get; private set; }
 		public string FullName { get { return ""; } }
 		public string DisplayName { get { return ""; } }
 		public string Aliases { get { return ""; } }
-		public TOnlineStatus OnlineStatus { get { return TOnlineStatus.olsOnline; } }
+		public TOnlineStatus OnlineStatus { get { return _online ? TOnlineStatus.olsOnline : TOnlineStatus.olsOffline; } }
 	}
 
 	public class UserCollection : IEnumerable
@@ -230,6 +232,7 @@ namespace SKYPE4COMLib
 		private readonly int _port;
 		private readonly string _handle;
 		private readonly Dictionary<string, Peer> _peers = new Dictionary<string, Peer>();
+		private readonly List<string> _friends = new List<string>();
 		private readonly List<Call> _calls = new List<Call>();
 		private readonly List<CallChannelManager> _managers = new List<CallChannelManager>();
 		private readonly Dictionary<string, Application> _applications = new Dictionary<string, Application>();
@@ -317,8 +320,8 @@ namespace SKYPE4COMLib
 				lock (_lock)
 				{
 					List<User> users = new List<User>();
-					foreach (string handle in _peers.Keys)
-						users.Add(new User(handle));
+					foreach (string handle in _friends)
+						users.Add(new User(handle, _peers.ContainsKey(handle)));
 					return new UserCollection(users);
 				}
 			}
@@ -345,9 +348,14 @@ namespace SKYPE4COMLib
 			RaiseCallStatus(call, TCallStatus.clsRouting);
 			if (!SendTo(target, "CALL " + call.Id))
 			{
-				call.Status = TCallStatus.clsFailed;
-				RaiseCallStatus(call, TCallStatus.clsFailed);
-				EndCall(call);
+				// The user is offline: the call fails once it has been routed.
+				ThreadPool.QueueUserWorkItem(delegate
+				{
+					Thread.Sleep(RING_MILLISECONDS);
+					call.Status = TCallStatus.clsFailed;
+					RaiseCallStatus(call, TCallStatus.clsFailed);
+					EndCall(call);
+				});
 			}
 			return call;
 		}
@@ -445,7 +453,11 @@ namespace SKYPE4COMLib
 							break;
 						peer.Handle = line.Substring(6);
 						lock (_lock)
+						{
 							_peers[peer.Handle] = peer;
+							if (!_friends.Contains(peer.Handle))
+								_friends.Add(peer.Handle);
+						}
 						continue;
 					}
 					Handle(peer, line);
@@ -498,7 +510,7 @@ namespace SKYPE4COMLib
 						_applications.TryGetValue(line.Substring(4), out app);
 					_ISkypeEvents_ApplicationConnectingEventHandler connecting = ApplicationConnecting;
 					if (app != null && connecting != null)
-						connecting(app, new UserCollection(new List<User> { new User(peer.Handle) }));
+						connecting(app, new UserCollection(new List<User> { new User(peer.Handle, true) }));
 					break;
 				case "CALL":
 					bool answer;

@@ -51,10 +51,10 @@ namespace Bowling.Objects
 
             // Contacts with the floor and with each pin are registered on every shot. Only floor
             // contact plays a sound.
-            _game.PhysicsManager.RegisterReceiver(this, _entity, BowlGame.Floor, ContactFlag.StartTouching);
+            _game.PhysicsManager.RegisterReceiver(this, _entity, BowlGame.Floor, ContactFlag.OnStartTouch);
             foreach (Pin pin in pins)
             {
-                _game.PhysicsManager.RegisterReceiver(this, _entity, pin.Entity, ContactFlag.StartTouching);
+                _game.PhysicsManager.RegisterReceiver(this, _entity, pin.Entity, ContactFlag.OnStartTouch);
             }
         }
 
@@ -73,7 +73,7 @@ namespace Bowling.Objects
 
         public void OnContactRecieved(ContactReport report, ContactFlag flag)
         {
-            if (ReportContains(report, _entity) && flag == ContactFlag.StartTouching)
+            if (ReportContains(report, _entity) && flag == ContactFlag.OnStartTouch)
             {
                 if (ReportContains(report, BowlGame.Floor))
                 {

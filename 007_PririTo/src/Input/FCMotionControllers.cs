@@ -16,24 +16,6 @@ namespace PririTo.Input
     /// </summary>
     public class FCMotionControllers
     {
-        /// <summary>
-        /// The axis numbers GetAxis takes, as the games name them.
-        /// </summary>
-        public enum MotionControllersAxis
-        {
-            X = ControllerAxis.X,
-            Y = ControllerAxis.Y,
-            Z = ControllerAxis.Z,
-        }
-
-        /// <summary>
-        /// The button numbers GetButton and GetButtonPress take, as the games name them.
-        /// </summary>
-        public enum MotionControllersButton
-        {
-            Action = ControllerButton.A,
-        }
-
         List<Device> applicationDevices;
         List<JoystickState> currentStates;
         List<JoystickState> lastStates;

@@ -41,32 +41,4 @@ namespace PririTo
         public const int A = 0;
         public const int B = 1;
     }
-
-    /// <summary>
-    /// The same axis numbers under the name the games use.
-    /// </summary>
-    public static class Axes
-    {
-        public const int X = ControllerAxis.X;
-        public const int Y = ControllerAxis.Y;
-        public const int Z = ControllerAxis.Z;
-    }
-
-    /// <summary>
-    /// The same button numbers under the name the games use; Start is the right (back) button.
-    /// </summary>
-    public static class Buttons
-    {
-        public const int A = ControllerButton.A;
-        public const int Start = ControllerButton.B;
-    }
-
-    /// <summary>
-    /// The same button numbers by their menu job.
-    /// </summary>
-    public static class GameButton
-    {
-        public const int MENU_OK = ControllerButton.A;
-        public const int MENU_CANCEL = ControllerButton.B;
-    }
 }

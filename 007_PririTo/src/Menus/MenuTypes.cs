@@ -15,7 +15,6 @@ namespace PririTo.Menus
         Visible = 1,
         Selected = 2,
         Activated = 3,
-        Active = Activated,
     }
 
     public delegate void FCMenuStatusChanged(FCMenuItem item, FCMenuItemStatus newStatus);

@@ -13,8 +13,7 @@ namespace PririTo.States
             Loading,
             Waiting,
             Finished,
-            LoadComplete = Finished,
-            LoadError = 4
+            LoadError
         }
 
         private  FCLoader _loader;

@@ -22,25 +22,7 @@ namespace PririTo.States
             TransitionOn,
             Active,
             TransitionOff,
-            Hidden,
-
-            /// <summary>
-            /// Names the games use for Active: the state is the live one on top.
-            /// </summary>
-            Visible = Active,
-            Live = Active,
-            Running = Active,
-
-            /// <summary>
-            /// Names the games use for Hidden: the state is gone from the screen.
-            /// </summary>
-            Dead = Hidden,
-            Teardown = Hidden,
-            Exiting = Hidden,
-            Terminating = Hidden,
-            Paused = Hidden,
-            Invisible = Hidden,
-            Inactive = Hidden
+            Hidden
         }
 
         private FCStateManager _stateManager;

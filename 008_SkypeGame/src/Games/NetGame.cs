@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using PririTo;
 using PririTo.States;
 using PririTo.Loading;
@@ -64,12 +63,12 @@ namespace SkypeGame.Games
 
 			// These pushes run every frame while the condition holds, so a dropped call can push
 			// an error state once per frame until this state stops updating.
-			if (_isNetworked && FCSkypeManager.CallStatus != PririTo.CallStatus.InProgress)
+			if (_isNetworked && FCSkypeManager.CallStatus != PririTo.CallStatus.Connected)
 			{
 				FCRoot.StateManager.PushState(new GenericErrorState(ErrorType.CallDisconnected));
 			}
 
-			if (_isNetworked && FCSkypeManager.Status == SkypeStatus.Disconnected)
+			if (_isNetworked && FCSkypeManager.Status == SkypeStatus.NotRunning)
 			{
 				FCRoot.StateManager.PushState(new GenericErrorState(ErrorType.LostSkypeConnection));
 			}
@@ -349,7 +348,7 @@ namespace SkypeGame.Games
 
 		protected string V3DToString(string name, IrrlichtNETCP.Vector3D v3)
 		{
-			return name + v3.X.ToString(CultureInfo.InvariantCulture) + " Y " + v3.Y.ToString(CultureInfo.InvariantCulture) + " Z " + v3.Z.ToString(CultureInfo.InvariantCulture);
+			return name + v3.X + " Y " + v3.Y + " Z " + v3.Z;
 		}
 
 		protected IrrlichtNETCP.Vector3D V3DFromString(string name, string content)
@@ -358,9 +357,9 @@ namespace SkypeGame.Games
 			// name sits at index 0. The +2 offsets leave a leading space, which float.Parse
 			// accepts.
 			IrrlichtNETCP.Vector3D output = new IrrlichtNETCP.Vector3D(
-				float.Parse(content.Substring(content.IndexOf(name) + name.Length, content.IndexOf(" Y ") - name.Length), CultureInfo.InvariantCulture),
-				float.Parse(content.Substring(content.IndexOf(" Y ") + 2, content.IndexOf(" Z ") - content.IndexOf(" Y ") - 2), CultureInfo.InvariantCulture),
-				float.Parse(content.Substring(content.IndexOf(" Z ") + 2), CultureInfo.InvariantCulture));
+				float.Parse(content.Substring(content.IndexOf(name) + name.Length, content.IndexOf(" Y ") - name.Length)),
+				float.Parse(content.Substring(content.IndexOf(" Y ") + 2, content.IndexOf(" Z ") - content.IndexOf(" Y ") - 2)),
+				float.Parse(content.Substring(content.IndexOf(" Z ") + 2)));
 			return output;
 		}
 

@@ -59,9 +59,9 @@ namespace SkypeGame.States
 
         public override void Update(float elapsed)
         {
-            if (StateStatus == Status.Visible)
+            if (StateStatus == Status.Active)
             {
-                if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Return) || FCRoot.MotionControllers.GetButtonPress(GameButton.MENU_OK))
+                if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Return) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.A))
                 {
                     _toOverwrite.Save();
                     SkypeGameRoot.Player1 = _toOverwrite;
@@ -69,7 +69,7 @@ namespace SkypeGame.States
                     FCRoot.StateManager.Clear();
                     FCRoot.StateManager.PushState(new MainMenuState());
                 }
-                else if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Escape) || FCRoot.MotionControllers.GetButtonPress(GameButton.MENU_CANCEL))
+                else if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Escape) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                 {
                     FCRoot.StateManager.PopState();
                 }
@@ -80,7 +80,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Dead)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.Black);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0));

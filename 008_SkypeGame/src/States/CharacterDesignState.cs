@@ -131,7 +131,7 @@ namespace SkypeGame.States
                                     _activeMenu = _menus[0].GetItem(i);
                                     _activeMenu.Position = new Vector2D(100, 700);
                                     _editMode = EditMode.Name;
-                                    _activeMenu.Status = FCMenuItemStatus.Active;
+                                    _activeMenu.Status = FCMenuItemStatus.Activated;
                                 }
                             }
                         }
@@ -404,11 +404,11 @@ namespace SkypeGame.States
         /// </summary>
         public override void Update(float elapsed)
         {
-            if (StateStatus == Status.Visible)
+            if (StateStatus == Status.Active)
             {
                 _representation.Update(elapsed);
 
-                if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Escape) || FCRoot.MotionControllers.GetButtonPress(GameButton.MENU_CANCEL))
+                if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Escape) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                 {
                     if (_editMode == EditMode.Options)
                         FCRoot.StateManager.PopState();
@@ -448,7 +448,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Dead)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.Black);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0));

@@ -229,7 +229,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {            
-            if (StateStatus != Status.Teardown)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, IrrlichtNETCP.Color.White);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new IrrlichtNETCP.Position2D(0, 0), false);

@@ -42,7 +42,7 @@ namespace SkypeGame.States
 
         public override void Update(float elapsed)
         {
-            if (StateStatus == Status.Visible && _timer.HasFinished)
+            if (StateStatus == Status.Active && _timer.HasFinished)
                 FCRoot.StateManager.PopState();
 
             base.Update(elapsed);
@@ -50,7 +50,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Dead)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.Black);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0,0));

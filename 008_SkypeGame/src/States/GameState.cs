@@ -50,7 +50,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Teardown )
+            if (StateStatus != Status.Hidden )
             {
                 if( !Game.IsFinished)_game.Draw();
             }

@@ -46,7 +46,7 @@ namespace SkypeGame.States
 
         public override void Update(float elapsed)
         {
-            if (StateStatus == Status.Visible)
+            if (StateStatus == Status.Active)
             {
                 if (DataLoader.LoadStatus == FCLoader.Status.Error)
                 {
@@ -55,7 +55,7 @@ namespace SkypeGame.States
                     _progress = (_progress * 9 + 1) / 10;
                     // The error is reported once the half-second fade ends; until then the status
                     // stays LoadError.
-                    if (LoadingStatus != LoadStatus.LoadComplete)
+                    if (LoadingStatus != LoadStatus.Finished)
                     {
                         LoadingStatus = LoadStatus.LoadError;
 
@@ -67,7 +67,7 @@ namespace SkypeGame.States
                             GC.Collect();
                         }
                         else if (_fadeTime.HasFinished)
-                            LoadingStatus = LoadStatus.LoadComplete;
+                            LoadingStatus = LoadStatus.Finished;
                     }
                 }
                 else
@@ -87,7 +87,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Dead)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.Black);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0,0));

@@ -71,7 +71,7 @@ namespace SkypeGame.States
         {
             if (StateStatus == Status.Active)
             {
-                if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.ESCAPE) || FCRoot.MotionControllers.GetButtonPress(Buttons.A) || FCRoot.MotionControllers.GetButtonPress(Buttons.Start))
+                if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.ESCAPE) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.A) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                 {
                     if (_fatal)
                     {
@@ -90,7 +90,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Exiting)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.Black);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0));

@@ -175,7 +175,7 @@ namespace SkypeGame.States
         }
         public override void Draw()
         {
-            if (StateStatus != Status.Exiting)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.White);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0), false);

@@ -60,7 +60,7 @@ namespace SkypeGame.States
 		public override void Draw()
 		{
 			// Nothing is drawn while terminating, so the background is not drawn during the pop.
-			if (StateStatus != Status.Terminating)
+			if (StateStatus != Status.Hidden)
 			{
 				FCRoot.VideoDriver.BeginScene(true, true, Color.Black);
 				FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0));

@@ -46,17 +46,8 @@ namespace SkypeGame.States
             }
             else
             {
-                // A friend who has gone offline since the list was built is not found: the list
-                // is rebuilt instead.
-                try
-                {
-                    FCRoot.SkypeManager.Connect(item.Text);
-                    SetGuiText("Connecting...");
-                }
-                catch (IndexOutOfRangeException)
-                {
-                    _menuInit = false;
-                }
+                FCRoot.SkypeManager.Connect(item.Text);
+                SetGuiText("Connecting...");
             }
         }
 
@@ -101,18 +92,18 @@ namespace SkypeGame.States
         {
             switch (FCSkypeManager.Status)
             {
-                case SkypeStatus.SkypeInstalled:
+                case SkypeStatus.NotInstalled:
                     SetGuiText("Skype not detected.\nPlease install or update Skype to use this feature.");
                     break;
-                case SkypeStatus.StartingSkype:
+                case SkypeStatus.NotInitialized:
                     SetGuiText("Starting Skype");
                     break;
-                case SkypeStatus.StartingAPI:
+                case SkypeStatus.Initialized:
                     SetGuiText("Connecting to Skype");
                     // Attaching here moves the connection forward from the API startup stage.
                     FCSkypeManager.Attach();
                     break;
-                case SkypeStatus.AccessRefused:
+                case SkypeStatus.AttachRefused:
                     SetGuiText("Access to Skype has been Refused.\nPlease allow access in the Skype options menu.");
                     break;
                 case SkypeStatus.Attached:
@@ -150,7 +141,7 @@ namespace SkypeGame.States
         {
             // Input and status handling run only while the state is live, but the base update runs
             // every frame.
-            if (StateStatus == Status.Live)
+            if (StateStatus == Status.Active)
             {
                 if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.Esc))
                 {
@@ -161,7 +152,7 @@ namespace SkypeGame.States
                 // as Initialize until the status changes.
                 switch (FCSkypeManager.Status)
                 {
-                    case SkypeStatus.SkypeInstalled:
+                    case SkypeStatus.NotInstalled:
                         SetGuiText("Skype not detected.\nPlease install or update Skype to use this feature.");
 
                         // Either controller button backs out of the error screen.
@@ -169,14 +160,14 @@ namespace SkypeGame.States
                             FCRoot.StateManager.PopState();
 
                         break;
-                    case SkypeStatus.StartingSkype:
+                    case SkypeStatus.NotInitialized:
                         SetGuiText("Starting Skype");
                         FCRoot.SkypeManager.Initialize(SkypeGameRoot.GameName);
                         break;
-                    case SkypeStatus.StartingAPI:
+                    case SkypeStatus.Initialized:
                         SetGuiText("Connecting to Skype");
                         break;
-                    case SkypeStatus.AccessRefused:
+                    case SkypeStatus.AttachRefused:
                         SetGuiText("Access to Skype has been Refused.\nPlease allow access in the Skype options menu.");
 
                         if (FCRoot.MotionControllers.GetButtonPress(0) || FCRoot.MotionControllers.GetButtonPress(1))
@@ -198,7 +189,7 @@ namespace SkypeGame.States
                         if (FCSkypeManager.OnlineFriends.Length != _menu.ItemCount - 1)// -1 because of Back item
                             _menuInit = false;
                         break;
-                    case SkypeStatus.Disconnected:
+                    case SkypeStatus.NotRunning:
                         // Each frame with this status pushes another error state, unless that
                         // state stops this one from being live.
                         FCRoot.StateManager.PushState(new GenericErrorState(ErrorType.LostSkypeConnection));
@@ -211,7 +202,7 @@ namespace SkypeGame.States
                         // other statuses only show progress.
                         switch (FCSkypeManager.CallStatus)
                         {
-                            case CallStatus.Finished:
+                            case CallStatus.NotConnected:
                                 SetGuiText("Call Ended.  Press right button to go back.");
                                 if (FCRoot.MotionControllers.GetButtonPress(1))
                                 {
@@ -221,14 +212,14 @@ namespace SkypeGame.States
                             default:
                                 SetGuiText("Connecting...");
                                 break;
-                            case CallStatus.Rejected:
+                            case CallStatus.Refused:
                                 SetGuiText("Connection refused by peer.  Press right button to go back.");
                                 if (FCRoot.MotionControllers.GetButtonPress(1))
                                 {
                                     FCRoot.StateManager.PopState();
                                 }
                                 break;
-                            case CallStatus.WaitingForPeer:
+                            case CallStatus.Calling:
                                 SetGuiText("Waiting for peer to start game.");
                                 break;
                         }
@@ -261,7 +252,7 @@ namespace SkypeGame.States
             Console.WriteLine("FCSkypeManager.Status: " + FCSkypeManager.Status);
             
             // A paused state does not draw its scene, so it cannot cover the state above it.
-            if (StateStatus != Status.Paused)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.White);
 

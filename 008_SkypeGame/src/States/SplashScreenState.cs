@@ -43,7 +43,7 @@ namespace SkypeGame.States
 
         public override void Update(float elapsed)
         {
-            if (StateStatus == Status.Visible && _time != null && _time.HasFinished)
+            if (StateStatus == Status.Active && _time != null && _time.HasFinished)
             {
                 FCRoot.StateManager.PopState();
                 // Pop then push replaces the splash, so it cannot be returned to.
@@ -54,7 +54,7 @@ namespace SkypeGame.States
 
         public override void Draw()
         {
-            if (StateStatus != Status.Dead)
+            if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.White);
                 FCRoot.VideoDriver.Draw2DImage(_splashTexture,

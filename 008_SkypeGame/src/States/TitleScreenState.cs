@@ -42,7 +42,7 @@ namespace SkypeGame.States
             if (StateStatus == Status.Active)
             {
                 // The card ends when the timer runs out, or earlier on Return, Escape or A.
-                if (_time != null && _time.HasFinished || (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.RETURN) || FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.ESCAPE) || FCRoot.MotionControllers.GetButtonPress(Buttons.A)))
+                if (_time != null && _time.HasFinished || (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.RETURN) || FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.ESCAPE) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.A)))
                 {
                     // Pop before push, so the title card is replaced by the main menu instead of
                     // staying under it.
@@ -55,7 +55,7 @@ namespace SkypeGame.States
         public override void Draw()
         {
 
-            if (StateStatus != Status.Exiting)
+            if (StateStatus != Status.Hidden)
             {
                 // A value of -1 means no overlay between the two fades.
                 float tint = -1;

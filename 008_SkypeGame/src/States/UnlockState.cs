@@ -120,7 +120,7 @@ namespace SkypeGame.States
                 // an item.
                 if (_type != UnlockStateType.PlaysExpired)
                 {
-                    if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.ESCAPE) || FCRoot.MotionControllers.GetButtonPress(Buttons.Start))
+                    if (FCRoot.Keyboard.KeyPressedThisFrame(KeyCode.ESCAPE) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                     {
                         FCRoot.StateManager.PopState();
                     }
@@ -131,7 +131,7 @@ namespace SkypeGame.States
         public override void Draw()
         {
             // Skips drawing once "No Thanks" is chosen, since this screen is about to be popped.
-            if (StateStatus != Status.Exiting && !_done)
+            if (StateStatus != Status.Hidden && !_done)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.White);
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0, 0), false);

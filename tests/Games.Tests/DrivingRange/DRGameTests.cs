@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -118,7 +117,7 @@ namespace Games.Tests.DrivingRange
 
 		private static string V(string name, float x, float y, float z)
 		{
-			return string.Format(CultureInfo.InvariantCulture, "{0}{1} Y {2} Z {3}", name, x, y, z);
+			return string.Format("{0}{1} Y {2} Z {3}", name, x, y, z);
 		}
 
 		[Fact]

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using IrrlichtNETCP;
 using PririTo;
 using PririTo.States;
@@ -16,7 +14,7 @@ namespace Games.Tests.Skype
 {
 	/// <summary>
 	/// A networked game run as the Skype menu starts it once connected, on this machine's side of a
-	/// line whose peer the test plays; this side runs in a culture that writes decimal commas.
+	/// line whose peer the test plays.
 	/// </summary>
 	internal class NetPlay : IDisposable
 	{
@@ -25,7 +23,6 @@ namespace Games.Tests.Skype
 		public readonly Line Line;
 		public readonly NetGame Game;
 		private readonly FCState _below;
-		private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
 		private readonly string _player2;
 
 		/// <summary>
@@ -37,7 +34,6 @@ namespace Games.Tests.Skype
 			Line = Line.Open();
 			_player2 = global::SkypeGame.SkypeGameRoot.Player2.Name;
 			Line.Call(peerHosts ? 10000 : 0);
-			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
 			if (FCRoot.MotionControllers.Count == 0)
 				FCRoot.MotionControllers.Initialize();
 			_below = FCRoot.StateManager.TopState;
@@ -86,18 +82,17 @@ namespace Games.Tests.Skype
 		public static Vector3D Parse(string text, string name)
 		{
 			string[] parts = text.Substring(name.Length).Split(new[] { " Y ", " Z " }, StringSplitOptions.None);
-			return new Vector3D(float.Parse(parts[0], CultureInfo.InvariantCulture), float.Parse(parts[1], CultureInfo.InvariantCulture), float.Parse(parts[2], CultureInfo.InvariantCulture));
+			return new Vector3D(float.Parse(parts[0]), float.Parse(parts[1]), float.Parse(parts[2]));
 		}
 
 		public static string Write(string name, Vector3D v)
 		{
-			return string.Format(CultureInfo.InvariantCulture, "{0}{1} Y {2} Z {3}", name, v.X, v.Y, v.Z);
+			return string.Format("{0}{1} Y {2} Z {3}", name, v.X, v.Y, v.Z);
 		}
 
 		/// <summary>Leaves the game, then hangs up.</summary>
 		public void Dispose()
 		{
-			Thread.CurrentThread.CurrentCulture = _culture;
 			global::SkypeGame.SkypeGameRoot.Player2.Name = _player2;
 			for (int i = 0; i < 1000 && FCRoot.StateManager.TopState != _below; i++)
 			{

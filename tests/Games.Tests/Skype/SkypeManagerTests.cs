@@ -24,7 +24,7 @@ namespace Games.Tests.Skype
 			{
 				// The caller's seed is above the peer's: the caller hosts.
 				line.Call(0);
-				Assert.Equal(CallStatus.InProgress, FCSkypeManager.CallStatus);
+				Assert.Equal(CallStatus.Connected, FCSkypeManager.CallStatus);
 				Assert.True(FCRoot.SkypeManager.IsServer);
 
 				// Game text that starts like a control message goes escaped and comes back whole.

@@ -115,7 +115,7 @@ namespace Games.Tests.Skype
 				if (attach == null)
 				{
 					shown = ShowsUntil(answer);
-					Assert.Equal(SkypeStatus.SkypeInstalled, FCSkypeManager.Status);
+					Assert.Equal(SkypeStatus.NotInstalled, FCSkypeManager.Status);
 					return;
 				}
 				shown = ShowsUntil("Connecting to Skype");
@@ -153,11 +153,17 @@ namespace Games.Tests.Skype
 			try
 			{
 				Friends(menu, line);
-				Choose(menu, "gone");
-				Frame();
+				// The friend quits as the player chooses them: the call fails.
+				object peers = typeof(SKYPE4COMLib.Skype).GetField("_peers", Any).GetValue(line.Peer);
+				foreach (object peer in ((System.Collections.IDictionary)peers).Values)
+					((System.Net.Sockets.TcpClient)peer.GetType().GetField("Client").GetValue(peer)).Close();
+				Line.Until(() => !FCSkypeManager.OnlineFriends.Contains(line.Handle));
+				Choose(menu, line.Handle);
+				ShowsUntil("Connection refused by peer.  Press right button to go back.");
 				Assert.Same(menu, FCRoot.StateManager.TopState);
-				Assert.Equal(SkypeStatus.Attached, FCSkypeManager.Status);
-				ShowsUntil(line.Handle);
+				Leave(below);
+				menu = Open();
+				Friends(menu, line);
 
 				// The peer's client has refused the game access: it turns the call down.
 				Environment.SetEnvironmentVariable("SKYPE_STUB_ATTACH", "refused");
