@@ -1,7 +1,7 @@
 // Stand-in for the native PhysX engine's simulation: a plain, deterministic managed integrator.
 // Dynamic bodies move under gravity, forces and their velocities (no rotation solver); static and
-// kinematic shapes stop them with the material's restitution and friction; two dynamic bodies that
-// meet exchange velocity along the contact normal by mass; overlapping shape bounds raise contact
+// kinematic shapes stop them, and two dynamic bodies that meet exchange velocity along the contact
+// normal by mass, with the materials' restitution and friction; overlapping shape bounds raise contact
 // reports for pairs whose flags ask and trigger reports for trigger shapes; slow bodies fall asleep.
 // Reports are queued by simulate() and delivered by fetchResults() on the calling thread.
 using System;
@@ -639,9 +639,7 @@ internal sealed class NxSceneState : NxState
 			return;
 		NxMaterialState ma = Material(sa.Material), mb = Material(sb.Material);
 		float restitution = ( ma.Restitution + mb.Restitution ) / 2;
-		if (b.IsMoving)
-			restitution = -approach > BounceThreshold ? 1 : restitution;
-		else if (-approach < BounceThreshold * 4)
+		if (-approach < BounceThreshold * 4)
 			restitution = 0;
 		// Impulse per unit of inverse mass: the 1-D exchange along the normal.
 		float impulse = -( 1 + restitution ) * approach / inverseSum;
@@ -652,13 +650,11 @@ internal sealed class NxSceneState : NxState
 			a.WakeUp();
 		if (b.IsMoving && b.Sleeping)
 			b.WakeUp();
-		if (b.IsMoving)
-			return;
 		Vector3 tangent = relative - contact.Normal * approach;
 		float slide = tangent.Length();
 		if (slide <= 0)
 			return;
-		if (sa.Type == ShapeType.Sphere)
+		if (sa.Type == ShapeType.Sphere && !b.IsMoving)
 		{
 			// A sphere rolls instead of sliding: its spin follows the rolling speed and only the
 			// body's angular damping slows it.
@@ -667,9 +663,10 @@ internal sealed class NxSceneState : NxState
 			return;
 		}
 		float friction = ( ma.DynamicFriction + mb.DynamicFriction ) / 2;
-		float change = Math.Min(slide, friction * impulse * inverseA);
-		a.LinearVelocity -= tangent * ( change / slide );
-		frictionForce -= tangent * ( change / slide / inverseA / dt );
+		float change = Math.Min(slide, friction * impulse * inverseSum);
+		a.LinearVelocity -= tangent * ( change / slide * inverseA / inverseSum );
+		b.LinearVelocity += tangent * ( change / slide * inverseB / inverseSum );
+		frictionForce -= tangent * ( change / slide / inverseSum / dt );
 	}
 
 	/// <summary>Records overlaps between trigger shapes and the other actor's shapes.</summary>

@@ -94,10 +94,9 @@ namespace Games.Tests.Bowling
 				List<int> rolls = (List<int>)Get(Get(game, "_scoreBoard"), "_myScores");
 				RunUntil(() => rolls.Count > 0);
 
-				List<int> standing = ((IEnumerable)Get(game, "_pins")).Cast<object>()
-					.Select(p => (int)p.GetType().GetProperty("ID").GetValue(p, null)).ToList();
-				Assert.InRange(rolls[0], 1, 10);
-				Assert.Equal(10 - standing.Count, rolls[0]);
+				// Straight at the head pin: a strike, every pin down and none left standing.
+				Assert.Equal(10, rolls[0]);
+				Assert.Empty((IEnumerable)Get(game, "_pins"));
 			}
 			finally
 			{
@@ -122,7 +121,8 @@ namespace Games.Tests.Bowling
 						addScore.Invoke(board, ball);
 
 				// The tenth frames: the first player bowls straight, the second into the gutter.
-				for (int i = 0; i < 20000 && !(bool)Get(game, "_gameOver"); i++)
+				// The strike banners run on the clock, so the game is given time, not a frame count.
+				for (DateTime end = DateTime.Now.AddMinutes(3); DateTime.Now < end && !(bool)Get(game, "_gameOver");)
 				{
 					FCState top = FCRoot.StateManager.TopState;
 					if (top.GetType().Name == "UnlockState" && top.StateStatus == FCState.Status.Active)

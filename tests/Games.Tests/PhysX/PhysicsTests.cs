@@ -156,7 +156,8 @@ namespace Games.Tests.PhysX
 
 			Assert.True(box.LinearVelocity.X > 1.0f);
 			Assert.True(box.GlobalPosition.X > 3.5f);
-			Assert.True(sphere.LinearVelocity.X < box.LinearVelocity.X);
+			// Restitution 0, as the scene's material sets: the sphere does not bounce back, the two move on together.
+			Assert.Equal(box.LinearVelocity.X, sphere.LinearVelocity.X, 3);
 		}
 
 		[Fact]
