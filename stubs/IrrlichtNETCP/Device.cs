@@ -3,9 +3,12 @@
 // Space, Back, A, D1) is pressed for one frame and released the next; "wait N" holds the input for N
 // seconds of frames (50 a second); every line that names no key goes to the DirectInput stand-in (ControllerInput.Feed) and to StandardInput.LineReceived.
 // One line is taken a frame, in order, on the thread that calls Run. End of input closes the device.
+// Redirected input is read only once bytes wait (poll), so the reader stops when the process exits.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace IrrlichtNETCP
@@ -112,6 +115,7 @@ namespace IrrlichtNETCP
 		static readonly Queue<string> _lines = new Queue<string>();
 		static Thread _reader;
 		static bool _ended;
+		static volatile bool _stopped;
 
 		/// <summary>Every input line that names no key, whole, in input order.</summary>
 		public static event Action<string> LineReceived;
@@ -123,15 +127,52 @@ namespace IrrlichtNETCP
 				if (_reader != null) return;
 				_reader = new Thread(Read) { IsBackground = true, Name = "Standard input" };
 				_reader.Start();
+				// Mono waits at exit for a thread blocked in a read, even a background one.
+				AppDomain.CurrentDomain.ProcessExit += delegate { _stopped = true; };
 			}
 		}
 
 		static void Read()
 		{
+			TextReader input = Console.IsInputRedirected ? new StreamReader(new WaitingInput(), Console.InputEncoding) : Console.In;
 			string line;
-			while ((line = Console.In.ReadLine()) != null)
+			while (!_stopped && (line = input.ReadLine()) != null)
 				lock (_lines) _lines.Enqueue(line);
 			lock (_lines) _ended = true;
+		}
+
+		struct PollFd { public int Fd; public short Events; public short Revents; }
+
+		[DllImport("libc")]
+		static extern int poll(ref PollFd fd, uint count, int milliseconds);
+
+		/// <summary>
+		/// Redirected standard input, read once bytes wait there (polled a tenth of a second at a
+		/// time); it ends, as Console.In does, on a read error, and once the process exits.
+		/// </summary>
+		sealed class WaitingInput : Stream
+		{
+			readonly Stream _input = Console.OpenStandardInput();
+
+			public override int Read(byte[] buffer, int offset, int count)
+			{
+				PollFd fd = new PollFd { Fd = 0, Events = 1 };
+				do
+					if (_stopped) return 0;
+				while (poll(ref fd, 1, 100) <= 0);
+				try { return _input.Read(buffer, offset, count); }
+				catch (IOException) { return 0; }
+			}
+
+			public override bool CanRead { get { return true; } }
+			public override bool CanSeek { get { return false; } }
+			public override bool CanWrite { get { return false; } }
+			public override long Length { get { throw new NotSupportedException(); } }
+			public override long Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+			public override void Flush() { }
+			public override long Seek(long offset, SeekOrigin origin) { throw new NotSupportedException(); }
+			public override void SetLength(long value) { throw new NotSupportedException(); }
+			public override void Write(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
 		}
 
 		internal static bool TryTake(out string line)

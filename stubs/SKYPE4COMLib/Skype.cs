@@ -7,7 +7,7 @@
 // COM class does. Every instance met stays a friend, offline once its link drops. The user's handle is SKYPE_STUB_NAME, or "player" and the process id. An attach
 // is granted a second later, unless SKYPE_STUB_ATTACH says "refused" or "unavailable". An incoming
 // call rings for a second and is answered when this side is attached and has created an
-// application, otherwise refused.
+// application, otherwise refused. When the process exits, the link stops listening and closes.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -237,6 +237,9 @@ namespace SKYPE4COMLib
 		private readonly List<CallChannelManager> _managers = new List<CallChannelManager>();
 		private readonly Dictionary<string, Application> _applications = new Dictionary<string, Application>();
 		private bool _attached;
+		private readonly List<TcpClient> _clients = new List<TcpClient>();
+		private TcpListener _listener;
+		private volatile bool _closing;
 		private _ISkypeEvents_ConnectionStatusEventHandler _connectionStatus;
 		private _ISkypeEvents_CallStatusEventHandler _callStatus;
 
@@ -272,6 +275,7 @@ namespace SKYPE4COMLib
 			Thread link = new Thread(Link);
 			link.IsBackground = true;
 			link.Start();
+			AppDomain.CurrentDomain.ProcessExit += delegate { Close(); };
 		}
 
 		public string CurrentUserHandle { get { return _handle; } }
@@ -392,11 +396,11 @@ namespace SKYPE4COMLib
 
 		/// <summary>
 		/// Listens on the port, or connects to the instance listening there; again whenever the
-		/// link drops.
+		/// link drops, until the process ends.
 		/// </summary>
 		private void Link()
 		{
-			while (true)
+			while (!_closing)
 			{
 				TcpListener listener = new TcpListener(IPAddress.Loopback, _port);
 				try
@@ -410,13 +414,23 @@ namespace SKYPE4COMLib
 
 				if (listener != null)
 				{
-					while (true)
+					lock (_lock)
+						_listener = listener;
+					try
 					{
-						TcpClient client = listener.AcceptTcpClient();
-						Thread reader = new Thread(() => Serve(client));
-						reader.IsBackground = true;
-						reader.Start();
+						while (!_closing)
+						{
+							TcpClient client = listener.AcceptTcpClient();
+							Thread reader = new Thread(() => Serve(client));
+							reader.IsBackground = true;
+							reader.Start();
+						}
 					}
+					catch (Exception) when (_closing)
+					{
+						// Close stopped the listener.
+					}
+					return;
 				}
 
 				try
@@ -436,8 +450,12 @@ namespace SKYPE4COMLib
 		private void Serve(TcpClient client)
 		{
 			Peer peer = new Peer { Client = client };
+			lock (_lock)
+				_clients.Add(client);
 			try
 			{
+				if (_closing)
+					return;
 				NetworkStream stream = client.GetStream();
 				peer.Writer = new StreamWriter(stream, new UTF8Encoding(false)) { AutoFlush = true, NewLine = "\n" };
 				StreamReader reader = new StreamReader(stream, new UTF8Encoding(false));
@@ -472,8 +490,31 @@ namespace SKYPE4COMLib
 			finally
 			{
 				client.Close();
+				lock (_lock)
+					_clients.Remove(client);
 				Drop(peer);
 			}
+		}
+
+		/// <summary>
+		/// The process is ending: stops listening and closes the connections, so that no thread of
+		/// the link is left in an accept or a read (Mono waits at exit for such a thread, even a
+		/// background one).
+		/// </summary>
+		private void Close()
+		{
+			TcpListener listener;
+			List<TcpClient> clients;
+			lock (_lock)
+			{
+				_closing = true;
+				listener = _listener;
+				clients = new List<TcpClient>(_clients);
+			}
+			if (listener != null)
+				listener.Stop();
+			foreach (TcpClient client in clients)
+				client.Close();
 		}
 
 		private void Drop(Peer peer)
