@@ -4,10 +4,11 @@
 // application's text stream over loopback. The port is the setting SKYPE_STUB_PORT (both instances
 // use the same one: the first listens on 127.0.0.1:port, the second connects to it). With the
 // setting absent, Skype is not installed: creating a Skype throws COMException, as an unregistered
-// COM class does. Every instance met stays a friend, offline once its link drops. The user's handle is SKYPE_STUB_NAME, or "player" and the process id. An attach
-// is granted a second later, unless SKYPE_STUB_ATTACH says "refused" or "unavailable". An incoming
-// call rings for a second and is answered when this side is attached and has created an
-// application, otherwise refused. When the process exits, the link stops listening and closes.
+// COM class does. Every instance met stays a friend, offline once its link drops. The user's
+// handle is SKYPE_STUB_NAME, or "player" and the process id. An attach is granted a second later,
+// unless SKYPE_STUB_ATTACH says "refused" or "unavailable". An incoming call rings for a second and
+// is answered when this side is attached and has created an application, otherwise refused. When
+// the process exits, the link stops listening and closes.
 using System;
 using System.Collections;
 using System.Collections.Generic;
