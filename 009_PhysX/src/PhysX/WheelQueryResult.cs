@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Numerics;
+using galreNia.PhysX;
 
 namespace PhysX
 {
@@ -22,7 +23,7 @@ namespace PhysX
         /// </summary>
         private bool isInAir;
         private Actor tireContactActor;
-        private Shape tireContactShape;
+        private BaseShape tireContactShape;
         private Material tireSurfaceMaterial;
         /// <summary>
         /// Plain integer with no range check here; any value, including negative, is stored as
@@ -95,7 +96,7 @@ namespace PhysX
         /// <summary>
         /// The shape the wheel is hitting.
         /// </summary>
-        public Shape TireContactShape
+        public BaseShape TireContactShape
         {
             get { return this.tireContactShape; }
             set { this.tireContactShape = value; }
