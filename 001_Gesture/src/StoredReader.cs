@@ -399,6 +399,7 @@ namespace Gesture
         private float checkScore(GestureSignature target)
         {
             float score = 0;
+            Boolean ended = false;
 
             int startTime = 0;
             analyzeData(target,
@@ -412,6 +413,7 @@ namespace Gesture
                 },
                 delegate()
                 {
+                    ended = true;
                     return;
                 },
                 delegate(int tXD2, int tYD2, int tZD2, int sEI)
@@ -420,7 +422,7 @@ namespace Gesture
                 });
 
             // Clamped so a large accumulated error gives 0 rather than a negative score.
-            return Math.Max(100 - score, 0);
+            return ended ? Math.Max(100 - score, 0) : 0;
         }
 
         public override float checkProgress(String gestureName)
@@ -745,7 +747,13 @@ namespace Gesture
             //If exceeds time
             for (int i = progresses.Count - 1; i >= 0; i--)
             {
-                GestureSignature signature = gestures[GestureIndex(progresses[i])].signatures[progresses[i].sigIndex];
+                int gestureIndex = GestureIndex(progresses[i]);
+                if (gestureIndex < 0)
+                {
+                    progresses.RemoveAt(i);
+                    continue;
+                }
+                GestureSignature signature = gestures[gestureIndex].signatures[progresses[i].sigIndex];
                 // Attempts older than the signature time widened by tolerance are dropped.
                 if (time - progresses[i].startTime > signature.time * (1 + signature.tolerance))
                 {
