@@ -498,7 +498,8 @@ namespace Baseball
 
             // A bunt is a controller held nearly still on Y. It sends the ball back at a quarter
             // of its incoming speed.
-            if (GetDistance("pitcher", _ball) > _swingRadius && IsBunting(controller))
+            if (GetDistance("pitcher", _ball) > _swingRadius && IsBunting(controller) &&
+                (!_pitchWasBall || BallBehindPlate()))
             {
                 if (!_pitchWasBall)
                 {

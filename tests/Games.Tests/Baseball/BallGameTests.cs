@@ -209,6 +209,16 @@ namespace Games.Tests.Baseball
 				ControllerInput.Feed("pad 1 release A");
 				RunUntil(() => Count(game, "Strikes") == 1);
 				Assert.Equal("Fastball", Field(Field(game, "_ball"), "_pitchType").ToString());
+
+				// A batter holding still bunts: the pitch is met in the zone, not let by as a ball.
+				RunUntil(() => (bool)Field(game, "_followBall") && Field(game, "_resultTimer") == null);
+				ControllerInput.Feed("pad 0 x 0 y 0 z 0");
+				ControllerInput.Feed("pad 1 x 0 y 1800 press A");
+				Frame();
+				Frame();
+				ControllerInput.Feed("pad 1 release A");
+				RunUntil(() => Field(game, "_resultTimer") != null);
+				Assert.NotEqual("Ball", Result(game));
 			}
 			finally
 			{
