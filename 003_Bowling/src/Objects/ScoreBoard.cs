@@ -438,12 +438,12 @@ namespace Bowling.Objects
         }
 
         /// <summary>
-        /// A player has finished once frame 10 has its first roll and no extra roll remains. In
+        /// A player has finished once frame 10 has its second roll and no extra roll remains. In
         /// one-player games the second player is not checked.
         /// </summary>
         internal bool IsGameOver()
         {
-            return _myScores.Count >= 19 && !HasExtraShots(true) && ((_hisName == "") || (_hisScores.Count >= 19 && !HasExtraShots(false)));
+            return _myScores.Count >= 20 && !HasExtraShots(true) && ((_hisName == "") || (_hisScores.Count >= 20 && !HasExtraShots(false)));
         }
 
         internal bool IsInExtraShots(bool player1)

@@ -102,7 +102,10 @@ namespace Games.Tests.Bowling
 		public void TheGameIsOverWhenEveryPlayerHasBowledTenFrames()
 		{
 			NineEmptyFrames(true);
-			Bowl(true, 0, 0);
+			// the first ball of an open tenth frame leaves its second ball to bowl
+			Bowl(true, 0);
+			Assert.False((bool)Call("IsGameOver"));
+			Bowl(true, 0);
 			Assert.True((bool)Call("IsGameOver"));
 
 			// with a second player, his ten frames are still to come
