@@ -45,8 +45,12 @@ namespace galreNia
 
 		public virtual bool Remove(TKey key)
 		{
-			// The value is read first so it can be reported; a missing key throws
-			// KeyNotFoundException here, before anything is removed.
+			// The value is read first so it can be reported; a missing key returns
+			// false here, before anything is removed.
+			if (!_collection.ContainsKey(key))
+			{
+				return false;
+			}
 			KeyValuePair<TKey, TValue> item = new KeyValuePair<TKey,TValue>(key, this[key]);
 			bool returnVal = _collection.Remove(key);
 			if (onRemove != null)
