@@ -62,10 +62,13 @@ namespace galreNia
         /// <returns>True if successful, false if otherwise</returns>
         public override bool Remove(T item)
         {
-            // The event fires whether or not the item was found.
+            // The event fires only when the item was found and removed.
             bool success = base.Remove(item);
 
-            RaiseRemove(item);
+            if (success)
+            {
+                RaiseRemove(item);
+            }
 
             return success;
         }
