@@ -1013,6 +1013,13 @@ namespace galreNia
                 {
                     xx = -xx;
                 }
+                else if (!xyz && !xzz && !yzz)
+                {
+                    if (!xypos)
+                        yy = -yy;
+                    if (!xzpos)
+                        zz = -zz;
+                }
 
                 return new AxisAngle(new Vector3((float)xx, (float)yy, (float)zz), (float)angle);
             }
