@@ -39,12 +39,17 @@ namespace galreNia
         }
 
         /// <summary>
-        /// This walks every instance field, and the items of any enumerable, depth first. There is
-        /// no record of visited nodes.
+        /// This walks every instance field, and the items of any enumerable, depth first. Nodes
+        /// already on the current path are not walked again.
         /// </summary>
         private static void FindVariableReferencesR(object node, object find, List<Type> locations)
         {
-            if (node == null)
+            FindVariableReferencesR(node, find, locations, new List<object>());
+        }
+
+        private static void FindVariableReferencesR(object node, object find, List<Type> locations, List<object> path)
+        {
+            if (node == null || path.Exists(seen => ReferenceEquals(seen, node)))
             {
                 return;
             }
@@ -56,7 +61,7 @@ namespace galreNia
             List<object> members = new List<object>();
 
             // members -> the values of all public and non public instance fields
-            foreach (FieldInfo member in ofType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            foreach (FieldInfo member in ofType.IsPrimitive ? new FieldInfo[0] : ofType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 members.Add(member.GetValue(node));
             }
@@ -73,12 +78,14 @@ namespace galreNia
             }
 
             // recursively look through object for references
+            path.Add(node);
             foreach (object member in members)
             {
                 // Children are searched before this node is checked, so deeper matches appear in
                 // the list before shallower ones.
-                FindVariableReferencesR(member, find, locations);
+                FindVariableReferencesR(member, find, locations, path);
             }
+            path.RemoveAt(path.Count - 1);
 
             // check for reference
             if (node == find)
