@@ -219,13 +219,13 @@ namespace PririTo.EventScripting
             MethodInfo checkMethod = GetMethodInfo(text);
             // A branch line that is blank or unrecognised parses to null, and If then skips that
             // branch.
-            Instruction ifBlock = ParseInstruction(tokens);
+            Instruction ifBlock = tokens.Length == 0 ? null : ParseInstruction(tokens);
 
             //Read the next line; it should be.            
             input = tr.ReadLine();
             tokens = input.Split(SPLIT_CHARS, StringSplitOptions.RemoveEmptyEntries); //split kw and arguments
 
-            Instruction elseBlock = ParseInstruction(tokens);
+            Instruction elseBlock = tokens.Length == 0 ? null : ParseInstruction(tokens);
 
             return new If(checkMethod, ifBlock, elseBlock);
         }
