@@ -136,10 +136,10 @@ namespace PririTo
             newPos.Y = (source.Y - viewport.Y) / (viewport.Height) * 2 - 1;
             newPos.Z = (source.Z - camera.NearValue) / (camera.FarValue - camera.NearValue);
 
-            newPos = clip.TransformVect(ref newPos);
+            // w comes from the normalized newPos components, before they are transformed.
+            float w = newPos.X * clip.GetM(0, 3) + newPos.Y * clip.GetM(1, 3) + newPos.Z * clip.GetM(2, 3) + clip.GetM(3, 3);
 
-            // w comes from the raw source components, not the normalized newPos.
-            float w = source.X * clip.GetM(0, 3) + source.Y * clip.GetM(1, 3) + source.Z * clip.GetM(2, 3) + clip.GetM(3, 3);
+            newPos = clip.TransformVect(ref newPos);
 
             // The division is skipped only when w - 1 lies between -1.401298E-45 and
             // float.Epsilon, which is the smallest float step on each side, so in practice this is
