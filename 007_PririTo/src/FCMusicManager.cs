@@ -35,7 +35,7 @@ namespace PririTo
             {
                 if (_loop)
                 {
-                    if (!MusicPlayer.IsPlaying)
+                    if (!MusicPlayer.IsPlaying && _resetTimes.ContainsKey(_playingSong))
                     {
                         MusicPlayer.Play();
                         // Play restarts from the beginning, then it jumps to the song's reset time
@@ -106,7 +106,7 @@ namespace PririTo
         {
             // Asking for the song already playing only changes the loop flag and does not restart
             // it.
-            if (_playingSong != name)
+            if (_playingSong != name || !MusicPlayer.IsPlaying)
             {
                 if (_bgm.ContainsKey(name))
                 {
