@@ -79,7 +79,7 @@ namespace PririTo
         {
             lock (IrrGateKeeper)
             {
-                if (_device.Run())
+                if (_running && _device.Run())
                 {
                     // The states are only drawn if the update finished within one 0.02-second
                     // frame. When it didn't, drawing is skipped and RunningSlowly is set so the
@@ -103,8 +103,8 @@ namespace PririTo
                 }
                 else
                 {
-                    // Once Run returns false the window is gone, so the device is disposed and the
-                    // loop ends.
+                    // Once Run returns false the window is gone, or Exit was called, so the device
+                    // is disposed and the loop ends.
                     _device.Dispose();
                     _running = false;
                 }
@@ -113,7 +113,6 @@ namespace PririTo
 
         public static void Exit()
         {
-            _device.Dispose();
             _running = false;
         }
 
