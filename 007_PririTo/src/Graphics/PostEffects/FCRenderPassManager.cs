@@ -176,8 +176,11 @@ namespace PririTo.Graphics.PostEffects
                         tempTexture = p.RenderPass(tempTexture);
                 }
 
-                // If no pass is active, tempTexture stays null and DrawTextureToScreen throws.
-                DrawTextureToScreen(tempTexture);
+                // If no pass is active, tempTexture stays null and the scene is drawn directly.
+                if (tempTexture != null)
+                    DrawTextureToScreen(tempTexture);
+                else
+                    _device.SceneManager.DrawAll();
             }
             else
             {
