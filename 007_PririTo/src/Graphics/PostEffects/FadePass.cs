@@ -86,7 +86,7 @@ namespace PririTo.Graphics.PostEffects
 			blend = _isOver ? 1.0f : blend;
 
 			// The cast truncates, so a blend of 0.999 gives 254, not 255.
-			_transitionColor.A = (int)(blend * 255);
+			_transitionColor = new Color( (int)(blend * 255), _fadeColor.R, _fadeColor.G, _fadeColor.B );
             FCRenderPassManager.FinalColor = _transitionColor;
 
 			// The texture is passed on unchanged; the fade works only through FinalColor.
@@ -101,6 +101,7 @@ namespace PririTo.Graphics.PostEffects
 		{
 			_isOver = false;
 			_fadingIn = true;
+			_waitingWhileFaded = false;
 			_fadeTime.Reset();
 		}
 
