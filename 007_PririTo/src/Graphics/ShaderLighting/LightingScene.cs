@@ -34,7 +34,7 @@ namespace PririTo.Graphics.ShaderLighting
 		private int _shaderMatTransparent;
 
 		// Shader constants
-		float[][] lights = new float[ LightingScene.SUPPORTED_LIGHTS ][];
+		float[][] lights = new float[ LightingScene.SUPPORTED_LIGHTS * 2 ][];
 
 		public Colorf Ambient
 		{
@@ -134,8 +134,8 @@ namespace PririTo.Graphics.ShaderLighting
 			// smaller.
 			for ( int i = 0; ( i < ( LightingScene.SUPPORTED_LIGHTS * 2 ) ) && ( i < ( this._lights.Count * 2 ) ); i+= 2 )
 			{
-				this.lights[ i / 2 ] = this._lights[ i / 2 ].LocationRadius;
-				this.lights[ i / 2 + 1 ] = this._lights[ i / 2 ].ColorFalloffVisibility;
+				this.lights[ i ] = this._lights[ i / 2 ].LocationRadius;
+				this.lights[ i + 1 ] = this._lights[ i / 2 ].ColorFalloffVisibility;
 			}
 
 		}
@@ -191,7 +191,7 @@ namespace PririTo.Graphics.ShaderLighting
                 // picked whenever the type name contains "Transparent".
                 if ( mat.Lighting )
 				{
-					if( Enum.GetName( typeof( MaterialType ), mat.MaterialType ).Contains("Transparent") )
+					if( ( Enum.GetName( typeof( MaterialType ), mat.MaterialType ) ?? string.Empty ).Contains("Transparent") )
 					{
 						mat.MaterialType = ( MaterialType )this._shaderMatTransparent;
 					}
