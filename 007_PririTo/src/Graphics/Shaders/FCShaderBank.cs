@@ -63,7 +63,7 @@ namespace PririTo.Graphics.Shaders
         static FCShaderBank()
         {
             initialized = false;
-            shaders = new Dictionary<string, HLSLShader>();
+            shaders = new Dictionary<string, HLSLShader>(StringComparer.OrdinalIgnoreCase);
         }
         #endregion
 
