@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 
 using IrrlichtNETCP;
@@ -55,9 +56,9 @@ namespace PririTo.IO
             string second = text.Substring(comma1 + 1, comma2 - comma1 - 1);
             string third = text.Substring(comma2 + 1);
 
-            double x = Double.Parse(first);
-            double y = Double.Parse(second);
-            double z = Double.Parse(third);
+            double x = Double.Parse(first, CultureInfo.InvariantCulture);
+            double y = Double.Parse(second, CultureInfo.InvariantCulture);
+            double z = Double.Parse(third, CultureInfo.InvariantCulture);
             Vector3D result = new Vector3D((float)x, (float)y, (float)z);
             return result;
 
@@ -67,8 +68,8 @@ namespace PririTo.IO
         {
             try
             {
-                // Uses the current culture's number format; any parse failure gives 0.
-                float result = (float)Double.Parse(text);
+                // Uses the invariant culture's number format; any parse failure gives 0.
+                float result = (float)Double.Parse(text, CultureInfo.InvariantCulture);
                 return result;
             }
             catch (Exception)
