@@ -53,8 +53,8 @@ namespace PririTo.Physics
         }
 
         /// <summary>
-        /// Safe to call twice; after the first call the node is null. The physics controller itself
-        /// is not released here.
+        /// Safe to call twice; after the first call the node is null. The physics controller is
+        /// released on the first call.
         /// </summary>
         public void Destroy()
         {
@@ -64,6 +64,7 @@ namespace PririTo.Physics
                 _animator.Dispose();
                 _node.Remove();
                 _node = null;
+                _controller.Dispose();
             }
         }
 
