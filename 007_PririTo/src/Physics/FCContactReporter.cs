@@ -54,7 +54,7 @@ namespace PririTo.Physics
                 masked = (int)flags & mask;
                 if (masked != 0)
                 {
-                    _receiverMap[masked].Remove(receiver);
+                    _receiverMap[mask].Remove(receiver);
                 }
             }
         }
@@ -72,7 +72,7 @@ namespace PririTo.Physics
                 masked = (int)flags & mask;
                 if (masked != 0)
                 {
-                    foreach (IFCTriggerReceiver receiver in _receiverMap[masked])
+                    foreach (IFCTriggerReceiver receiver in _receiverMap[mask])
                     {
                         output.Add(receiver);
                     }
@@ -132,7 +132,7 @@ namespace PririTo.Physics
                 masked = (int)flags & mask;
                 if (masked != 0)
                 {
-                    _receiverMap[masked].Remove(receiver);
+                    _receiverMap[mask].Remove(receiver);
                 }
             }
         }
@@ -146,7 +146,7 @@ namespace PririTo.Physics
                 masked = (int)flags & mask;
                 if (masked != 0)
                 {
-                    foreach (IFCReportReceiver receiver in _receiverMap[masked])
+                    foreach (IFCReportReceiver receiver in _receiverMap[mask])
                     {
                         output.Add(receiver);
                     }
