@@ -85,7 +85,6 @@ namespace PririTo.Physics
             Microsoft.DirectX.Vector4 currActual = Microsoft.DirectX.Vector3.Transform( offDX, this.RotationMatrix );
 
             // set the new rotation
-            Vector3D old = EntityNode.Rotation;
             Rotation = newRotation;
 
             // find the offset (in radians)
