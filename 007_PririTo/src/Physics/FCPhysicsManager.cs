@@ -507,7 +507,7 @@ namespace PririTo.Physics
 
         public void RegisterReceiver( FCTrigger trigger, FCEntity entity, IFCTriggerReceiver receiver, TriggerReportFlag flags )
 		{
-			_triggerReporter.AddMapping( trigger, entity, receiver );
+			_triggerReporter.AddMapping( trigger, entity, receiver, flags );
 		}
 
         /// <summary>
