@@ -128,7 +128,7 @@ namespace PririTo.Resources
 			Modify( mesh, new string[] { "turtlelong.png" }, new string[] { "turtlelong.png"  } );
 		}
 
-		// Modifies all meshbuffers of our mesh so that they use alpha transparency and no backface culling.
+		// Modifies the meshbuffers of our mesh whose textures are listed so that they use alpha transparency and/or no backface culling.
         private static void Modify( AnimatedMesh mesh, string[] alphalist, string[] backfacelist )
         {
             // Only the mesh for frame 0 is changed.
@@ -138,11 +138,13 @@ namespace PririTo.Resources
                 // A new Material is built and assigned back to the buffer. The second one is built
                 // from the just-assigned material, so the alpha type set here is kept.
                 Material mat1 = new Material( buffer.Material.Raw );
-                mat1.MaterialType = MaterialType.TransparentAlphaChannel;
+                if ( alphalist != null && TextureContains( buffer.Material.Texture1, alphalist ) )
+                    mat1.MaterialType = MaterialType.TransparentAlphaChannel;
                 buffer.Material = mat1;
 
                 Material mat2 = new Material( buffer.Material.Raw );
-                mat2.BackfaceCulling = false;
+                if ( backfacelist != null && TextureContains( buffer.Material.Texture1, backfacelist ) )
+                    mat2.BackfaceCulling = false;
                 buffer.Material = mat2;
             }
         }
