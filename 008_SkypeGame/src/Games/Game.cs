@@ -250,6 +250,7 @@ namespace SkypeGame.Games
             {
                 obj.Destroy();
             }
+            _overriddenPhysicsEntities.Clear();
 
             _sceneMgr.Clear();
             _isLoaded = false;
