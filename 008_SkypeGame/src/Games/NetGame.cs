@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using PririTo;
 using PririTo.States;
 using PririTo.Loading;
@@ -115,6 +116,8 @@ namespace SkypeGame.Games
 		public override void Teardown()
 		{
 			FCMusicManager.FadeOut(500);
+			if (_isNetworked)
+				FCSkypeManager.NetDataRecieved -= DataReceived;
 			base.Teardown();
 		}
 
@@ -348,7 +351,7 @@ namespace SkypeGame.Games
 
 		protected string V3DToString(string name, IrrlichtNETCP.Vector3D v3)
 		{
-			return name + v3.X + " Y " + v3.Y + " Z " + v3.Z;
+			return name + v3.X.ToString(CultureInfo.InvariantCulture) + " Y " + v3.Y.ToString(CultureInfo.InvariantCulture) + " Z " + v3.Z.ToString(CultureInfo.InvariantCulture);
 		}
 
 		protected IrrlichtNETCP.Vector3D V3DFromString(string name, string content)
@@ -357,9 +360,9 @@ namespace SkypeGame.Games
 			// name sits at index 0. The +2 offsets leave a leading space, which float.Parse
 			// accepts.
 			IrrlichtNETCP.Vector3D output = new IrrlichtNETCP.Vector3D(
-				float.Parse(content.Substring(content.IndexOf(name) + name.Length, content.IndexOf(" Y ") - name.Length)),
-				float.Parse(content.Substring(content.IndexOf(" Y ") + 2, content.IndexOf(" Z ") - content.IndexOf(" Y ") - 2)),
-				float.Parse(content.Substring(content.IndexOf(" Z ") + 2)));
+				float.Parse(content.Substring(content.IndexOf(name) + name.Length, content.IndexOf(" Y ") - name.Length), CultureInfo.InvariantCulture),
+				float.Parse(content.Substring(content.IndexOf(" Y ") + 2, content.IndexOf(" Z ") - content.IndexOf(" Y ") - 2), CultureInfo.InvariantCulture),
+				float.Parse(content.Substring(content.IndexOf(" Z ") + 2), CultureInfo.InvariantCulture));
 			return output;
 		}
 
