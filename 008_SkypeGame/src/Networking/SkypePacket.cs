@@ -44,11 +44,15 @@ namespace SkypeGame.Networking
         /// </summary>
         public void Send()
         {
-            XmlSerializer xmlSerializer = new XmlSerializer(typeof(Dictionary<String, String>));
+            XmlSerializer xmlSerializer = new XmlSerializer(typeof(string[][]));
+            string[][] pairs = new string[_data.Count][];
+            int index = 0;
+            foreach (KeyValuePair<string, string> pair in _data)
+                pairs[index++] = new string[] { pair.Key, pair.Value };
 
             string xmlizedString = null;
             Stream stream = new MemoryStream();
-            xmlSerializer.Serialize(stream, _data);
+            xmlSerializer.Serialize(stream, pairs);
             stream.Position = 0;
             using (StreamReader streamReader = new StreamReader(stream))
             {

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Xml;
-using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace SkypeGame.Networking
@@ -15,15 +14,17 @@ namespace SkypeGame.Networking
         {
             if(string.IsNullOrEmpty(transmission))
                 return null;
-            XmlSerializer xmlSerializer = new XmlSerializer(typeof(Dictionary<string, string>));
+            XmlSerializer xmlSerializer = new XmlSerializer(typeof(string[][]));
             XmlTextReader xmlReader = new XmlTextReader(new StringReader(transmission));
             // External entity resolution is turned off while parsing the received XML.
             xmlReader.XmlResolver = null;
 
             if (xmlSerializer.CanDeserialize(xmlReader))
             {
-                Dictionary<string, string> data = (Dictionary<string, string>) xmlSerializer.Deserialize(xmlReader);
-                return new SkypePacket() { Data = data };
+                SkypePacket packet = new SkypePacket();
+                foreach (string[] pair in (string[][]) xmlSerializer.Deserialize(xmlReader))
+                    packet.AddData(pair[0], pair[1]);
+                return packet;
             }
 
             return null;
