@@ -80,7 +80,7 @@ public class ControllerManager : DoxyBindObject
     /// Get all controllers.
     /// </summary>
     [DllImport("PhysX.dll", EntryPoint = "ControllerManager_getControllers"), System.Security.SuppressUnmanagedCodeSecurity]
-    private static extern IntPtr[] ControllerManager_getControllers_INVOKE(HandleRef classPointer, bool call_explicit);
+    private static extern IntPtr ControllerManager_getControllers_INVOKE(HandleRef classPointer, bool call_explicit);
     /// <summary>
     /// Retrieves pointer to the debug data.
     /// Debug data can be be used to visualize parts of the rendering.
@@ -179,9 +179,13 @@ public class ControllerManager : DoxyBindObject
     /// </summary>
     public DoxyBindArray<NxController> getControllers()
     {
-        // Relies on an explicit conversion from the IntPtr[] returned by the native call to
-        // DoxyBindArray<NxController>.
-        return (DoxyBindArray<NxController>)ControllerManager.ControllerManager_getControllers_INVOKE(ClassPointer,doSetFunctionPointers);
+        // Copies the native pointer array into an IntPtr[] and relies on an explicit conversion
+        // from it to DoxyBindArray<NxController>.
+        IntPtr nativeArray = ControllerManager.ControllerManager_getControllers_INVOKE(ClassPointer,doSetFunctionPointers);
+        IntPtr[] pointers = new IntPtr[getNbControllers()];
+        if( nativeArray != IntPtr.Zero && pointers.Length > 0 )
+            Marshal.Copy( nativeArray, pointers, 0, pointers.Length );
+        return (DoxyBindArray<NxController>)pointers;
     }
     /// <summary>
     /// Retrieves pointer to the debug data.
