@@ -60,9 +60,9 @@ namespace PhysX.NET
          [DllImport("PhysX.dll", EntryPoint = "get_NxActorDescBase_userData", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
          static extern IntPtr get_NxActorDescBase_userData_INVOKE(HandleRef classPointer);
          [DllImport("PhysX.dll", EntryPoint = "set_NxActorDescBase_name", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
-         static extern void set_NxActorDescBase_name_INVOKE(HandleRef classPointer, String newvalue);
+         static extern void set_NxActorDescBase_name_INVOKE(HandleRef classPointer, IntPtr newvalue);
          [DllImport("PhysX.dll", EntryPoint = "get_NxActorDescBase_name", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
-         static extern String get_NxActorDescBase_name_INVOKE(HandleRef classPointer);
+         static extern IntPtr get_NxActorDescBase_name_INVOKE(HandleRef classPointer);
          [DllImport("PhysX.dll", EntryPoint = "set_NxActorDescBase_compartment", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
          static extern void set_NxActorDescBase_compartment_INVOKE(HandleRef classPointer, HandleRef newvalue);
          [DllImport("PhysX.dll", EntryPoint = "get_NxActorDescBase_compartment", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
@@ -273,13 +273,13 @@ namespace PhysX.NET
         {
             set
             {
-                // The default ANSI string marshaling sends a null-terminated byte string; a null
-                // string passes a null pointer.
-                set_NxActorDescBase_name_INVOKE(ClassPointer, value);
+                // The string is copied into a null-terminated ANSI buffer that stays allocated,
+                // because the native side keeps the pointer; a null string passes a null pointer.
+                set_NxActorDescBase_name_INVOKE(ClassPointer, value != null ? Marshal.StringToHGlobalAnsi(value) : IntPtr.Zero);
                     }
             get
             {
-                String __retval = get_NxActorDescBase_name_INVOKE(ClassPointer);
+                String __retval = Marshal.PtrToStringAnsi(get_NxActorDescBase_name_INVOKE(ClassPointer));
                 return __retval;
             }
         }
