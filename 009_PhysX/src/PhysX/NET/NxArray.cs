@@ -13,6 +13,7 @@ namespace PhysX.NET
 		/// </summary>
 		protected static Dictionary<IntPtr, WeakReference> database = new Dictionary<IntPtr, WeakReference>();
 		public static NxArray<T> GetClass(IntPtr ptr) {
+			if(ptr == IntPtr.Zero) return null;
 			WeakReference wr;if(database.TryGetValue(ptr, out wr) && wr.IsAlive) {return (NxArray<T>)wr.Target;}	
 			return new NxArray<T>(ptr);
 		}
