@@ -141,26 +141,26 @@ namespace PhysX.NET
 
 		[DllImport("PhysX.dll", EntryPoint = "NxBox_GetCenter")]
 		[SuppressUnmanagedCodeSecurity()]
-		private static extern NxVec3[] NxBox_GetCenter_INVOKE (HandleRef  classPointer, bool call_explicit);
+		private static extern IntPtr NxBox_GetCenter_INVOKE (HandleRef  classPointer, bool call_explicit);
 		public NxVec3[] GetCenter ()
 		{
-			return NxBox_GetCenter_INVOKE(ClassPointer, doSetFunctionPointers);
+			return new NxVec3[] { (NxVec3)Marshal.PtrToStructure(NxBox_GetCenter_INVOKE(ClassPointer, doSetFunctionPointers), typeof(NxVec3)) };
 		}
 
 		[DllImport("PhysX.dll", EntryPoint = "NxBox_GetExtents")]
 		[SuppressUnmanagedCodeSecurity()]
-		private static extern NxVec3[] NxBox_GetExtents_INVOKE (HandleRef  classPointer, bool call_explicit);
+		private static extern IntPtr NxBox_GetExtents_INVOKE (HandleRef  classPointer, bool call_explicit);
 		public NxVec3[] GetExtents ()
 		{
-			return NxBox_GetExtents_INVOKE(ClassPointer, doSetFunctionPointers);
+			return new NxVec3[] { (NxVec3)Marshal.PtrToStructure(NxBox_GetExtents_INVOKE(ClassPointer, doSetFunctionPointers), typeof(NxVec3)) };
 		}
 
 		[DllImport("PhysX.dll", EntryPoint = "NxBox_GetRot")]
 		[SuppressUnmanagedCodeSecurity()]
-		private static extern NxMat33[] NxBox_GetRot_INVOKE (HandleRef  classPointer, bool call_explicit);
+		private static extern IntPtr NxBox_GetRot_INVOKE (HandleRef  classPointer, bool call_explicit);
 		public NxMat33[] GetRot ()
 		{
-			return NxBox_GetRot_INVOKE(ClassPointer, doSetFunctionPointers);
+			return new NxMat33[] { (NxMat33)Marshal.PtrToStructure(NxBox_GetRot_INVOKE(ClassPointer, doSetFunctionPointers), typeof(NxMat33)) };
 		}
 		protected override void SetPointer (IntPtr ptr)
 		{
