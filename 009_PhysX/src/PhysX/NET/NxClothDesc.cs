@@ -194,7 +194,7 @@ namespace PhysX.NET
 		static extern void set_NxClothDesc_name_INVOKE(System.Runtime.InteropServices.HandleRef classPointer, String newvalue);
 		[global::System.Runtime.InteropServices.DllImport("PhysX.dll", EntryPoint="get_NxClothDesc_name")]
 		[global::System.Security.SuppressUnmanagedCodeSecurity]
-		static extern String get_NxClothDesc_name_INVOKE(System.Runtime.InteropServices.HandleRef classPointer);
+		static extern System.IntPtr get_NxClothDesc_name_INVOKE(System.Runtime.InteropServices.HandleRef classPointer);
 		[global::System.Runtime.InteropServices.DllImport("PhysX.dll", EntryPoint="set_NxClothDesc_compartment")]
 		[global::System.Security.SuppressUnmanagedCodeSecurity]
 		static extern void set_NxClothDesc_compartment_INVOKE(System.Runtime.InteropServices.HandleRef classPointer, System.Runtime.InteropServices.HandleRef newvalue);
@@ -628,7 +628,7 @@ namespace PhysX.NET
 			get
 			{
 				String __result0;
-				__result0 = get_NxClothDesc_name_INVOKE(ClassPointer);
+				__result0 = Marshal.PtrToStringAnsi(get_NxClothDesc_name_INVOKE(ClassPointer));
 				return __result0;
 			}
 			set
