@@ -28,7 +28,7 @@ namespace PhysX.NET {
         
         [DllImport("PhysX.dll", EntryPoint="NxExtendedSegment_getOrigin")]
         [System.Security.SuppressUnmanagedCodeSecurity()]
-        private static extern NxExtendedVec3[] NxExtendedSegment_getOrigin_INVOKE(HandleRef classPointer, bool call_explicit);
+        private static extern IntPtr NxExtendedSegment_getOrigin_INVOKE(HandleRef classPointer, bool call_explicit);
         
         [DllImport("PhysX.dll", EntryPoint="NxExtendedSegment_computeDirection")]
         [System.Security.SuppressUnmanagedCodeSecurity()]
@@ -77,10 +77,11 @@ namespace PhysX.NET {
         }
         
         /// <summary>
-        /// The result is marshalled back as a managed array.
+        /// The origin is copied from native memory into a one-element managed array.
         /// </summary>
         public NxExtendedVec3[] getOrigin() {
-            NxExtendedVec3[] ret = NxExtendedSegment.NxExtendedSegment_getOrigin_INVOKE(ClassPointer, doSetFunctionPointers);
+            IntPtr originPtr = NxExtendedSegment.NxExtendedSegment_getOrigin_INVOKE(ClassPointer, doSetFunctionPointers);
+            NxExtendedVec3[] ret = new NxExtendedVec3[] { ((NxExtendedVec3)(Marshal.PtrToStructure(originPtr, typeof(NxExtendedVec3)))) };
             return ret;
         }
         
