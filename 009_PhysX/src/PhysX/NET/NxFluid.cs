@@ -56,7 +56,7 @@ namespace PhysX.NET
 
         #region new NxFluid
 
-        [SecuritySuppressUnmanagedCodeSecurity()]
+        [SuppressUnmanagedCodeSecurity()]
         [DllImport("PhysX.dll", EntryPoint = "new_NxFluid")]
         static extern System.IntPtr new_NxFluid_INVOKE(bool do_override);
 
