@@ -439,10 +439,13 @@ public class NxForceField : DoxyBindObject {
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("PhysX.dll", EntryPoint = "NxForceField_getName")]
 	private static extern string NxForceField_getName_INVOKE(HandleRef classPointer, bool call_explicit);
+	[SuppressUnmanagedCodeSecurity]
+	[DllImport("PhysX.dll", EntryPoint = "NxForceField_getName")]
+	private static extern IntPtr NxForceField_getName_PTR_INVOKE(HandleRef classPointer, bool call_explicit);
 	public virtual string getName() {
 		if( doSetFunctionPointers ) {throw new NotSupportedException("Cannot call abstract base member");}
 		string __result;
-		__result = NxForceField_getName_INVOKE(ClassPointer, doSetFunctionPointers);
+		__result = Marshal.PtrToStringAnsi(NxForceField_getName_PTR_INVOKE(ClassPointer, doSetFunctionPointers));
 		return __result;
 	}
 	private string getName_virtual() {
