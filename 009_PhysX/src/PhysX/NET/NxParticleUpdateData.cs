@@ -6,8 +6,8 @@ namespace PhysX.NET
 {
     /// <summary>
     /// Managed wrapper over a native particle update block. Every property reads or writes the
-    /// native object directly through P/Invoke, and nothing is cached on the managed side, so each
-    /// get or set crosses into native code.
+    /// native object directly through P/Invoke, and only the assigned buffers are kept pinned on
+    /// the managed side, so each get or set crosses into native code.
     /// </summary>
     public class NxParticleUpdateData : DoxyBindObject
     {
@@ -23,14 +23,20 @@ namespace PhysX.NET
         private static extern void set_NxParticleUpdateData_bufferForce_INVOKE(HandleRef classPointer, float[] newvalue);
         [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferForce"), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern float[] get_NxParticleUpdateData_bufferForce_INVOKE(HandleRef classPointer);
+        [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferForce"), System.Security.SuppressUnmanagedCodeSecurity]
+        private static extern IntPtr get_NxParticleUpdateData_bufferForce_PTR(HandleRef classPointer);
         [DllImport("PhysX.dll", EntryPoint = "set_NxParticleUpdateData_bufferFlag"), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern void set_NxParticleUpdateData_bufferFlag_INVOKE(HandleRef classPointer, uint[] newvalue);
         [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferFlag"), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern uint[] get_NxParticleUpdateData_bufferFlag_INVOKE(HandleRef classPointer);
+        [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferFlag"), System.Security.SuppressUnmanagedCodeSecurity]
+        private static extern IntPtr get_NxParticleUpdateData_bufferFlag_PTR(HandleRef classPointer);
         [DllImport("PhysX.dll", EntryPoint = "set_NxParticleUpdateData_bufferId"), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern void set_NxParticleUpdateData_bufferId_INVOKE(HandleRef classPointer, uint[] newvalue);
         [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferId"), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern uint[] get_NxParticleUpdateData_bufferId_INVOKE(HandleRef classPointer);
+        [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferId"), System.Security.SuppressUnmanagedCodeSecurity]
+        private static extern IntPtr get_NxParticleUpdateData_bufferId_PTR(HandleRef classPointer);
         [DllImport("PhysX.dll", EntryPoint = "set_NxParticleUpdateData_bufferForceByteStride"), System.Security.SuppressUnmanagedCodeSecurity]
         private static extern void set_NxParticleUpdateData_bufferForceByteStride_INVOKE(HandleRef classPointer, uint newvalue);
         [DllImport("PhysX.dll", EntryPoint = "get_NxParticleUpdateData_bufferForceByteStride"), System.Security.SuppressUnmanagedCodeSecurity]
@@ -86,18 +92,19 @@ namespace PhysX.NET
         }
 
         /// <summary>
-        /// Setting this hands the array to native code for the duration of the call; a null array
-        /// is passed as a null pointer.
+        /// Setting this hands the array to native code, which stays pinned until it is replaced or
+        /// the wrapper is disposed; a null array is passed as a null pointer.
         /// </summary>
         public float[] bufferForce
         {
             get
             {
-                float[] __ret = NxParticleUpdateData.get_NxParticleUpdateData_bufferForce_INVOKE(this.ClassPointer);
+                float[] __ret = (float[])NxParticleUpdateData.PinnedTarget(this.bufferForceHandle, NxParticleUpdateData.get_NxParticleUpdateData_bufferForce_PTR(this.ClassPointer));
                 return __ret;
             }
             set
             {
+                NxParticleUpdateData.Repin(ref this.bufferForceHandle, value);
                 NxParticleUpdateData.set_NxParticleUpdateData_bufferForce_INVOKE(this.ClassPointer, value);
             }
         }
@@ -106,11 +113,12 @@ namespace PhysX.NET
         {
             get
             {
-                uint[] __ret = NxParticleUpdateData.get_NxParticleUpdateData_bufferFlag_INVOKE(this.ClassPointer);
+                uint[] __ret = (uint[])NxParticleUpdateData.PinnedTarget(this.bufferFlagHandle, NxParticleUpdateData.get_NxParticleUpdateData_bufferFlag_PTR(this.ClassPointer));
                 return __ret;
             }
             set
             {
+                NxParticleUpdateData.Repin(ref this.bufferFlagHandle, value);
                 NxParticleUpdateData.set_NxParticleUpdateData_bufferFlag_INVOKE(this.ClassPointer, value);
             }
         }
@@ -119,11 +127,12 @@ namespace PhysX.NET
         {
             get
             {
-                uint[] __ret = NxParticleUpdateData.get_NxParticleUpdateData_bufferId_INVOKE(this.ClassPointer);
+                uint[] __ret = (uint[])NxParticleUpdateData.PinnedTarget(this.bufferIdHandle, NxParticleUpdateData.get_NxParticleUpdateData_bufferId_PTR(this.ClassPointer));
                 return __ret;
             }
             set
             {
+                NxParticleUpdateData.Repin(ref this.bufferIdHandle, value);
                 NxParticleUpdateData.set_NxParticleUpdateData_bufferId_INVOKE(this.ClassPointer, value);
             }
         }
@@ -193,6 +202,31 @@ namespace PhysX.NET
 
         private static Dictionary<IntPtr, WeakReference> database = new Dictionary<IntPtr, WeakReference>();
 
+        private GCHandle bufferForceHandle;
+        private GCHandle bufferFlagHandle;
+        private GCHandle bufferIdHandle;
+
+        private static void Repin(ref GCHandle handle, object value)
+        {
+            if (handle.IsAllocated)
+            {
+                handle.Free();
+            }
+            if (value != null)
+            {
+                handle = GCHandle.Alloc(value, GCHandleType.Pinned);
+            }
+        }
+
+        private static object PinnedTarget(GCHandle handle, IntPtr ptr)
+        {
+            if (handle.IsAllocated && handle.AddrOfPinnedObject() == ptr)
+            {
+                return handle.Target;
+            }
+            return null;
+        }
+
         /// <summary>
         /// This object is always created with overriding off, and CreateFunctionPointers adds no
         /// entries, so native code never calls back into this class.
@@ -220,6 +254,9 @@ namespace PhysX.NET
             // for that pointer.
             NxParticleUpdateData.database.Remove(base.ClassPointer.Handle);
             base.Dispose();
+            NxParticleUpdateData.Repin(ref this.bufferForceHandle, null);
+            NxParticleUpdateData.Repin(ref this.bufferFlagHandle, null);
+            NxParticleUpdateData.Repin(ref this.bufferIdHandle, null);
         }
 
         /// <summary>
