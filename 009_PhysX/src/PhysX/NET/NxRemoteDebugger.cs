@@ -110,6 +110,7 @@ namespace PhysX.NET
     
     
     [DllImport ("PhysX.dll", EntryPoint="NxRemoteDebugger_isConnected")]
+    [return: MarshalAs(UnmanagedType.I1)]
     [SuppressUnmanagedCodeSecurity]
     private static extern bool 
     NxRemoteDebugger_isConnected_INVOKE (HandleRef classPointer, [MarshalAs(UnmanagedType.I1)]bool call_explicit);
@@ -662,6 +663,14 @@ namespace PhysX.NET
     
     
 
+    private void writeParameter_pointer_virtual(IntPtr parameter, IntPtr _object, bool create,  string name, uint mask)
+    {
+        
+        writeParameter(parameter, _object, create, name, mask);
+    }
+    
+    
+
     public virtual void setMask(uint mask)
     {
     	
@@ -946,7 +955,7 @@ namespace PhysX.NET
     	delegates.Add(Marshal.GetFunctionPointerForDelegate(writeParameter_19_delegatefield));
     	
     	
-    	writeParameter_20_delegatefield = new writeParameter_20_delegate(writeParameter_virtual);
+    	writeParameter_20_delegatefield = new writeParameter_20_delegate(writeParameter_pointer_virtual);
     	delegates.Add(Marshal.GetFunctionPointerForDelegate(writeParameter_20_delegatefield));
     	
     	
