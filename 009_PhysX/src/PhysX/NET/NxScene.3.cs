@@ -195,9 +195,9 @@ namespace PhysX.NET
 		{
 			NxMaterial ret;
 			ret = this.getMaterialFromIndex(matIndex);
-			// Reading .Handle needs a non-null material, so an override reached through this path
-			// must not return null for an invalid index.
-			return ret.ClassPointer.Handle;
+			// A null material is passed back as a null pointer, so an override reached through
+			// this path may return null for an invalid index.
+			return (ret != null) ? ret.ClassPointer.Handle : IntPtr.Zero;
 		}
 
 		/// <summary>
@@ -917,10 +917,9 @@ namespace PhysX.NET
 		{
 			NxShape ret;
 			ret = this.raycastClosestBounds(NxRay.GetClass(worldRay), shapeType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask));
-			// The closest-shape result is often null when nothing is hit. An override reached
-			// through this path must still return a non-null shape, because .Handle is read
-			// directly.
-			return ret.ClassPointer.Handle;
+			// The closest-shape result is often null when nothing is hit. A null result is passed
+			// back to native code as a null pointer.
+			return (ret != null) ? ret.ClassPointer.Handle : IntPtr.Zero;
 		}
 
 		/// <summary>
