@@ -687,11 +687,22 @@ public partial class NxScene : DoxyBindObject {
   private static extern System.UInt32 NxScene_getNbForceFields_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
 
   /// <summary>
-  /// Forcefield enumeration returns a managed array built by the marshaler from the native return.
+  /// Forcefield enumeration returns a managed array copied from the native return.
   /// Its length must agree with the count from getNbForceFields.
   /// </summary>
   [DllImport ("PhysX.dll" , EntryPoint = "NxScene_getForceFields" , CallingConvention = CallingConvention.StdCall , CharSet = CharSet.Ansi , SetLastError = false) , SuppressUnmanagedCodeSecurity]
-  private static extern global::System.IntPtr [] NxScene_getForceFields_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+  private static extern global::System.IntPtr NxScene_getForceFields_NATIVE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+
+  private static global::System.IntPtr [] NxScene_getForceFields_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit) {
+    return CopyPointerArray(NxScene_getForceFields_NATIVE(classPointer , call_explicit) , NxScene_getNbForceFields_INVOKE(classPointer , call_explicit));
+  }
+
+  private static global::System.IntPtr [] CopyPointerArray(global::System.IntPtr first , global::System.UInt32 count) {
+    global::System.IntPtr [] result = new global::System.IntPtr [count];
+    if (first != global::System.IntPtr.Zero && count > 0)
+      Marshal.Copy(first , result , 0 , (int)count);
+    return result;
+  }
 
   /// <Summary>
   /// NxForceFieldLinearKernel* NxScene::createForceFieldLinearKernel(const NxForceFieldLinearKernelDesc &kernelDesc)
@@ -1064,7 +1075,11 @@ public partial class NxScene : DoxyBindObject {
   /// entries are meaningful.
   /// </summary>
   [DllImport ("PhysX.dll" , EntryPoint = "NxScene_getActors" , CallingConvention = CallingConvention.StdCall , CharSet = CharSet.Ansi , SetLastError = false) , SuppressUnmanagedCodeSecurity]
-  private static extern global::System.IntPtr [] NxScene_getActors_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+  private static extern global::System.IntPtr NxScene_getActors_NATIVE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+
+  private static global::System.IntPtr [] NxScene_getActors_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit) {
+    return CopyPointerArray(NxScene_getActors_NATIVE(classPointer , call_explicit) , NxScene_getNbActors_INVOKE(classPointer , call_explicit));
+  }
 
   /// <summary>
   /// The returned pointer refers to native storage, and its element count arrives in
@@ -1889,7 +1904,11 @@ public partial class NxScene : DoxyBindObject {
   /// getNbFluids.
   /// </summary>
   [DllImport ("PhysX.dll" , EntryPoint = "NxScene_getFluids" , CallingConvention = CallingConvention.StdCall , CharSet = CharSet.Ansi , SetLastError = false) , SuppressUnmanagedCodeSecurity]
-  private static extern global::System.IntPtr [] NxScene_getFluids_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+  private static extern global::System.IntPtr NxScene_getFluids_NATIVE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+
+  private static global::System.IntPtr [] NxScene_getFluids_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit) {
+    return CopyPointerArray(NxScene_getFluids_NATIVE(classPointer , call_explicit) , NxScene_getNbFluids_INVOKE(classPointer , call_explicit));
+  }
 
   /// <Summary>
   /// NX_C_EXPORT bool                        NxScene_cookFluidMeshHotspot    NxScene::cookFluidMeshHotspot(const NxBounds3 bounds, unsigned packetSizeMultiplier, NxReal restParticlesPerMeter, NxReal kernelRadiusMultiplier, NxReal motionLimitMultiplier, NxReal collisionDistanceMultiplier, const NxCompartment* compartment=NULL, bool forceStrictCookingFormat=false)
@@ -1942,7 +1961,11 @@ public partial class NxScene : DoxyBindObject {
   /// The cloth pointers come back as a marshaled array. Pair it with getNbCloths for its length.
   /// </summary>
   [DllImport ("PhysX.dll" , EntryPoint = "NxScene_getCloths" , CallingConvention = CallingConvention.StdCall , CharSet = CharSet.Ansi , SetLastError = false) , SuppressUnmanagedCodeSecurity]
-  private static extern global::System.IntPtr [] NxScene_getCloths_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+  private static extern global::System.IntPtr NxScene_getCloths_NATIVE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+
+  private static global::System.IntPtr [] NxScene_getCloths_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit) {
+    return CopyPointerArray(NxScene_getCloths_NATIVE(classPointer , call_explicit) , NxScene_getNbCloths_INVOKE(classPointer , call_explicit));
+  }
 
   /// <Summary>
   /// NX_C_EXPORT NxSoftBody* NxScene_createSoftBody NxScene::createSoftBody(const NxSoftBodyDesc &softBodyDesc)
@@ -1970,7 +1993,11 @@ public partial class NxScene : DoxyBindObject {
   /// The soft body pointers come back as a marshaled array, with length from getNbSoftBodies.
   /// </summary>
   [DllImport ("PhysX.dll" , EntryPoint = "NxScene_getSoftBodies" , CallingConvention = CallingConvention.StdCall , CharSet = CharSet.Ansi , SetLastError = false) , SuppressUnmanagedCodeSecurity]
-  private static extern global::System.IntPtr [] NxScene_getSoftBodies_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+  private static extern global::System.IntPtr NxScene_getSoftBodies_NATIVE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit);
+
+  private static global::System.IntPtr [] NxScene_getSoftBodies_INVOKE(System.Runtime.InteropServices.HandleRef classPointer , bool call_explicit) {
+    return CopyPointerArray(NxScene_getSoftBodies_NATIVE(classPointer , call_explicit) , NxScene_getNbSoftBodies_INVOKE(classPointer , call_explicit));
+  }
 
   #region Class NxScene 
   /// <Summary>
