@@ -443,11 +443,15 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   /// <summary>
-  /// The callback returns the override's shape as a raw handle. The override's result is
-  /// dereferenced directly through ClassPointer.
+  /// The callback returns the override's shape as a raw handle. A null result from the override
+  /// is returned as a zero pointer.
   /// </summary>
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags, IntPtr groupsMask, IntPtr[] cache, IntPtr userData) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask), (DoxyBindArray<NxShape>)cache, userData).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask), (DoxyBindArray<NxShape>)cache, userData));
+  }
+  
+  private static IntPtr ShapeHandle(NxShape shape) {
+    return shape != null ? shape.ClassPointer.Handle : IntPtr.Zero;
   }
   private raycastClosestShape_30_delegate raycastClosestShape_30_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_30_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags, IntPtr groupsMask, IntPtr[] cache, IntPtr userData);
@@ -459,7 +463,7 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags, IntPtr groupsMask, IntPtr[] cache) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask), (DoxyBindArray<NxShape>)cache).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask), (DoxyBindArray<NxShape>)cache));
   }
   private raycastClosestShape_31_delegate raycastClosestShape_31_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_31_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags, IntPtr groupsMask, IntPtr[] cache);
@@ -471,7 +475,7 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags, IntPtr groupsMask) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask)).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags, NxGroupsMask.GetClass(groupsMask)));
   }
   private raycastClosestShape_32_delegate raycastClosestShape_32_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_32_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags, IntPtr groupsMask);
@@ -483,7 +487,7 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist, hintFlags));
   }
   private raycastClosestShape_33_delegate raycastClosestShape_33_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_33_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist, uint hintFlags);
@@ -495,7 +499,7 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups, maxDist));
   }
   private raycastClosestShape_34_delegate raycastClosestShape_34_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_34_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups, float maxDist);
@@ -507,7 +511,7 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit), groups));
   }
   private raycastClosestShape_35_delegate raycastClosestShape_35_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_35_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit, uint groups);
@@ -523,7 +527,7 @@ public class NxSceneQuery : DoxyBindObject {
   }
   
   private IntPtr raycastClosestShape_virtual(IntPtr worldRay, NxShapesType shapesType, IntPtr hit) {
-    return raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit)).ClassPointer.Handle;
+    return ShapeHandle(raycastClosestShape(NxRay.GetClass(worldRay), shapesType, NxRaycastHit.GetClass(hit)));
   }
   private raycastClosestShape_36_delegate raycastClosestShape_36_delegatefield;
   private unsafe delegate IntPtr raycastClosestShape_36_delegate(IntPtr worldRay, NxShapesType shapesType, IntPtr hit);
