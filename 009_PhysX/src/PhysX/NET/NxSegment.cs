@@ -41,7 +41,7 @@ namespace PhysX.NET
          [DllImport("PhysX.dll", EntryPoint = "new_NxSegment_2", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
          static extern IntPtr new_NxSegment_2_INVOKE(bool do_override, HandleRef seg);
          [DllImport("PhysX.dll", EntryPoint = "NxSegment_getOrigin", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
-        static extern NxVec3[] NxSegment_getOrigin_INVOKE(HandleRef classPointer, bool call_explicit);
+        static extern IntPtr NxSegment_getOrigin_INVOKE(HandleRef classPointer, bool call_explicit);
          [DllImport("PhysX.dll", EntryPoint = "NxSegment_computeDirection", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
         static extern NxVec3 NxSegment_computeDirection_INVOKE(HandleRef classPointer, bool call_explicit);
          [DllImport("PhysX.dll", EntryPoint = "NxSegment_computeDirection_1", CallingConvention = CallingConvention.Winapi),SuppressUnmanagedCodeSecurity] 
@@ -111,7 +111,8 @@ namespace PhysX.NET
         /// </summary>
         /// <returns>The segment's origin</returns>
         public NxVec3[] getOrigin() {
-            NxVec3[] __retval = NxSegment_getOrigin_INVOKE(ClassPointer, doSetFunctionPointers);
+            IntPtr __origin = NxSegment_getOrigin_INVOKE(ClassPointer, doSetFunctionPointers);
+            NxVec3[] __retval = new NxVec3[] { (NxVec3)Marshal.PtrToStructure(__origin, typeof(NxVec3)) };
             return  __retval; 
         }
         /// <summary>
