@@ -716,7 +716,7 @@ namespace PhysX.NET {
 		/// </summary>
 		[DllImport("PhysX.dll", EntryPoint = "NxSoftBody_overlapAABBTetrahedra")]
 		[SuppressUnmanagedCodeSecurity]
-		private unsafe static extern bool NxSoftBody_overlapAABBTetrahedra_INVOKE(HandleRef classPointer, bool call_explicit, HandleRef bounds, [In, Out] ref uint nb, [In] ref uint[] indices);
+		private unsafe static extern bool NxSoftBody_overlapAABBTetrahedra_INVOKE(HandleRef classPointer, bool call_explicit, HandleRef bounds, [In, Out] ref uint nb, [In, Out] ref uint[] indices);
 
 		/// <summary>
 		/// Native function bridge.
