@@ -11,6 +11,7 @@ namespace PhysX.NET
 public class NxSoftBodySplitPairData : DoxyBindObject
 {
     static Dictionary<IntPtr, WeakReference> database = new Dictionary<IntPtr, WeakReference>();
+    GCHandle numSplitPairsHandle;
     [DllImport("PhysX.dll", EntryPoint = "set_NxSoftBodySplitPairData_maxSplitPairs"), System.Security.SuppressUnmanagedCodeSecurity]
     private static extern void set_NxSoftBodySplitPairData_maxSplitPairs_INVOKE(HandleRef classPointer, uint newvalue);
     [DllImport("PhysX.dll", EntryPoint = "get_NxSoftBodySplitPairData_maxSplitPairs"), System.Security.SuppressUnmanagedCodeSecurity]
@@ -18,7 +19,7 @@ public class NxSoftBodySplitPairData : DoxyBindObject
     [DllImport("PhysX.dll", EntryPoint = "set_NxSoftBodySplitPairData_numSplitPairsPtr"), System.Security.SuppressUnmanagedCodeSecurity]
     private static extern void set_NxSoftBodySplitPairData_numSplitPairsPtr_INVOKE(HandleRef classPointer, uint[] newvalue);
     [DllImport("PhysX.dll", EntryPoint = "get_NxSoftBodySplitPairData_numSplitPairsPtr"), System.Security.SuppressUnmanagedCodeSecurity]
-    private static extern uint[] get_NxSoftBodySplitPairData_numSplitPairsPtr_INVOKE(HandleRef classPointer);
+    private static extern IntPtr get_NxSoftBodySplitPairData_numSplitPairsPtr_INVOKE(HandleRef classPointer);
     [DllImport("PhysX.dll", EntryPoint = "set_NxSoftBodySplitPairData_splitPairsBegin"), System.Security.SuppressUnmanagedCodeSecurity]
     private static extern void set_NxSoftBodySplitPairData_splitPairsBegin_INVOKE(HandleRef classPointer, HandleRef newvalue);
     [DllImport("PhysX.dll", EntryPoint = "get_NxSoftBodySplitPairData_splitPairsBegin"), System.Security.SuppressUnmanagedCodeSecurity]
@@ -73,19 +74,27 @@ public class NxSoftBodySplitPairData : DoxyBindObject
         }
     }
     /// <summary>
-    /// This is a pointer field on the native side. Here it crosses as a uint[] under default
-    /// P/Invoke marshaling.
+    /// This is a pointer field on the native side. Here it is exposed as a uint[]; an assigned
+    /// array stays pinned while the native side refers to it.
     /// </summary>
     public uint[] numSplitPairsPtr
     {
         get
         {
-            uint[] __ret = NxSoftBodySplitPairData.get_NxSoftBodySplitPairData_numSplitPairsPtr_INVOKE(ClassPointer);
-            return __ret;
+            IntPtr __ptr = NxSoftBodySplitPairData.get_NxSoftBodySplitPairData_numSplitPairsPtr_INVOKE(ClassPointer);
+            if (__ptr == IntPtr.Zero)
+                return null;
+            if (numSplitPairsHandle.IsAllocated && numSplitPairsHandle.AddrOfPinnedObject() == __ptr)
+                return (uint[])numSplitPairsHandle.Target;
+            return new uint[] { unchecked((uint)Marshal.ReadInt32(__ptr)) };
         }
         set
         {
+            GCHandle __old = numSplitPairsHandle;
+            numSplitPairsHandle = value != null ? GCHandle.Alloc(value, GCHandleType.Pinned) : new GCHandle();
             NxSoftBodySplitPairData.set_NxSoftBodySplitPairData_numSplitPairsPtr_INVOKE(ClassPointer, value);
+            if (__old.IsAllocated)
+                __old.Free();
         }
     }
     public NxSoftBodySplitPair splitPairsBegin
@@ -164,6 +173,8 @@ public class NxSoftBodySplitPairData : DoxyBindObject
         // The entry is removed before base.Dispose, so the key is still read from ClassPointer.
         database.Remove( this.ClassPointer.Handle );
         base.Dispose();
+        if (numSplitPairsHandle.IsAllocated)
+            numSplitPairsHandle.Free();
     }
     /// <summary>
     /// A zero pointer maps to null. A live registered wrapper is reused; otherwise a new wrapper is
