@@ -65,7 +65,8 @@ namespace PhysX.NET
         /// </summary>
         private IntPtr getTriangleMesh_virtual()
         {
-             return this.getTriangleMesh().ClassPointer.Handle;
+             NxTriangleMesh mesh = this.getTriangleMesh();
+             return mesh != null ? mesh.ClassPointer.Handle : IntPtr.Zero;
         }
 
         private delegate IntPtr getTriangleMesh_1_delegate();
@@ -158,7 +159,7 @@ namespace PhysX.NET
         
         [ System.Runtime.InteropServices.DllImport( "PhysX.dll",EntryPoint="NxTriangleMeshShape_overlapAABBTriangles") ]
         [System.Security.SuppressUnmanagedCodeSecurity]
-        extern static private bool NxTriangleMeshShape_overlapAABBTriangles_INVOKE(HandleRef classPointer, bool call_explicit, HandleRef bounds, uint flags, [In][Out] ref uint nb, [In] ref uint[] indices);
+        extern static private bool NxTriangleMeshShape_overlapAABBTriangles_INVOKE(HandleRef classPointer, bool call_explicit, HandleRef bounds, uint flags, [In][Out] ref uint nb, [In][Out] ref uint[] indices);
         /// <summary>
         /// Its callback delegate repeats the ref and In/Out attributes of the import. Keep the two
         /// matching so calls in either direction marshal alike.
