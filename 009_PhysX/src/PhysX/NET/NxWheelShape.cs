@@ -273,7 +273,7 @@ public class NxWheelShape : NxShape{
 	/// <summary>
 	/// This callback dereferences the result of getSuspension() with no null check. An override
 	/// that returns null makes the callback throw a NullReferenceException while native code is on
-	/// the call stack. The same holds for the other IntPtr-returning callbacks below.
+	/// the call stack. The same holds for the tire force function callbacks below.
 	/// </summary>
 	private IntPtr getSuspension_virtual(){
 		return this.getSuspension().ClassPointer.Handle;
@@ -581,12 +581,12 @@ public class NxWheelShape : NxShape{
 	}
 
 	/// <summary>
-	/// getContact may return null when the wheel touches nothing. Here the result is dereferenced
-	/// as is, so an override has to return a shape that is not null when it is called through
-	/// native code.
+	/// getContact may return null when the wheel touches nothing. A null result is passed to
+	/// native code as a zero pointer.
 	/// </summary>
 	private IntPtr getContact_virtual(IntPtr dest){
-		return this.getContact(NxWheelContactData.GetClass(dest)).ClassPointer.Handle;
+		NxShape contact = this.getContact(NxWheelContactData.GetClass(dest));
+		return contact != null ? contact.ClassPointer.Handle : IntPtr.Zero;
 	}
 
 
@@ -625,7 +625,8 @@ public class NxWheelShape : NxShape{
 	}
 
 	private IntPtr getUserWheelContactModify_virtual(){
-		return this.getUserWheelContactModify().ClassPointer.Handle;
+		NxUserWheelContactModify callback = this.getUserWheelContactModify();
+		return callback != null ? callback.ClassPointer.Handle : IntPtr.Zero;
 	}
 
 	[DllImport("PhysX.dll", EntryPoint = "new_NxWheelShape"), SuppressUnmanagedCodeSecurity]
