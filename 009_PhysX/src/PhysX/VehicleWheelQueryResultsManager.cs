@@ -33,7 +33,7 @@ namespace PhysX
 
         /// <summary>
         /// Nulls each slot and then clears the list, leaving it empty. Lists already handed out are
-        /// this same instance, so holders see it empty too. Calling again is harmless.
+        /// separate ranges and keep their entries. Calling again is harmless.
         /// </summary>
         public void Free()
         {
@@ -51,12 +51,16 @@ namespace PhysX
         }
 
         /// <summary>
-        /// The wheel count is not used; every call returns the same shared list from Allocate, so
-        /// two vehicles would write into the same results.
+        /// Hands out the next numWheels results from Allocate, so each vehicle gets its own
+        /// results; asking for more than remain throws.
         /// </summary>
         public List<WheelQueryResult> AddVehicle(int numWheels)
         {
-            return this.mWheelQueryResults;
+            if (numWheels < 0 || this.mNumWheels + numWheels > this.mMaxNumWheels)
+                throw new System.ArgumentOutOfRangeException("numWheels");
+            List<WheelQueryResult> results = this.mWheelQueryResults.GetRange(this.mNumWheels, numWheels);
+            this.mNumWheels += numWheels;
+            return results;
         }
 
         /// <summary>
