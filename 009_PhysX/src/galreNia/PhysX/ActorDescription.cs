@@ -55,6 +55,8 @@ namespace galreNia.PhysX
         /// </summary>
         private void _CleanupDispose()
         {
+            if (_shapes == null)
+                return;
             _shapes.onAdd -= new EventHandlerItem<BaseShapeDescription>(this.ShapeAdded);
             _shapes.onRemove -= new EventHandlerItem<BaseShapeDescription>(this.ShapeRemoved);
             _shapes = null;
