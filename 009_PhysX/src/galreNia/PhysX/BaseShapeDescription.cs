@@ -67,10 +67,9 @@ namespace galreNia.PhysX
         /// </summary>
         unsafe public Material Material{get{return _material;}set{_material = value; _desc->material = (short)value.Index;}}
         /// <summary>
-        /// Setting null clears only the managed field; the descriptor keeps any skeleton pointer it
-        /// already had.
+        /// Setting null clears both the managed field and the descriptor's skeleton pointer.
         /// </summary>
-        unsafe public CCDSkeleton CCDSkeleton{get{return _ccdSkeleton;}set{_ccdSkeleton = value; if (value != null) _desc->ccdSkeleton = value.UnmanagedPointer;}}
+        unsafe public CCDSkeleton CCDSkeleton{get{return _ccdSkeleton;}set{_ccdSkeleton = value; if (value != null) _desc->ccdSkeleton = value.UnmanagedPointer; else _desc->ccdSkeleton = null;}}
         unsafe public float Density{get{return _desc->density;}set{_desc->density = value;}}
         unsafe public float Mass{get{return _desc->mass;}set{_desc->mass = value;}}
         unsafe public float SkinWidth{get{return _desc->skinWidth;}set{_desc->skinWidth = value;}}
