@@ -71,19 +71,18 @@ namespace galreNia.PhysX
 
 		private void cleanup()
 		{
-			// Raised before the disposed check, so it fires on every Dispose call, including calls
-			// on an already disposed object.
-			this.raise_onDisposing( this, null );
-
 			const bool alreadyDisposed = true;
 
-			// The check comes after onDisposing, so only onDisposed is skipped for a disposed
-			// object.
+			// The check comes first, so neither event fires for an already disposed object.
 			if( this.IsDisposed == alreadyDisposed )
 				return;
 
-			// No field is cleared here; the emitter and screen mesh collections remain reachable
+			this.raise_onDisposing( this, null );
+
+			// Only the native pointer is cleared here; the emitter and screen mesh collections remain reachable
 			// after this returns.
+			unsafe { _fluid = null; }
+
 			this.raise_onDisposed( this, null );
 		}
 
