@@ -12,10 +12,20 @@ namespace galreNia.PhysX
         private NxFluidDesc* _fluidDesc;
         private FluidEmitterDescriptionCollection _emitters;
 
+        private void ReleaseEmitterBuffer()
+        {
+            if (_fluidDesc->emitters.first != null)
+                Marshal.FreeHGlobal(new IntPtr(_fluidDesc->emitters.first));
+            _fluidDesc->emitters.first = null;
+            _fluidDesc->emitters.last = null;
+            _fluidDesc->emitters.memEnd = null;
+        }
+
         private void ReleaseOnDispose()
         {
             if (_fluidDesc != null)
             {
+                ReleaseEmitterBuffer();
                 _fluidDesc = null;
             }
         }
@@ -24,6 +34,7 @@ namespace galreNia.PhysX
         {
             if (_fluidDesc != null)
             {
+                ReleaseEmitterBuffer();
                 _fluidDesc = null;
             }
         }
@@ -201,9 +212,21 @@ namespace galreNia.PhysX
             _fluidDesc->emitters.last++;
         }
 
+        private static bool EmitterEquals(NxFluidEmitterDesc* a, NxFluidEmitterDesc* b)
+        {
+            byte* x = (byte*)a;
+            byte* y = (byte*)b;
+            for (int i = 0; i < sizeof(NxFluidEmitterDesc); i++)
+            {
+                if (x[i] != y[i])
+                    return false;
+            }
+            return true;
+        }
+
         /// <summary>
-        /// Finds the entry by comparing slot addresses with the emitter's own pointer; appended
-        /// entries are copies at other addresses, so this match can fail.
+        /// Finds the entry by comparing each slot's contents with the emitter's own native struct,
+        /// since appended entries are copies at other addresses.
         /// </summary>
         private void FluidEmitterDescriptionRemoved(object sender, FluidEmitterDescription e)
         {
@@ -211,7 +234,7 @@ namespace galreNia.PhysX
             int index = 0;
             for (; index < count; index++)
             {
-                if (_fluidDesc->emitters.first + index == e.UnmanagedPointer)
+                if (EmitterEquals(_fluidDesc->emitters.first + index, e.UnmanagedPointer))
                     break;
             }
 
