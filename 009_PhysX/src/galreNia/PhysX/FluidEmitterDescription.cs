@@ -58,6 +58,7 @@ namespace galreNia.PhysX
 
                 if (_fluidEmitterDesc != null)
                 {
+                    Marshal.FreeHGlobal(new IntPtr(_fluidEmitterDesc));
                     _fluidEmitterDesc = null;
                 }
 
