@@ -9,6 +9,7 @@ namespace galreNia.PhysX
     public unsafe class FluidPacket : IDisposable
     {
         private NxFluidPacket* _fluidPacket;
+        private bool _ownsPacket;
 
         /// <summary>
         /// Stores the caller's pointer without copying the packet.
@@ -36,6 +37,7 @@ namespace galreNia.PhysX
             bounds[5] = float.MinValue;
 
             _fluidPacket = fluidPacket;
+            _ownsPacket = true;
         }
 
         private unsafe void ReleaseUnmanaged()
@@ -47,6 +49,8 @@ namespace galreNia.PhysX
 
                 if (_fluidPacket != null)
                 {
+                    if (_ownsPacket)
+                        Marshal.FreeHGlobal(new IntPtr(_fluidPacket));
                     _fluidPacket = null;
                 }
 
