@@ -399,7 +399,7 @@ namespace galreNia.PhysX
 			#endregion
 
         /// <summary>
-        /// Only nulls the pointer; the 268-byte block from the constructor is not released here.
+        /// Releases the 268-byte block from the constructor and nulls the pointer.
         /// </summary>
         private void DoDispose2()
         {
@@ -411,6 +411,7 @@ namespace galreNia.PhysX
                 {
                     if (_forceFieldDesc != null)
                     {
+                        Module1.delete( _forceFieldDesc );
                         _forceFieldDesc = (NxForceFieldDesc*)null;
                     }
                 }
