@@ -63,20 +63,19 @@ namespace galreNia.PhysX
 			this.cleanup();
 		}
 		
-		private void cleanup()
+		private unsafe void cleanup()
 		{
-			// Raised before the disposed check, so it fires on every Dispose call, including calls
-			// on an already disposed object.
-			this.raise_onDisposing( this, null );
-
 			const bool alreadyDisposed = true;
 
-			// The check comes after onDisposing, so only onDisposed is skipped for a disposed
-			// object.
+			// The check comes before both events, so neither fires for a disposed object.
 			if( this.IsDisposed == alreadyDisposed )
 				return;
 
-			// No field is cleared here, so IsDisposed keeps its earlier value after this returns.
+			this.raise_onDisposing( this, null );
+
+			// Clearing the pointer marks this instance as disposed.
+			_implicitScreenMesh = null;
+
 			this.raise_onDisposed( this, null );
 		}
 
