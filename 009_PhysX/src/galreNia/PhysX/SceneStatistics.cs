@@ -31,13 +31,14 @@ namespace galreNia.PhysX
 			if ( disposing )
 			{
 
-				// The pointer is not cleared after delete, so calling Dispose a second time would
+				// The pointer is cleared after delete, so calling Dispose a second time does not
 				// free the same block again.
 				if ( this._stats != null )
 				{
 					NxSceneStats* value = this._stats;
 
 					Module1.delete( value );
+					this._stats = null;
 				}
 			}
 			else
