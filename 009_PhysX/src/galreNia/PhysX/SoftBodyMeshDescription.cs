@@ -245,17 +245,17 @@ namespace galreNia.PhysX
 				result = 0;
 				return result != 0;
 			}
-			// With flag bit 2 set, a tetrahedron needs at least 6 bytes, four 16-bit indices would
-			// need 8. Without it, the minimum is 12 bytes.
+			// With flag bit 2 set, a tetrahedron needs at least 8 bytes for four 16-bit indices.
+			// Without it, the minimum is 16 bytes.
 			if ((*(uint*)((nint)desc + 24) & 2) != 0)
 			{
-				if ((uint)(*(int*)((nint)desc + 12)) < 6u)
+				if ((uint)(*(int*)((nint)desc + 12)) < 8u)
 				{
 					result = 0;
 					return result != 0;
 				}
 			}
-			else if ((uint)(*(int*)((nint)desc + 12)) < 12u)
+			else if ((uint)(*(int*)((nint)desc + 12)) < 16u)
 			{
 				result = 0;
 				return result != 0;
