@@ -564,18 +564,18 @@ namespace Gesture
             return false;
         }
 
-        private Boolean checkSignature(int progress, int gesture)
+        private Boolean checkSignature(int progressIndex, int gestureIndex)
         {
-            GestureSignature signature = gestures[gesture].signatures[progresses[progress].sigIndex];
+            GestureSignature signature = gestures[gestureIndex].signatures[progresses[progressIndex].sigIndex];
             // A match needs the end window reached after all high points, plus each axis's
             // deviation within its widened std.
-            return (progresses[progress].hitEnd
-                && (progresses[progress].highPointIndex >= signature.signature.Length)
-                && (int)Math.Sqrt(progresses[progress].totalXDiffSquared / progresses[progress].framesSeen)
+            return (progresses[progressIndex].hitEnd
+                && (progresses[progressIndex].highPointIndex >= signature.signature.Length)
+                && (int)Math.Sqrt(progresses[progressIndex].totalXDiffSquared / progresses[progressIndex].framesSeen)
                     <= signature.stdX * (1 + signature.tolerance)
-                && (int)Math.Sqrt(progresses[progress].totalYDiffSquared / progresses[progress].framesSeen)
+                && (int)Math.Sqrt(progresses[progressIndex].totalYDiffSquared / progresses[progressIndex].framesSeen)
                     <= signature.stdY * (1 + signature.tolerance)
-                && (int)Math.Sqrt(progresses[progress].totalZDiffSquared / progresses[progress].framesSeen)
+                && (int)Math.Sqrt(progresses[progressIndex].totalZDiffSquared / progresses[progressIndex].framesSeen)
                     <= signature.stdZ * (1 + signature.tolerance));
         }
 
@@ -770,19 +770,19 @@ namespace Gesture
                     //high point tolerance || last high point test
                     if (progresses[i].highPointIndex < signature.signature.Length)
                     {
-                        int curAxis = 0;
+                        int currentAxisVal = 0;
                         switch (signature.signature[progresses[i].highPointIndex].axis)
                         {
-                            case 0: curAxis = x; break;
-                            case 1: curAxis = y; break;
-                            case 2: curAxis = z; break;
+                            case 0: currentAxisVal = x; break;
+                            case 1: currentAxisVal = y; break;
+                            case 2: currentAxisVal = z; break;
                             // An axis outside 0 to 2 throws, stopping the whole feed.
                             default: throw new Exception("Invalid Axis");
                         }
                         if (signature.signature[progresses[i].highPointIndex].isMax
-                                && curAxis > signature.signature[progresses[i].highPointIndex].value - (signature.tolerance * Range)
+                                && currentAxisVal > signature.signature[progresses[i].highPointIndex].value - (signature.tolerance * Range)
                             || !signature.signature[progresses[i].highPointIndex].isMax
-                                && curAxis < signature.signature[progresses[i].highPointIndex].value + (signature.tolerance * Range))
+                                && currentAxisVal < signature.signature[progresses[i].highPointIndex].value + (signature.tolerance * Range))
                         {
                             // Timing error for this point relative to its window, same measure as
                             // StoredReader.checkScore.

@@ -154,20 +154,20 @@ namespace galreNia
 				case 1:
 					return 0;
 				default:
-					float originalValue = values[0];
-					int returnInt = 0;
+					float minValue = values[0];
+					int minIndex = 0;
 
 					for (int index = 1; index < values.Length; index++)
 					{
 						// Strict comparison keeps the first index on ties, e.g. {3,1,1} gives 1.
-						if (values[index] < originalValue)
+						if (values[index] < minValue)
 						{
-							originalValue = values[index];
-							returnInt = index;
+							minValue = values[index];
+							minIndex = index;
 						}
 					}
 
-					return returnInt;
+					return minIndex;
 			}
 		}
 
@@ -181,20 +181,20 @@ namespace galreNia
 				case 1:
 					return 0;
 				default:
-					float originalValue = values[0];
-					int returnInt = 0;
+					float maxValue = values[0];
+					int maxIndex = 0;
 
 					for (int index = 1; index < values.Length; index++)
 					{
 						// Strict comparison keeps the first index on ties, e.g. {1,4,4} gives 1.
-						if (values[index] > originalValue)
+						if (values[index] > maxValue)
 						{
-							originalValue = values[index];
-							returnInt = index;
+							maxValue = values[index];
+							maxIndex = index;
 						}
 					}
 
-					return returnInt;
+					return maxIndex;
 			}
 		}
 
@@ -220,10 +220,9 @@ namespace galreNia
 
 		private static int EnableDisableControls(Control parent, bool enableDisable)
 		{
-			int count = 0;
 			foreach (Control item in parent.Controls)
 			{
-				count += EnableDisableControls(item, enableDisable);
+				EnableDisableControls(item, enableDisable);
 			}
 			// Children are switched before the parent itself.
 			parent.Enabled = enableDisable;

@@ -63,7 +63,7 @@ namespace galreNia
         /// <param name="index">The index of the item to remove</param>
         public override void RemoveAt(int index)
         {
-            ((INameNotifiable)this[index]).onNameChanged -= new EventHandler(item_onNameChanged);
+            this[index].onNameChanged -= new EventHandler(item_onNameChanged);
             // The base RemoveAt reads this[index] again for its remove event, so it gets the same
             // item that was just detached.
             base.RemoveAt(index);
@@ -110,22 +110,22 @@ namespace galreNia
             }
 
             // search for existing item of that name
-            int i = 0;
+            int matchCount = 0;
             // The renamed item itself is in the list, so one match is expected. A second match
             // means a duplicate, and the scan stops there.
             foreach (T Namable in this)
             {
                 if (Namable.Name == item.Name)
                 {
-                    i++;
-                    if (i == 2)
+                    matchCount++;
+                    if (matchCount == 2)
                     {
                         break;
                     }
                 }
             }
             // name exists
-            if (i == 2)
+            if (matchCount == 2)
             {
                 // The exception is raised after the name has already changed, so the caller must
                 // handle it and restore the name.

@@ -52,9 +52,9 @@ namespace galreNia
 
                 // Direction times length times t is the plain lerp A + (B - A) * t. A t outside
                 // 0..1 extrapolates along the segment.
-                Vector2 normal = Vector2.Normalize(pointB - pointA);
+                Vector2 direction = Vector2.Normalize(pointB - pointA);
                 float length = (pointB - pointA).Length();
-                Vector2 offsetPoint = pointA + (normal * (length * t));
+                Vector2 offsetPoint = pointA + (direction * (length * t));
 
                 bezier[i] = offsetPoint;
             }
@@ -78,9 +78,9 @@ namespace galreNia
                 Vector3 pointA = points[i];
                 Vector3 pointB = points[i + 1];
 
-                Vector3 normal = Vector3.Normalize(pointB - pointA);
+                Vector3 direction = Vector3.Normalize(pointB - pointA);
                 float length = (pointB - pointA).Length();
-                Vector3 offsetPoint = pointA + (normal * (length * t));
+                Vector3 offsetPoint = pointA + (direction * (length * t));
 
                 bezier[i] = offsetPoint;
             }
@@ -266,8 +266,7 @@ namespace galreNia
             // Acos of the raw dot product is the angle only for unit-length vectors; nothing here
             // normalizes them. A dot outside [-1, 1] yields NaN.
             float dot = Vector2.Dot(vector, angleFrom);
-            float ret = (float)System.Math.Acos(dot);
-            return ret;
+            return (float)System.Math.Acos(dot);
         }
 
         /// <summary>
@@ -643,12 +642,12 @@ namespace galreNia
             // Dividing by both lengths makes the magnitudes irrelevant, but a zero-length vector
             // divides by zero.
             float al = a.Length(), bl = b.Length();
-            float angle = Microsoft.DirectX.Vector2.Dot(a, b) / (al * bl);
+            float cosine = Microsoft.DirectX.Vector2.Dot(a, b) / (al * bl);
             // Rounding can push the cosine just above 1, which would make Acos return NaN, so that
             // case is treated as parallel. The result is unsigned and lies in [0, π].
-            if (angle >= 1.0)
+            if (cosine >= 1.0)
                 return 0.0f;
-            return (float)System.Math.Acos(angle);
+            return (float)System.Math.Acos(cosine);
         }
 
         /// <summary>
@@ -662,10 +661,10 @@ namespace galreNia
             // Same normalized cosine as the Vector2 overload, with the same zero-length
             // restriction and rounding guard.
             float al = a.Length(), bl = b.Length();
-            float angle = Vector3.Dot(a, b) / (al * bl);
-            if (angle >= 1.0)
+            float cosine = Vector3.Dot(a, b) / (al * bl);
+            if (cosine >= 1.0)
                 return 0.0f;
-            return (float)System.Math.Acos(angle);
+            return (float)System.Math.Acos(cosine);
         }
 
         /// <summary>
@@ -992,28 +991,28 @@ namespace galreNia
                 // These flags pick which component keeps its sign; the others take their signs
                 // from the off-diagonal entries. The axis and its negation describe the same
                 // 180-degree turn.
-                bool xyz = Math.Abs(xx) < epsilon;
-                bool xzz = Math.Abs(yy) < epsilon;
-                bool yzz = Math.Abs(zz) < epsilon;
+                bool xIsZero = Math.Abs(xx) < epsilon;
+                bool yIsZero = Math.Abs(yy) < epsilon;
+                bool zIsZero = Math.Abs(zz) < epsilon;
                 bool xypos = matrix.M12 > 0;
                 bool xzpos = matrix.M13 > 0;
                 bool yzpos = matrix.M23 > 0;
 
-                if (xyz && !xzz && !yzz)
+                if (xIsZero && !yIsZero && !zIsZero)
                 {
                     if (!yzpos)
                         yy = -yy;
                 }
-                else if (xzz && !yzz)
+                else if (yIsZero && !zIsZero)
                 {
                     if (!xzpos)
                         zz = -zz;
                 }
-                else if (yzz && !xypos)
+                else if (zIsZero && !xypos)
                 {
                     xx = -xx;
                 }
-                else if (!xyz && !xzz && !yzz)
+                else if (!xIsZero && !yIsZero && !zIsZero)
                 {
                     if (!xypos)
                         yy = -yy;
@@ -1065,8 +1064,7 @@ namespace galreNia
             float y = (float)System.Math.Sqrt((double)System.Math.Max(0, 1 - matrix.M11 + matrix.M22 - matrix.M33)) / 2;
             float z = (float)System.Math.Sqrt((double)System.Math.Max(0, 1 - matrix.M11 - matrix.M22 + matrix.M33)) / 2;
 
-            Quaternion quat = new Quaternion(x, y, z, w);
-            ret = quat;
+            ret = new Quaternion(x, y, z, w);
             // W is never negative. The signs of X, Y and Z come from the off-diagonal differences.
             ret.X = CopySign(ret.X, matrix.M23 - matrix.M32);
             ret.Y = CopySign(ret.Y, matrix.M31 - matrix.M13);

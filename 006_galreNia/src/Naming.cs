@@ -23,7 +23,7 @@ namespace galreNia
         {
             // Holds the parsed trailing number, which becomes the first suffix tried; it stays 0
             // when the prefix has no trailing digits.
-            int suffixLength = 0;
+            int suffixNumber = 0;
             string suffixString = string.Empty;
 
             // start at the back and check if the characters are numeric
@@ -47,12 +47,12 @@ namespace galreNia
             }
             if (suffixString.Length == 0)
             {
-                suffixLength = 0;
+                suffixNumber = 0;
             }
             else
             {
                 // A very long run of digits overflows Int32, and Convert.ToInt32 then throws.
-                suffixLength = Convert.ToInt32(suffixString);
+                suffixNumber = Convert.ToInt32(suffixString);
             }
             // Trimming drops the space that separated the old number, because one space is added
             // back when the name is built.
@@ -61,7 +61,7 @@ namespace galreNia
             // This flag is false only on the first pass. It lets the bare prefix be tried once
             // before any numbered name.
             bool exists = false;
-            for (int i = suffixLength; i < int.MaxValue; i++)
+            for (int i = suffixNumber; i < int.MaxValue; i++)
             {
                 string name;
 
@@ -111,7 +111,7 @@ namespace galreNia
         {
             // This overload does the same work for plain strings: the same parsing and the same
             // order of candidates as the IName version.
-            int suffixLength = 0;
+            int suffixNumber = 0;
             string suffixString = string.Empty;
 
             // start at the back and check if the characters are numeric
@@ -131,18 +131,18 @@ namespace galreNia
             }
             if (suffixString.Length == 0)
             {
-                suffixLength = 0;
+                suffixNumber = 0;
             }
             else
             {
-                suffixLength = Convert.ToInt32(suffixString);
+                suffixNumber = Convert.ToInt32(suffixString);
             }
             namePrefix = namePrefix.Trim();
 
             bool exists = false;
             // The order of candidates is the same as above: the bare prefix first when
             // numberSuffix is false, then numbers counting up from the parsed suffix.
-            for (int i = suffixLength; i < int.MaxValue; i++)
+            for (int i = suffixNumber; i < int.MaxValue; i++)
             {
                 string name;
 
