@@ -59,7 +59,7 @@ namespace SkypeGame
             {
                 int gamePlayCounter = SkypeGameOptions.GamePlayCounter;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 SkypeGameOptions.GamePlayCounter = 0;
             }
@@ -72,7 +72,7 @@ namespace SkypeGame
                 {
                     _player1 = new Characters.Character(SkypeGameOptions.Player1Name);
                 }
-                catch (System.IO.FileNotFoundException e1)
+                catch (System.IO.FileNotFoundException)
                 {
                     _player1 = Characters.Character.GetRandom();
                 }
@@ -86,7 +86,7 @@ namespace SkypeGame
                 {
                     _player2 = new Characters.Character(SkypeGameOptions.Player2Name);
                 }
-                catch (System.IO.FileNotFoundException e2)
+                catch (System.IO.FileNotFoundException)
                 {
                     _player2 = Characters.Character.GetRandom();
                 }

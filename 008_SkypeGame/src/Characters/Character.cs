@@ -196,16 +196,14 @@ namespace SkypeGame.Characters
 			switch (BodyType)
 			{
 			case BodyType.Boy:
-				var bt = FCResourceManager.GetTexture("Textures/boyText.png");
 				// Also caches the colour map for this body type, so ColorizeNode after GetMesh
 				// uses the matching texture.
-				_baseColors = bt.Retrieve();
+				_baseColors = FCResourceManager.GetTexture("Textures/boyText.png").Retrieve();
 				return FCResourceManager.GetMesh("models/boyIdle.x");
 
 			case BodyType.Girl:
 			default:
-				var t = FCResourceManager.GetTexture("Textures/girlText.png");
-				_baseColors = t.Retrieve();
+				_baseColors = FCResourceManager.GetTexture("Textures/girlText.png").Retrieve();
 				return FCResourceManager.GetMesh("models/girlIdle.x");
 			}
 		}

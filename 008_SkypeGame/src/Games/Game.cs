@@ -19,7 +19,7 @@ namespace SkypeGame.Games
     /// </summary>
     public abstract class Game  
     {
-        private readonly string EVENTSCRIPT_FILENAME;
+        private readonly string _eventScriptFile;
         protected bool _isRunning;
         protected SceneManager _sceneMgr;
         protected VideoDriver _videoDriver;
@@ -41,7 +41,7 @@ namespace SkypeGame.Games
         {
             _levelSpecFile = levelSpecFile;
             _overriddenPhysicsEntities = new List<FCEntity>();
-            EVENTSCRIPT_FILENAME = eventScriptFile;
+            _eventScriptFile = eventScriptFile;
         }
 
         public virtual void Initialize()
@@ -116,9 +116,9 @@ namespace SkypeGame.Games
 
             loader.LoadProgress = 0.25f;
             loader.TaskDescription = "Loading Play Sequence";
-            if (!String.IsNullOrEmpty(EVENTSCRIPT_FILENAME))
+            if (!String.IsNullOrEmpty(_eventScriptFile))
             {
-                _script = FCResourceManager.LoadEventScript(EVENTSCRIPT_FILENAME, this);
+                _script = FCResourceManager.LoadEventScript(_eventScriptFile, this);
             }
             _isLoaded = true;
 
@@ -134,8 +134,7 @@ namespace SkypeGame.Games
         protected void AddPhysicsEntitiesFromOverrides()
         {
             List<SpecOverride> overrides = _spec.WorldOverrides;
-            Type FCEntityType = typeof(FCEntity);
-            PropertyInfo[] fcEntityProps = FCEntityType.GetProperties();
+            PropertyInfo[] fcEntityProps = typeof(FCEntity).GetProperties();
 
             foreach (var spec in overrides)
             {

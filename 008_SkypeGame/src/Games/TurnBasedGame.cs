@@ -36,8 +36,8 @@ namespace SkypeGame.Games
         {
             // Any value under the YourTurn key hands the turn to this side; only the key's
             // presence is checked.
-            String COME_FIRST = GetPacketValue(PacketConstant.YourTurn, packet);
-            if (COME_FIRST != null)
+            String yourTurnValue = GetPacketValue(PacketConstant.YourTurn, packet);
+            if (yourTurnValue != null)
             {
                 _myTurn = true;
                 _turnNum++;

@@ -47,7 +47,7 @@ namespace SkypeGame.States
         private String _nameText;
         private FCMenuItem _activeMenu;
 
-        private Texture COLOR_SWATCH;
+        private Texture _colorSwatch;
 
         public CharacterDesignState(Character toEdit)
         {
@@ -124,11 +124,11 @@ namespace SkypeGame.States
 
                             // Puts the "Name" option into active text-entry mode behind the error
                             // screen so the player can type a name right after dismissing it.
-                            for (int i = 0; i < _menus[0].ItemCount; ++i)
+                            for (int i = 0; i < _menus[(int)EditMode.Options].ItemCount; ++i)
                             {
-                                if (_menus[0].GetItem(i).Text == "Name")
+                                if (_menus[(int)EditMode.Options].GetItem(i).Text == "Name")
                                 {
-                                    _activeMenu = _menus[0].GetItem(i);
+                                    _activeMenu = _menus[(int)EditMode.Options].GetItem(i);
                                     _activeMenu.Position = new Vector2D(100, 700);
                                     _editMode = EditMode.Name;
                                     _activeMenu.Status = FCMenuItemStatus.Activated;
@@ -261,38 +261,38 @@ namespace SkypeGame.States
             loader.TaskDescription = "Loading Color Swatches";
 
             // Must be loaded before AddColorMenuItems, which uses it for every swatch.
-            COLOR_SWATCH = FCResourceManager.GetTexture("Textures\\CharacterSelect\\colorSwatch.png");
+            _colorSwatch = FCResourceManager.GetTexture("Textures\\CharacterSelect\\colorSwatch.png");
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Skin Colors";
-            AddColorMenuItems(_menus[2], Character.SkinColors);
+            AddColorMenuItems(_menus[(int)EditMode.SkinColor], Character.SkinColors);
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Shirt Colors";
-            AddColorMenuItems(_menus[3], Character.ClothColors);
+            AddColorMenuItems(_menus[(int)EditMode.ShirtColor], Character.ClothColors);
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Hair Colors";
-            AddColorMenuItems(_menus[7], Character.HairColors);
+            AddColorMenuItems(_menus[(int)EditMode.HairColor], Character.HairColors);
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Leg Colors";
-            AddColorMenuItems(_menus[5], Character.ClothColors);
+            AddColorMenuItems(_menus[(int)EditMode.PantsColor], Character.ClothColors);
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Shirt Styles";
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Hair Styles";
-            AddHairStyles(_menus[6]);
+            AddHairStyles(_menus[(int)EditMode.HairStyle]);
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Body Types";
-            AddBodyTypes(_menus[1]);
+            AddBodyTypes(_menus[(int)EditMode.BodyType]);
 
             loader.LoadProgress += .1f;
             loader.TaskDescription = "Loading Options";
-            AddOptions(_menus[0]);
+            AddOptions(_menus[(int)EditMode.Options]);
 
             loader.LoadProgress += .1f;
 
@@ -391,7 +391,7 @@ namespace SkypeGame.States
         {
             foreach (Color color in colors)
             {
-                menu.AddItem(new FCColoredTextureMenuItem(COLOR_SWATCH, color, FCRoot.VideoDriver));
+                menu.AddItem(new FCColoredTextureMenuItem(_colorSwatch, color, FCRoot.VideoDriver));
             }
 
             //Add back option
