@@ -53,9 +53,7 @@ namespace PririTo
                 _cached = false;
                 // The cached value is standard normal, so it is scaled with the stdDev and mean of
                 // the current call, not the call that produced it.
-                float ret = (float)_cache * stdDev + mean;
-
-                return ret;
+                return (float)_cache * stdDev + mean;
             }
 
             double u1, u2, S;
@@ -72,9 +70,7 @@ namespace PririTo
             _cache = u1 * fac;
             _cached = true;
 
-            float val = mean + stdDev * (float)(u2 * fac);
-
-            return val;
+            return mean + stdDev * (float)(u2 * fac);
         }
 
         /// <summary>
@@ -105,15 +101,15 @@ namespace PririTo
             {
                 if (prop.CanRead && prop.CanWrite && !exclusionList.Contains(prop.Name))
                 {
-                    object propertyInfo = null;
+                    object propertyValue = null;
 
                     // A getter that throws is skipped. A null value is never copied, so node2
                     // keeps its own value for that property.
-                    try { propertyInfo = prop.GetValue(node1, null); }
+                    try { propertyValue = prop.GetValue(node1, null); }
                     catch (Exception) { }
 
-                    if (propertyInfo != null)
-                        prop.SetValue(node2, propertyInfo, null);
+                    if (propertyValue != null)
+                        prop.SetValue(node2, propertyValue, null);
                 }
             }
         }
@@ -179,20 +175,19 @@ namespace PririTo
             if (right.DotProduct(v1) > 0)
                 angle = -(angle);
 
-            float boop = (float)System.Math.Sin(angle / 2.0f);
+            float sinHalfAngle = (float)System.Math.Sin(angle / 2.0f);
 
-            quat.X = axis.X * boop;
-            quat.Y = axis.Y * boop;
-            quat.Z = axis.Z * boop;
+            quat.X = axis.X * sinHalfAngle;
+            quat.Y = axis.Y * sinHalfAngle;
+            quat.Z = axis.Z * sinHalfAngle;
             quat.W = (float)System.Math.Cos(angle / 2.0f);
 
             Vector3D eulerRot;
-            eulerRot = new Vector3D();
             quat.toEuler(out eulerRot);
 
             // Converts radians to degrees on every axis. For example, pi/2 becomes 90.
-            Vector3D converter = new Vector3D((float)(180 / (float)System.Math.PI),
-                (float)(180 / (float)System.Math.PI), (float)(180 / (float)System.Math.PI));
+            Vector3D converter = new Vector3D((180 / (float)System.Math.PI),
+                (180 / (float)System.Math.PI), (180 / (float)System.Math.PI));
             eulerRot *= converter;
 
             return new Vector3D(eulerRot.X, eulerRot.Y, eulerRot.Z + 90);
@@ -225,7 +220,6 @@ namespace PririTo
             Quaternion modQuat = (invQuat * originalQuat) * rotQuat;
 
             Vector3D result;
-            result = new Vector3D();
 
             modQuat.toEuler(out result);
 

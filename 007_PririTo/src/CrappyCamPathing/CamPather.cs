@@ -150,9 +150,9 @@ namespace PririTo.CrappyCamPathing
         public void UpdateTargetOnly( float deltaInSec )
         {
             Vector3D tardif = this._targets[ this._currNodeNum ].AbsolutePosition - this._mgr.ActiveCamera.Target;
-            float tar = tardif.Length;
+            float targetDistance = tardif.Length;
             tardif.Normalize();
-            if( tar > ( this._speed * deltaInSec ) )
+            if( targetDistance > ( this._speed * deltaInSec ) )
             {
                 this._mgr.ActiveCamera.Target += tardif * ( this._speed ) * deltaInSec;
             }

@@ -44,15 +44,12 @@ namespace PririTo.EventScripting
         /// <param name="deltaInSec">Time since last update in seconds.</param>
         public void Update(float deltaInSec)
         {
-            // The blocking result is assigned but never read; the loop condition is what matters.
-            bool blocking;
-            
             // Instructions run in one frame until one returns false or the list ends, so
             // non-blocking runs such as labels, gotos and ifs finish in the same Update. A goto
             // loop with no blocking instruction never leaves this loop.
             while (!(_isDone = InstrPtr >= _instructions.Count) && //Still in progress
-                  (blocking = _instructions[InstrPtr].Execute(deltaInSec, //Execute until true (or method returns false)
-                                                          _referencedObject, this)))
+                  _instructions[InstrPtr].Execute(deltaInSec, //Execute until true (or method returns false)
+                                                  _referencedObject, this))
             {
                 // An instruction that returns true always advances, so a Goto that sets InstrPtr
                 // to a label index resumes just after that label.

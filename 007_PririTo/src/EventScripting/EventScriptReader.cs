@@ -249,10 +249,8 @@ namespace PririTo.EventScripting
             foreach(MethodInfo methodInfo in methodInfoArray)
             {
                 //Look for the matching name; well really we just want the first one.
-                string name = methodInfo.Name;
-
                 // Method names match case-sensitively, unlike the keywords.
-                if (name.Equals(text))
+                if (methodInfo.Name.Equals(text))
                     return methodInfo;
             }
 

@@ -42,7 +42,7 @@ namespace PririTo.IO
         internal void Sanitize()
         {
             Type specType = typeof(T);
-            PropertyInfo[] pi = specType.GetProperties();
+            PropertyInfo[] properties = specType.GetProperties();
 
             foreach (string key in rawData.Keys)
             {
@@ -56,7 +56,7 @@ namespace PririTo.IO
                 {
                     PropertyInfo prop = null;
                     // If two properties differ only by case, the last match wins.
-                    foreach (PropertyInfo p in pi)
+                    foreach (PropertyInfo p in properties)
                     {
                         if (p.Name.ToLower().Equals(k.ToLower()))
                             prop = p;

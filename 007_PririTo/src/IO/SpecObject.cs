@@ -59,8 +59,7 @@ namespace PririTo.IO
             double x = Double.Parse(first, CultureInfo.InvariantCulture);
             double y = Double.Parse(second, CultureInfo.InvariantCulture);
             double z = Double.Parse(third, CultureInfo.InvariantCulture);
-            Vector3D result = new Vector3D((float)x, (float)y, (float)z);
-            return result;
+            return new Vector3D((float)x, (float)y, (float)z);
 
         }
 
@@ -69,8 +68,7 @@ namespace PririTo.IO
             try
             {
                 // Uses the invariant culture's number format; any parse failure gives 0.
-                float result = (float)Double.Parse(text, CultureInfo.InvariantCulture);
-                return result;
+                return (float)Double.Parse(text, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -82,8 +80,7 @@ namespace PririTo.IO
         {
             try
             {
-                int data = System.Int32.Parse(text);
-                return data;
+                return System.Int32.Parse(text);
             }
             catch (Exception e)
             {
@@ -97,8 +94,7 @@ namespace PririTo.IO
         {
             try
             {
-                uint data = System.UInt32.Parse(text);
-                return data;
+                return System.UInt32.Parse(text);
             }
             catch (Exception e)
             {

@@ -217,11 +217,11 @@ namespace PririTo.Input
 
             switch (axis)
             {
-                case 0:
+                case ControllerAxis.X:
                     return currentStates[joyStick].X;
-                case 1:
+                case ControllerAxis.Y:
                     return currentStates[joyStick].Y;
-                case 2:
+                case ControllerAxis.Z:
                     return currentStates[joyStick].Z;
                 default:
                     return 0;

@@ -184,7 +184,7 @@ namespace PririTo.Physics
         /// Because they are shared, OnContactNotify must not run again while a call is still going.
         /// </summary>
         List<IFCReportReceiver> tempReceivers = new List<IFCReportReceiver>(100);
-        Dictionary<IFCReportReceiver, bool> receiverList = new Dictionary<IFCReportReceiver, bool>(100);
+        Dictionary<IFCReportReceiver, bool> uniqueReceivers = new Dictionary<IFCReportReceiver, bool>(100);
 
         public FCContactReporter(FCPhysicsManager manager)
             : base(manager.WorldScene)
@@ -202,7 +202,7 @@ namespace PririTo.Physics
         public override void OnContactNotify(ContactPair contactInfo, ContactPairFlag events)
         {
             tempReceivers.Clear();
-            receiverList.Clear();
+            uniqueReceivers.Clear();
             
             // Pair mappings are checked in both directions, because a registration for (A, B) must
             // also fire when PhysX reports the pair as (B, A).
@@ -252,16 +252,16 @@ namespace PririTo.Physics
 
             // Putting the receivers into a dictionary removes duplicates, so a receiver that
             // matches several mappings is called only once per contact.
-            foreach (IFCReportReceiver receive in tempReceivers)
+            foreach (IFCReportReceiver receiver in tempReceivers)
             {
-                receiverList[receive] = true;
+                uniqueReceivers[receiver] = true;
             }
 
             // The report is built once and the same one is passed to every receiver.
             ContactReport createdReport = new ContactReport(
                 _manager.GetEntity(contactInfo.ActorA), _manager.GetEntity(contactInfo.ActorB),
                 FCTypeConverter.ToIrr(contactInfo.NormalForce), FCTypeConverter.ToIrr(contactInfo.FrictionForce));
-            foreach (KeyValuePair<IFCReportReceiver, bool> receiver in receiverList)
+            foreach (KeyValuePair<IFCReportReceiver, bool> receiver in uniqueReceivers)
             {
                 receiver.Key.OnContactRecieved(createdReport, (ContactFlag)events);
             }

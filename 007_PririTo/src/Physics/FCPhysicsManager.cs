@@ -203,9 +203,7 @@ namespace PririTo.Physics
                     break;
             }
 
-            FCEntity ent = BuildEntity(shapeDesc, node, isStatic, nodeOffset);
-
-            return ent;
+            return BuildEntity(shapeDesc, node, isStatic, nodeOffset);
         }
 
         public FCEntity CreateBowlingPinEntity(AnimatedMeshSceneNode node, bool isStatic)
@@ -287,9 +285,7 @@ namespace PririTo.Physics
         {
             BaseShapeDescription shapeDesc = FCShapeFactory.BuildBox(box);
 
-            FCEntity ent = BuildEntity(shapeDesc, node, isStatic, new Vector3D());
-
-            return ent;
+            return BuildEntity(shapeDesc, node, isStatic, new Vector3D());
         }
 
         private FCEntity BuildEntity(BaseShapeDescription shapeDesc, SceneNode node, bool isStatic, Vector3D nodeOffset)
@@ -410,9 +406,7 @@ namespace PririTo.Physics
 
             desc.BodyDescription = bodyDesc;
 
-            Actor physicsActor = _scene.CreateActor(desc);
-
-            return physicsActor;
+            return _scene.CreateActor(desc);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace PririTo.Physics
         /// List of triggers with same flags, but different combinations that will be activated.
         /// This is so we don't have them execute multiple times.
         /// </summary>
-        private Dictionary<IFCTriggerReceiver, bool> receiverList = new Dictionary<IFCTriggerReceiver, bool>(100);
+        private Dictionary<IFCTriggerReceiver, bool> uniqueReceivers = new Dictionary<IFCTriggerReceiver, bool>(100);
 
         /// <summary>
         /// Default constructor.
@@ -63,7 +63,7 @@ namespace PririTo.Physics
             tempReceivers.Clear();
             // The lists are members reused on every event to avoid allocation, so OnTrigger must
             // not be re-entered while it is running.
-            receiverList.Clear();
+            uniqueReceivers.Clear();
 
             //Get report broker for this type of event
             TriggerReport report = new TriggerReport(_manager.GetEntity(otherShape), _manager.GetTrigger(triggerShape));
@@ -87,12 +87,12 @@ namespace PririTo.Physics
 
             //Perform mapping
             foreach (IFCTriggerReceiver receiver in tempReceivers)
-                receiverList[receiver] = true;
+                uniqueReceivers[receiver] = true;
 
             // Dictionary keys remove duplicates, so a receiver registered in several mappings is
             // called only once. Dictionary enumeration order is not guaranteed, so the gathering
             // order above may not hold when calling.
-            foreach(KeyValuePair<IFCTriggerReceiver, bool> kvp in receiverList)
+            foreach(KeyValuePair<IFCTriggerReceiver, bool> kvp in uniqueReceivers)
                 kvp.Key.OnTriggerActivated(report, (TriggerReportFlag)status);
         }
 

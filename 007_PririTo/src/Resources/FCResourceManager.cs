@@ -148,9 +148,9 @@ namespace PririTo.Resources
         /// </summary>
         public static void Initialize(string resourceDirectory, IrrlichtDevice device)
         {
-            string partialRuntimeDirectory = Path.GetDirectoryName(resourceDirectory);
+            string resourceParentDirectory = Path.GetDirectoryName(resourceDirectory);
 
-            if (Directory.Exists(Path.Combine(runtimeDirectory, partialRuntimeDirectory))
+            if (Directory.Exists(Path.Combine(runtimeDirectory, resourceParentDirectory))
                 && !initialized && device != null)
             {
                 // The flag is set before AddDefaultResources is called, because that method loads

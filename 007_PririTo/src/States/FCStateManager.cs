@@ -154,13 +154,13 @@ namespace PririTo.States
         public void PopState( FCLoadingState loader )
         {
             // get the state to return to
-            FCState initState = GetStateAt( 1 );
+            FCState returnState = GetStateAt( 1 );
             
             // pop this state
             PopState();
             
             // if state to return to is not yet loaded
-            if ( !initState.IsLoaded )
+            if ( !returnState.IsLoaded )
             {
                 // add to state queues
                 _loadingStates.Add( loader, GetStateAt( 1 ) );

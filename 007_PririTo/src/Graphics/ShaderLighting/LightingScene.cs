@@ -50,10 +50,10 @@ namespace PririTo.Graphics.ShaderLighting
 			}
 		}
 
-		public LightingScene( LevelSpec spec, SceneManager sceneMgr, Colorf _ambient, string shaderFilename )
+		public LightingScene( LevelSpec spec, SceneManager sceneMgr, Colorf ambient, string shaderFilename )
 		{
 			this._sceneMgr = sceneMgr;
-			this.Ambient = _ambient;
+			this.Ambient = ambient;
 			this._spec = spec;
 			this._shaderFilename = shaderFilename;
 

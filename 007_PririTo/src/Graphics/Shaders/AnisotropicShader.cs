@@ -17,12 +17,12 @@ namespace PririTo.Graphics.Shaders
         /// </summary>
         protected override void SetShaderConstants(MaterialRendererServices services, int id)
         {
-            Matrix4 c;
-            c = device.VideoDriver.GetTransform(TransformationState.Projection);
-            c *= device.VideoDriver.GetTransform(TransformationState.View);
-            c *= device.VideoDriver.GetTransform(TransformationState.World);
+            Matrix4 worldViewProjection;
+            worldViewProjection = device.VideoDriver.GetTransform(TransformationState.Projection);
+            worldViewProjection *= device.VideoDriver.GetTransform(TransformationState.View);
+            worldViewProjection *= device.VideoDriver.GetTransform(TransformationState.World);
 
-            services.SetVertexShaderConstant("mWorldViewProj", c.M);
+            services.SetVertexShaderConstant("mWorldViewProj", worldViewProjection.M);
  
         }
     }

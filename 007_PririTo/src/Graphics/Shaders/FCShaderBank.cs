@@ -102,9 +102,9 @@ namespace PririTo.Graphics.Shaders
             // LoadShadersFromMesh.
             AddShader(new NullShader());
 
-            foreach (PropertyInfo shader in definedShaders)
+            foreach (PropertyInfo shaderProperty in definedShaders)
             {
-                string shaderClassName = shader.Name + "Shader";
+                string shaderClassName = shaderProperty.Name + "Shader";
                 Type shaderClass = Assembly.GetExecutingAssembly().GetType(
                     fcShaderBankType.Namespace + "." + shaderClassName, false, true);
                 if (shaderClass == null)
