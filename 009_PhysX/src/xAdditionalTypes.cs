@@ -140,9 +140,9 @@ public struct NxBounds3 {
 		((float*)a)[0] = ((float*)b)[0];
 		((float*)a)[1] = ((float*)b)[1];
 		((float*)a)[2] = ((float*)b)[2];
-		((float*)a)[3] = ((float*)((int)(((int)b) + 12)))[0];
-		((float*)a)[4] = ((float*)((int)(((int)b) + 12)))[1];
-		((float*)a)[5] = ((float*)((int)(((int)b) + 12)))[2];
+		((float*)a)[3] = ((float*)(((int)b) + 12))[0];
+		((float*)a)[4] = ((float*)(((int)b) + 12))[1];
+		((float*)a)[5] = ((float*)(((int)b) + 12))[2];
 	}
 
 	public static unsafe void _dtor(NxBounds3* a) {
@@ -176,9 +176,9 @@ public struct NxCapsule {
 		((float*)a)[0] = ((float*)b)[0];
 		((float*)a)[1] = ((float*)b)[1];
 		((float*)a)[2] = ((float*)b)[2];
-		((float*)a)[3] = ((float*)((int)(((int)b) + 12)))[0];
-		((float*)a)[4] = ((float*)((int)(((int)b) + 12)))[1];
-		((float*)a)[5] = ((float*)((int)(((int)b) + 12)))[2];
+		((float*)a)[3] = ((float*)(((int)b) + 12))[0];
+		((float*)a)[4] = ((float*)(((int)b) + 12))[1];
+		((float*)a)[5] = ((float*)(((int)b) + 12))[2];
 		((float*)a)[6] = ((float*)b)[6];
 	}
 

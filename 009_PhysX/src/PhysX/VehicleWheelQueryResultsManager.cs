@@ -14,21 +14,20 @@ namespace PhysX
         /// </summary>
         public static VehicleWheelQueryResultsManager Allocate(int maxNumWheels)
         {
-            VehicleWheelQueryResultsManager plist = new VehicleWheelQueryResultsManager();
-            plist.mMaxNumWheels = maxNumWheels;
-            plist.mWheelQueryResults = new List<WheelQueryResult>();
+            VehicleWheelQueryResultsManager manager = new VehicleWheelQueryResultsManager();
+            manager.mMaxNumWheels = maxNumWheels;
+            manager.mWheelQueryResults = new List<WheelQueryResult>();
             if (0 < maxNumWheels)
             {
                 int i = maxNumWheels;
                 do
                 {
-                    WheelQueryResult wheelQueryResult = new WheelQueryResult();
-                    plist.mWheelQueryResults.Add(wheelQueryResult);
+                    manager.mWheelQueryResults.Add(new WheelQueryResult());
                     --i;
                 }
                 while (i > 0);
             }
-            return plist;
+            return manager;
         }
 
         /// <summary>

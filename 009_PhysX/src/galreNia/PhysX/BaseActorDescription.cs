@@ -36,8 +36,7 @@ namespace galreNia.PhysX {
 		/// the memory. Nulling it makes IsDisposed true, so a second call does nothing.
 		/// </summary>
 		private unsafe void _Finalize() {
-			bool disposed = this.IsDisposed;
-			if ( disposed != true ) {
+			if ( this.IsDisposed != true ) {
 				// Listeners are told before the pointer is cleared, so they can still read the
 				// description.
 				this.raise_onDisposing( this, null );

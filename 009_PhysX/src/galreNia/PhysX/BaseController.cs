@@ -64,7 +64,7 @@ namespace galreNia.PhysX
 		/// Forwards to cleanup from another part of this partial class; reached only through
 		/// Dispose(true).
 		/// </summary>
-		private void initialize()
+		private void _Dispose()
 		{
 			this.cleanup();
 		}
@@ -164,7 +164,7 @@ namespace galreNia.PhysX
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
-				this.initialize();
+				this._Dispose();
 			else
 				this.cleanup();
 		}

@@ -114,8 +114,8 @@ namespace galreNia.PhysX
         /// </summary>
         unsafe private void dispose()
         {
-			bool isNative = this.IsDisposed;
-			if( isNative != true )
+			bool isDisposed = this.IsDisposed;
+			if( isDisposed != true )
 			{
 				// Raised before any field is cleared, so handlers can still read the descriptor
 				// and its particle data.

@@ -65,7 +65,7 @@ namespace galreNia.PhysX
         /// Only the material index reaches the descriptor; a null value fails when Index is read,
         /// after the managed field has already been set.
         /// </summary>
-        unsafe public Material Material{get{return _material;}set{_material = value; _desc->material = (short)value.Index;}}
+        unsafe public Material Material{get{return _material;}set{_material = value; _desc->material = value.Index;}}
         /// <summary>
         /// Setting null clears both the managed field and the descriptor's skeleton pointer.
         /// </summary>

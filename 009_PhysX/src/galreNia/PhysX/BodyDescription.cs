@@ -59,7 +59,7 @@ namespace galreNia.PhysX
                 // Stored in softStepCount but exposed as SolverIterationCount; IsValid accepts
                 // only 1 through 255.
                 _desc->softStepCount = 4;
-                _desc->bodyFlags = 2304;
+                _desc->bodyFlags = (int)(BodyFlag.Visualization | BodyFlag.EnergySleepTest);
                 _desc->sleepEnergyThreshold = -1;
                 _desc->sleepDamping = 0;
             }
@@ -104,7 +104,7 @@ namespace galreNia.PhysX
                 _desc->sleepLinearVelocity = -1;
                 _desc->sleepAngularVelocity = -1;
                 _desc->softStepCount = 4;
-                _desc->bodyFlags = 2304;
+                _desc->bodyFlags = (int)(BodyFlag.Visualization | BodyFlag.EnergySleepTest);
                 _desc->sleepEnergyThreshold = -1;
                 _desc->sleepDamping = 0;
             }
@@ -183,7 +183,7 @@ namespace galreNia.PhysX
             desc->sleepLinearVelocity = -1;
             desc->sleepAngularVelocity = -1;
             desc->softStepCount = 4;
-            desc->bodyFlags = 2304;
+            desc->bodyFlags = (int)(BodyFlag.Visualization | BodyFlag.EnergySleepTest);
             desc->sleepEnergyThreshold = -1;
             desc->sleepDamping = 0;
         }

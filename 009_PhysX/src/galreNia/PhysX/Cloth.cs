@@ -63,18 +63,16 @@ namespace galreNia.PhysX
 		/// <summary>
 		/// Reached only through Dispose(true); both dispose paths end in cleanup.
 		/// </summary>
-		private void initialize()
+		private void _Dispose()
 		{
 			this.cleanup();
 		}
 
 		private unsafe void cleanup()
 		{
-			const bool objectAlreadyDisposed = true;
-
 			// Returning early once the pointer is null keeps a second Dispose from raising either
 			// event again.
-			if( this.IsDisposed == objectAlreadyDisposed )
+			if( this.IsDisposed )
 				return;
 
 			// Raised while the pointer and the parent links are still set, so handlers can still
@@ -215,7 +213,7 @@ namespace galreNia.PhysX
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
-				this.initialize();
+				this._Dispose();
 			else
 				this.cleanup();
 		}

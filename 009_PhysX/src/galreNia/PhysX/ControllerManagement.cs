@@ -60,18 +60,16 @@ namespace galreNia.PhysX
 
 		#region Functions
 		
-		private void initialize()
+		private void _Dispose()
 		{
 			this.cleanup();
 		}
 
 		private unsafe void cleanup()
 		{
-			const bool objectAlreadyDisposed = true;
-
 			// Returning early once the pointer is null keeps a second Dispose from raising either
 			// event again.
-			if( this.IsDisposed == objectAlreadyDisposed )
+			if( this.IsDisposed )
 				return;
 
 			// Raised while the scene and controller collection are still reachable.
@@ -207,7 +205,7 @@ namespace galreNia.PhysX
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
-				this.initialize();
+				this._Dispose();
 			else
 				this.cleanup();
 		}

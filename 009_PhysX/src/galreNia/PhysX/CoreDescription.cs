@@ -21,21 +21,21 @@ namespace galreNia.PhysX
 			// Allocates a 20-byte native descriptor. The fields are page size at 0, page maximum
 			// at 4, convex maximum at 8, cooker thread mask at 12 and flags at 16. A null
 			// allocation leaves _desc null.
-			NxPhysicsSDKDesc* _desc = ((NxPhysicsSDKDesc*) Module1.@new(20u));
+			NxPhysicsSDKDesc* desc = ((NxPhysicsSDKDesc*) Module1.@new(20u));
 			try
 			{
-				if (_desc == null)
+				if (desc == null)
 				{
 					this._desc = null;
 				}
 				else
 				{
-					*(int*)_desc = 65536;
-					*(int*)((nint)_desc + 8) = 2048;
-					*(int*)((nint)_desc + 4) = 256;
-					*(int*)((nint)_desc + 16) = 0;
-					*(int*)((nint)_desc + 12) = 0;
-					this._desc = _desc;
+					*(int*)desc = 65536;
+					*(int*)((nint)desc + 8) = 2048;
+					*(int*)((nint)desc + 4) = 256;
+					*(int*)((nint)desc + 16) = 0;
+					*(int*)((nint)desc + 12) = 0;
+					this._desc = desc;
 				}
 			}
 			finally
@@ -49,11 +49,11 @@ namespace galreNia.PhysX
 		/// </summary>
 		private void ReleaseDescription()
 		{
-			NxPhysicsSDKDesc* local = this._desc;
-			if (local != null)
+			NxPhysicsSDKDesc* desc = this._desc;
+			if (desc != null)
 			{
 				this._desc = null;
-				Module1.delete((void*)local);
+				Module1.delete((void*)desc);
 			}
 			return;
 		}
@@ -81,18 +81,18 @@ namespace galreNia.PhysX
 				return result != 0;
 			}
 			{
-				uint local = (uint)(*(int*)((nint)desc + 8));
+				uint convexMaximum = (uint)(*(int*)((nint)desc + 8));
 				// The test x & (x - 1) == 0 accepts powers of two, so 2048 passes and 3000 fails.
 				// Zero also passes, because 0 - 1 wraps to all ones and 0 & 0xFFFFFFFF is 0.
-				if ((local - 1u & local) != 0u)
+				if ((convexMaximum - 1u & convexMaximum) != 0u)
 				{
 					result = 0;
 					return result != 0;
 				}
 			}
 			{
-				uint local = (uint)(*(int*)((nint)desc + 4));
-				result = (byte)((local - 1u & local) == 0u ? 1 : 0);
+				uint pageMaximum = (uint)(*(int*)((nint)desc + 4));
+				result = (byte)((pageMaximum - 1u & pageMaximum) == 0u ? 1 : 0);
 			}
 			return result != 0;
 		}
@@ -210,11 +210,11 @@ namespace galreNia.PhysX
 			// calls do nothing.
 			if (disposing)
 			{
-				NxPhysicsSDKDesc* local = this._desc;
-				if (local != null)
+				NxPhysicsSDKDesc* desc = this._desc;
+				if (desc != null)
 				{
 					this._desc = null;
-					Module1.delete((void*)local);
+					Module1.delete((void*)desc);
 				}
 			}
 			else

@@ -64,17 +64,15 @@ namespace galreNia.PhysX
 
 		#region Functions
 
-		private void initialize()
+		private void _Dispose()
 		{
 			this.cleanup();
 		}
 
 		private void cleanup()
 		{
-			const bool alreadyDisposed = true;
-
 			// The check comes first, so neither event fires for an already disposed object.
-			if( this.IsDisposed == alreadyDisposed )
+			if( this.IsDisposed )
 				return;
 
 			this.raise_onDisposing( this, null );
@@ -210,7 +208,7 @@ namespace galreNia.PhysX
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
-				this.initialize();
+				this._Dispose();
 			else
 				this.cleanup();
 		}

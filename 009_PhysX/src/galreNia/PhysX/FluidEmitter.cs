@@ -57,7 +57,7 @@ namespace galreNia.PhysX
 		#endregion
 
 		#region Functions
-		private void initialize()
+		private void _Dispose()
 		{
 			this.cleanup();
 		}
@@ -68,11 +68,9 @@ namespace galreNia.PhysX
 			// on an already disposed object.
 			this.raise_onDisposing( this, null );
 
-			const bool alreadyDisposed = true;
-
 			// The check comes after onDisposing, so only onDisposed is skipped for a disposed
 			// object.
-			if( this.IsDisposed == alreadyDisposed )
+			if( this.IsDisposed )
 				return;
 
 			// No field is cleared here, so IsDisposed keeps its earlier value and the shape and
@@ -135,7 +133,7 @@ namespace galreNia.PhysX
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
-				this.initialize();
+				this._Dispose();
 			else
 				this.cleanup();
 		}

@@ -119,7 +119,7 @@ namespace galreNia.PhysX
 				{
 					unsafe
 					{
-						*(sbyte**)( (Int32)_forceFieldDesc + 260 )	= (sbyte*) Functions.ManagedToUnmanagedString( value );
+						*(sbyte**)( (Int32)_forceFieldDesc + 260 )	= Functions.ManagedToUnmanagedString( value );
 					}
 				}
 			}
@@ -139,7 +139,7 @@ namespace galreNia.PhysX
 						if( value == null )
 							*(NxActor**)( (Int32)_forceFieldDesc + 48 ) = (NxActor*) null;
 						else
-							*(NxActor**)( (Int32)_forceFieldDesc + 48 ) = (NxActor*) value.UnmanagedPointer;
+							*(NxActor**)( (Int32)_forceFieldDesc + 48 ) = value.UnmanagedPointer;
 					}
 				}
 			}

@@ -34,17 +34,17 @@ namespace galreNia.PhysX
         /// Enums are measured by their underlying type, because Marshal.SizeOf does not accept an
         /// enum type. Reference types throw.
         /// </summary>
-        static public int GetTypeSize(Type typeSize)
+        static public int GetTypeSize(Type type)
         {
-            if (!typeSize.IsValueType)
+            if (!type.IsValueType)
             {
                 throw new InvalidOperationException();
             }
-            if (typeSize.BaseType == typeof(Enum))
+            if (type.BaseType == typeof(Enum))
             {
-                return Marshal.SizeOf(Enum.GetUnderlyingType(typeSize));
+                return Marshal.SizeOf(Enum.GetUnderlyingType(type));
             }
-            return Marshal.SizeOf(typeSize);
+            return Marshal.SizeOf(type);
         }
         /// <summary>
         /// A Type argument is measured as the type itself, not as a Type object. For an array the
@@ -61,9 +61,9 @@ namespace galreNia.PhysX
 
             if (type.IsArray)
             {
-                int num = Functions.GetTypeSize(@object.GetType().GetElementType());
+                int elementSize = Functions.GetTypeSize(@object.GetType().GetElementType());
 
-                return ((Array)@object).Length * num;
+                return ((Array)@object).Length * elementSize;
             }
             return Functions.GetTypeSize(type);
         }

@@ -58,17 +58,15 @@ namespace galreNia.PhysX
 
 		#region Functions
 
-		private void initialize()
+		private void _Dispose()
 		{
 			this.cleanup();
 		}
 		
 		private unsafe void cleanup()
 		{
-			const bool alreadyDisposed = true;
-
 			// The check comes before both events, so neither fires for a disposed object.
-			if( this.IsDisposed == alreadyDisposed )
+			if( this.IsDisposed )
 				return;
 
 			this.raise_onDisposing( this, null );
@@ -156,7 +154,7 @@ namespace galreNia.PhysX
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
-				this.initialize();
+				this._Dispose();
 			else
 				this.cleanup();
 		}

@@ -137,7 +137,7 @@ namespace galreNia.PhysX
 				{
 					unsafe
 					{
-						*(sbyte**)( (Int32)_implicitScreenMesh + 112 )	= (sbyte*) Functions.ManagedToUnmanagedString( value );
+						*(sbyte**)( (Int32)_implicitScreenMesh + 112 )	= Functions.ManagedToUnmanagedString( value );
 					}
 				}
 			}

@@ -33,8 +33,8 @@ namespace galreNia.PhysX
 
 			this._actors.onAdd += new EventHandlerItem<Actor>( Actors_onAdd );
 			this._actors.onRemove += new EventHandlerItem<Actor>( Actors_onRemove );
-			this._controllerManagements.onAdd += new EventHandlerItem<ControllerManagement>( _controllerManagementCollection_onAdd );
-			this._controllerManagements.onRemove += new EventHandlerItem<ControllerManagement>( _controllerManagementCollection_onRemove );
+			this._controllerManagements.onAdd += new EventHandlerItem<ControllerManagement>( ControllerManagements_onAdd );
+			this._controllerManagements.onRemove += new EventHandlerItem<ControllerManagement>( ControllerManagements_onRemove );
 
 			this._defaultMaterial = new Material( scene->getMaterialFromIndex( 0 ), this );
 			this._materials.Add( this._defaultMaterial );

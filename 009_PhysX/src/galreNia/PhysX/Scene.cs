@@ -91,23 +91,23 @@ namespace galreNia.PhysX {
 
 		public unsafe ControllerManagement CreateControllerManagement() {
 			// Allocates 24 bytes of native memory for the manager before it is built; if the
-			// allocation returns null, ptr stays null and that null is still wrapped and added to
+			// allocation returns null, manager stays null and that null is still wrapped and added to
 			// the collection.
-			ControllerManager* PTR = (ControllerManager*)Module1.@new( 24 );
+			ControllerManager* allocated = (ControllerManager*)Module1.@new( 24 );
 
 			bool success = false;
 			ControllerManagement result;
 
-			ControllerManager* ptr;
+			ControllerManager* manager;
 
 			try {
-				if ( PTR != null ) {
-					ptr = Module1.NxCreateControllerManager( PTR );
+				if ( allocated != null ) {
+					manager = Module1.NxCreateControllerManager( allocated );
 
 					success = true;
 				}
 				else {
-					ptr = null;
+					manager = null;
 
 					success = true;
 				}
@@ -115,12 +115,12 @@ namespace galreNia.PhysX {
 			finally {
 				// Frees the raw allocation only when NxCreateControllerManager throws, because
 				// success is never set on that path.
-				if ( !success ) { Module1.delete( PTR ); }
+				if ( !success ) { Module1.delete( allocated ); }
 			}
 
 			// The wrapper is added to the scene's collection, whose add handler hooks the
 			// manager's controller events so the scene follows its controllers.
-			result = ControllerManagement.FromUnmanagedPointer( this, ptr );
+			result = ControllerManagement.FromUnmanagedPointer( this, manager );
 			this._controllerManagements.Add( result );
 
 			return result;
@@ -216,12 +216,12 @@ namespace galreNia.PhysX {
 			this._shapes.Remove( item );
 		}
 
-		private void _controllerManagementCollection_onAdd( object sender, ControllerManagement e ) {
+		private void ControllerManagements_onAdd( object sender, ControllerManagement e ) {
 			e.Controllers.onAdd += new EventHandlerItem<BaseController>( Controllers_onAdd );
 			e.Controllers.onRemove += new EventHandlerItem<BaseController>( Controllers_onRemove );
 		}
 
-		private void _controllerManagementCollection_onRemove( object sender, ControllerManagement e ) {
+		private void ControllerManagements_onRemove( object sender, ControllerManagement e ) {
 			e.Controllers.onAdd -= new EventHandlerItem<BaseController>( Controllers_onAdd );
 			e.Controllers.onRemove -= new EventHandlerItem<BaseController>( Controllers_onRemove );
 		}
@@ -233,8 +233,7 @@ namespace galreNia.PhysX {
 		private void Controllers_onAdd( object sender, BaseController e ) {
 			this._controllerCollection.Add( e );
 
-			Actor actor = e.Actor;
-			this._actors.Add( actor );
+			this._actors.Add( e.Actor );
 		}
 
 		/// <summary>
@@ -243,8 +242,7 @@ namespace galreNia.PhysX {
 		private void Controllers_onRemove( object sender, BaseController e ) {
 			this._controllerCollection.Remove( e );
 
-			Actor actor = e.Actor;
-			this._actors.Remove( actor );
+			this._actors.Remove( e.Actor );
 		}
 
 		#endregion

@@ -47,49 +47,49 @@ namespace galreNia.PhysX
 			// to 8, null callback pointers at 12 to 32, a 1/60 s timestep, 8 iterations, flags of
 			// 68, subdivision level 5, static pruning of 4 and both thread priorities at 2. A null
 			// allocation leaves the object disposed.
-			NxSceneDesc* _sceneDescription = (NxSceneDesc*)Module1.@new(132u);
+			NxSceneDesc* sceneDescription = (NxSceneDesc*)Module1.@new(132u);
 			try
 			{
-				if (_sceneDescription == null)
+				if (sceneDescription == null)
 				{
 					this._sceneDescription = null;
 				}
 				else
 				{
-					*(float*)((nint)_sceneDescription + 8) = 0f;
-					*(float*)((nint)_sceneDescription + 4) = 0f;
-					*(float*)((nint)_sceneDescription) = 0f;
-					*(int*)((nint)_sceneDescription + 12) = 0;
-					*(int*)((nint)_sceneDescription + 16) = 0;
-					*(int*)((nint)_sceneDescription + 24) = 0;
-					*(int*)((nint)_sceneDescription + 28) = 0;
-					*(int*)((nint)_sceneDescription + 20) = 0;
-					*(int*)((nint)_sceneDescription + 32) = 0;
-					*(float*)((nint)_sceneDescription + 36) = 1f / 60f;
-					*(int*)((nint)_sceneDescription + 40) = 8;
-					*(int*)((nint)_sceneDescription + 44) = 0;
-					*(int*)((nint)_sceneDescription + 48) = 0;
-					*(int*)((nint)_sceneDescription + 52) = 0;
-					*(int*)((nint)_sceneDescription + 56) = 0;
-					*(int*)((nint)_sceneDescription + 60) = 0;
-					*(int*)((nint)_sceneDescription + 64) = 0;
-					*(int*)((nint)_sceneDescription + 128) = 0;
-					*(int*)((nint)_sceneDescription + 68) = 68;
-					*(int*)((nint)_sceneDescription + 112) = 0;
-					*(int*)((nint)_sceneDescription + 116) = 5;
-					*(int*)((nint)_sceneDescription + 120) = 4;
-					*(int*)((nint)_sceneDescription + 124) = 0;
-					*(int*)((nint)_sceneDescription + 88) = 0;
-					*(int*)((nint)_sceneDescription + 104) = 0;
-					*(int*)((nint)_sceneDescription + 72) = 0;
-					*(int*)((nint)_sceneDescription + 76) = 0;
-					*(int*)((nint)_sceneDescription + 80) = 2;
-					*(int*)((nint)_sceneDescription + 92) = 0;
-					*(int*)((nint)_sceneDescription + 96) = 2;
-					*(int*)((nint)_sceneDescription + 84) = 0;
-					*(int*)((nint)_sceneDescription + 100) = 0;
-					*(int*)((nint)_sceneDescription + 108) = 0;
-					this._sceneDescription = _sceneDescription;
+					*(float*)((nint)sceneDescription + 8) = 0f;
+					*(float*)((nint)sceneDescription + 4) = 0f;
+					*(float*)((nint)sceneDescription) = 0f;
+					*(int*)((nint)sceneDescription + 12) = 0;
+					*(int*)((nint)sceneDescription + 16) = 0;
+					*(int*)((nint)sceneDescription + 24) = 0;
+					*(int*)((nint)sceneDescription + 28) = 0;
+					*(int*)((nint)sceneDescription + 20) = 0;
+					*(int*)((nint)sceneDescription + 32) = 0;
+					*(float*)((nint)sceneDescription + 36) = 1f / 60f;
+					*(int*)((nint)sceneDescription + 40) = 8;
+					*(int*)((nint)sceneDescription + 44) = 0;
+					*(int*)((nint)sceneDescription + 48) = 0;
+					*(int*)((nint)sceneDescription + 52) = 0;
+					*(int*)((nint)sceneDescription + 56) = 0;
+					*(int*)((nint)sceneDescription + 60) = 0;
+					*(int*)((nint)sceneDescription + 64) = 0;
+					*(int*)((nint)sceneDescription + 128) = 0;
+					*(int*)((nint)sceneDescription + 68) = 68;
+					*(int*)((nint)sceneDescription + 112) = 0;
+					*(int*)((nint)sceneDescription + 116) = 5;
+					*(int*)((nint)sceneDescription + 120) = (int)PruningStructure.StaticAABBTree;
+					*(int*)((nint)sceneDescription + 124) = 0;
+					*(int*)((nint)sceneDescription + 88) = 0;
+					*(int*)((nint)sceneDescription + 104) = 0;
+					*(int*)((nint)sceneDescription + 72) = 0;
+					*(int*)((nint)sceneDescription + 76) = 0;
+					*(int*)((nint)sceneDescription + 80) = (int)ThreadPriority.Normal;
+					*(int*)((nint)sceneDescription + 92) = 0;
+					*(int*)((nint)sceneDescription + 96) = (int)ThreadPriority.Normal;
+					*(int*)((nint)sceneDescription + 84) = 0;
+					*(int*)((nint)sceneDescription + 100) = 0;
+					*(int*)((nint)sceneDescription + 108) = 0;
+					this._sceneDescription = sceneDescription;
 				}
 			}
 			finally
@@ -125,11 +125,11 @@ namespace galreNia.PhysX
 
 			if (_sceneDescription != null)
 			{
-				NxSceneDesc* local = this._sceneDescription;
-				if (local != null)
+				NxSceneDesc* desc = this._sceneDescription;
+				if (desc != null)
 				{
 					this._sceneDescription = null;
-					Module1.delete((void*)local);
+					Module1.delete((void*)desc);
 				}
 			}
 			raise_onDisposed(this, null);
@@ -174,15 +174,15 @@ namespace galreNia.PhysX
 			*(int*)((nint)sceneDescription + 68) = 68;
 			*(int*)((nint)sceneDescription + 112) = 0;
 			*(int*)((nint)sceneDescription + 116) = 5;
-			*(int*)((nint)sceneDescription + 120) = 4;
+			*(int*)((nint)sceneDescription + 120) = (int)PruningStructure.StaticAABBTree;
 			*(int*)((nint)sceneDescription + 124) = 0;
 			*(int*)((nint)sceneDescription + 88) = 0;
 			*(int*)((nint)sceneDescription + 104) = 0;
 			*(int*)((nint)sceneDescription + 72) = 0;
 			*(int*)((nint)sceneDescription + 76) = 0;
-			*(int*)((nint)sceneDescription + 80) = 2;
+			*(int*)((nint)sceneDescription + 80) = (int)ThreadPriority.Normal;
 			*(int*)((nint)sceneDescription + 92) = 0;
-			*(int*)((nint)sceneDescription + 96) = 2;
+			*(int*)((nint)sceneDescription + 96) = (int)ThreadPriority.Normal;
 			*(int*)((nint)sceneDescription + 84) = 0;
 			*(int*)((nint)sceneDescription + 100) = 0;
 			*(int*)((nint)sceneDescription + 108) = 0;
@@ -213,19 +213,19 @@ namespace galreNia.PhysX
 				return result != 0;
 			}
 			{
-				int local = *(int*)((nint)sceneDescription + 120);
+				int staticStructure = *(int*)((nint)sceneDescription + 120);
 				// Only static pruning values 3 and 4 can pass. Every other value falls through to
 				// the false result below.
-				switch (local)
+				switch (staticStructure)
 				{
 					case 3:
 					case 4:
 						{
-							int local2 = *(int*)((nint) sceneDescription + 124);
+							int dynamicStructure = *(int*)((nint) sceneDescription + 124);
 							// When dynamic pruning is 1 or 2, the field at offset 48 must also be
 							// nonzero. When it is 2, the up axis must be 1 or 2.
-							if (local2 == 1 ||
-								local2 == 2)
+							if (dynamicStructure == 1 ||
+								dynamicStructure == 2)
 							{
 
 								if (*(int*)((nint)sceneDescription + 48) == 0)
@@ -233,10 +233,10 @@ namespace galreNia.PhysX
 									result = 0;
 									return result != 0;
 								}
-								if (local2 == 2)
+								if (dynamicStructure == 2)
 								{
-									uint local3 = (uint)(*(int*)((nint)sceneDescription + 112));
-									switch (local3)
+									uint upAxis = (uint)(*(int*)((nint)sceneDescription + 112));
+									switch (upAxis)
 									{
 										case 1u:
 										case 2u:
@@ -487,17 +487,17 @@ namespace galreNia.PhysX
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool local;
+				bool enabled;
 				// Any nonzero native value reads as true, and the setter writes only 0 or 1.
 				if (*(int*)((nint)_sceneDescription + 60) == 0)
 				{
-					local = false;
+					enabled = false;
 				}
 				else
 				{
-					local = true;
+					enabled = true;
 				}
-				byte result = local ? (byte)1 : (byte)0;
+				byte result = enabled ? (byte)1 : (byte)0;
 				return result != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -512,16 +512,16 @@ namespace galreNia.PhysX
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				bool local;
+				bool enabled;
 				if (*(int*)((nint)_sceneDescription + 64) == 0)
 				{
-					local = false;
+					enabled = false;
 				}
 				else
 				{
-					local = true;
+					enabled = true;
 				}
-				byte result = local ? (byte)1 : (byte)0;
+				byte result = enabled ? (byte)1 : (byte)0;
 				return result != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]

@@ -35,27 +35,23 @@ namespace galreNia.PhysX
 				// free the same block again.
 				if ( this._stats != null )
 				{
-					NxSceneStats* value = this._stats;
-
-					Module1.delete( value );
+					Module1.delete( this._stats );
 					this._stats = null;
 				}
 			}
 			else
 			{
-				this.DisposeDebug();
+				this.ReleaseOnFinalize();
 			}
 		}
 
 		// Private Methods (1) 
 
-		private unsafe void DisposeDebug ()
+		private unsafe void ReleaseOnFinalize ()
 		{
 			if ( this._stats != null )
 			{
-				NxSceneStats* value = this._stats;
-
-				Module1.delete( value );
+				Module1.delete( this._stats );
 			}
 		}
 

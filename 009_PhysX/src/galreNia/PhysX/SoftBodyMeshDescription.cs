@@ -50,11 +50,11 @@ namespace galreNia.PhysX
 
 			if (_desc != null)
 			{
-				NxSoftBodyMeshDesc* local = this._desc;
-				if (local != null)
+				NxSoftBodyMeshDesc* desc = this._desc;
+				if (desc != null)
 				{
 					this._desc = null;
-					Module1.delete((void*)local);
+					Module1.delete((void*)desc);
 				}
 			}
 			raise_onDisposed(this, null);
@@ -81,27 +81,27 @@ namespace galreNia.PhysX
 		/// </summary>
 		public SoftBodyMeshDescription()
 		{
-			NxSoftBodyMeshDesc* _desc = ((NxSoftBodyMeshDesc*)Module1.@new(44u));
+			NxSoftBodyMeshDesc* desc = ((NxSoftBodyMeshDesc*)Module1.@new(44u));
 			try
 			{
-				if (_desc == null)
+				if (desc == null)
 				{
 					this._desc = null;
 				}
 				else
 				{
-					*(int*)_desc = 0;
-					*(int*)((nint)_desc + 4) = 0;
-					*(int*)((nint)_desc + 8) = 0;
-					*(int*)((nint)_desc + 12) = 0;
-					*(int*)((nint)_desc + 16) = 0;
-					*(int*)((nint)_desc + 20) = 0;
-					*(int*)((nint)_desc + 24) = 0;
-					*(int*)((nint)_desc + 28) = 4;
-					*(int*)((nint)_desc + 32) = 4;
-					*(int*)((nint)_desc + 36) = 0;
-					*(int*)((nint)_desc + 40) = 0;
-					this._desc = _desc;
+					*(int*)desc = 0;
+					*(int*)((nint)desc + 4) = 0;
+					*(int*)((nint)desc + 8) = 0;
+					*(int*)((nint)desc + 12) = 0;
+					*(int*)((nint)desc + 16) = 0;
+					*(int*)((nint)desc + 20) = 0;
+					*(int*)((nint)desc + 24) = 0;
+					*(int*)((nint)desc + 28) = 4;
+					*(int*)((nint)desc + 32) = 4;
+					*(int*)((nint)desc + 36) = 0;
+					*(int*)((nint)desc + 40) = 0;
+					this._desc = desc;
 				}
 			}
 			finally
@@ -156,7 +156,7 @@ namespace galreNia.PhysX
                 {
                     uint vrtStride = (uint) ( *(int*) ((byte*)desc + 8) );
                     if (vrtStride > 0u)
-                        result._verticesStream = new PhysicsStream(verticesData, (int) ( (int) vrtStride * (int) vrtCount ));
+                        result._verticesStream = new PhysicsStream(verticesData, (int) vrtStride * (int) vrtCount);
                 }
                 // The mass stream length uses the vertex count re-read from the descriptor, which
                 // equals vrtCount here.
@@ -165,14 +165,14 @@ namespace galreNia.PhysX
                 {
                     uint massStride = (uint) ( *(int*) ((byte*) desc + 28 ) );
                     if (massStride > 0u)
-                        result._vertexMassesStream = new PhysicsStream(vertexMassesData, (int)((int)massStride * (int)(*(int*)(desc))));
+                        result._vertexMassesStream = new PhysicsStream(vertexMassesData, (int)massStride * (int)(*(int*)(desc)));
                 }
                 flagsData = (uint)(*(int*)((byte*)desc + 40));
                 if (flagsData != 0u)
                 {
                     uint flagStride = (uint) ( *(int*) ((byte*)desc + 32 ) );
                     if (flagStride > 0u)
-                        result._vertexFlagsStream = new PhysicsStream(flagsData, (int) ( (int) flagStride * (int) vrtCount ));
+                        result._vertexFlagsStream = new PhysicsStream(flagsData, (int) flagStride * (int) vrtCount);
                 }
             }
             // The tetrahedra stream is independent of the vertex count. For example 50 tetrahedra
@@ -185,7 +185,7 @@ namespace galreNia.PhysX
                 {
                     tetrahedraData = (uint)(*(int*)((byte*)desc + 20));
                     if (tetrahedraData != 0u)
-                        result._tetrahedraStream = new PhysicsStream(tetrahedraData, (int)((int)tetStride * (int)tetCount));
+                        result._tetrahedraStream = new PhysicsStream(tetrahedraData, (int)tetStride * (int)tetCount);
                 }
             }
 			return result;
@@ -197,18 +197,18 @@ namespace galreNia.PhysX
 		/// </summary>
 		public void SetToDefault()
 		{
-			NxSoftBodyMeshDesc* _desc = this._desc;
-			*(int*)_desc = 0;
-			*(int*)((nint)_desc + 4) = 0;
-			*(int*)((nint)_desc + 8) = 0;
-			*(int*)((nint)_desc + 12) = 0;
-			*(int*)((nint)_desc + 16) = 0;
-			*(int*)((nint)_desc + 20) = 0;
-			*(int*)((nint)_desc + 24) = 0;
-			*(int*)((nint)_desc + 28) = 4;
-			*(int*)((nint)_desc + 32) = 4;
-			*(int*)((nint)_desc + 36) = 0;
-			*(int*)((nint)_desc + 40) = 0;
+			NxSoftBodyMeshDesc* desc = this._desc;
+			*(int*)desc = 0;
+			*(int*)((nint)desc + 4) = 0;
+			*(int*)((nint)desc + 8) = 0;
+			*(int*)((nint)desc + 12) = 0;
+			*(int*)((nint)desc + 16) = 0;
+			*(int*)((nint)desc + 20) = 0;
+			*(int*)((nint)desc + 24) = 0;
+			*(int*)((nint)desc + 28) = 4;
+			*(int*)((nint)desc + 32) = 4;
+			*(int*)((nint)desc + 36) = 0;
+			*(int*)((nint)desc + 40) = 0;
 			return;
 		}
 

@@ -58,7 +58,7 @@ namespace galreNia.PhysX
 			}
 			else
 			{
-				this.DisposeDebug();
+				this.ReleaseOnFinalize();
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace galreNia.PhysX
 			}
 		}
 
-		private unsafe void DisposeDebug ()
+		private unsafe void ReleaseOnFinalize ()
 		{			
 			if ( this._internalUserContactModify != null )
 			{
@@ -162,7 +162,7 @@ namespace galreNia.PhysX
 				}
 				else
 				{
-					this.DisposeDebug();
+					this.ReleaseOnFinalize();
 				}
 			}
 
@@ -181,7 +181,7 @@ namespace galreNia.PhysX
 				}
 			}
 
-			private unsafe void DisposeDebug ()
+			private unsafe void ReleaseOnFinalize ()
 			{			
 				if ( this._contactCallbackData != null )
 				{

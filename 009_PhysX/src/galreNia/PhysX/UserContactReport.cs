@@ -81,7 +81,7 @@ namespace galreNia.PhysX
 			}
 			else
 			{
-				this.DisposeDebug();
+				this.ReleaseOnFinalize();
 			}
 		}
 
@@ -97,7 +97,7 @@ namespace galreNia.PhysX
 			this._scene = null;
 		}
 
-		private unsafe void DisposeDebug ()
+		private unsafe void ReleaseOnFinalize ()
 		{			
 			if ( this._contactReport != null )
 			{

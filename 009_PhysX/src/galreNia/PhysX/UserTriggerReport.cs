@@ -42,7 +42,7 @@ namespace galreNia.PhysX
 			}
 			else
 			{
-				this.DisposeDebug();
+				this.ReleaseOnFinalize();
 			}
 		}
 
@@ -57,7 +57,7 @@ namespace galreNia.PhysX
 			}
 		}
 
-		private unsafe void DisposeDebug ()
+		private unsafe void ReleaseOnFinalize ()
 		{			
 			if ( this._internalUserTriggerReport != null )
 			{
