@@ -29,7 +29,7 @@ namespace Baseball
 
         private float _swingRadius = -1;
         private int _basesRemaining = -1;
-        private int _aiSwingProbability = -1;
+        private int _aiSwingRoll = -1;
 
         private enum PitchResult
         {
@@ -436,12 +436,12 @@ namespace Baseball
             // on the first frame Y falls below that peak, provided the peak passed 1100 and the
             // ball is within reach.
             if (FCRoot.MotionControllers.GetAxis(
-                (int)ControllerAxis.Y, controller) > _maxY)
+                ControllerAxis.Y, controller) > _maxY)
             {
                 _maxY = FCRoot.MotionControllers.GetAxis(
-                    (int)ControllerAxis.Y, controller);
+                    ControllerAxis.Y, controller);
                 _z = FCRoot.MotionControllers.GetAxis(
-                    (int)ControllerAxis.Z, controller);
+                    ControllerAxis.Z, controller);
             }
             else if (_maxY > 1100 && GetDistance("pitcher", _ball) > _swingRadius)   //if ball is released
             {
@@ -532,7 +532,7 @@ namespace Baseball
         private bool IsBunting(int controller)
         {
             return Math.Abs(FCRoot.MotionControllers.GetAxis(
-                (int)ControllerAxis.Y, controller)) < 100;
+                ControllerAxis.Y, controller)) < 100;
         }
 
         /// <summary>
@@ -541,11 +541,11 @@ namespace Baseball
         /// </summary>
         private bool BallBehindPlate()
         {
-            SceneNode pitch = FCRoot.SceneManager.GetSceneNodeFromName("pitcher");
+            SceneNode pitcher = FCRoot.SceneManager.GetSceneNodeFromName("pitcher");
 
-            bool behindPlate = (_ball.Node.AbsolutePosition - pitch.AbsolutePosition).Length >
+            bool behindPlate = (_ball.Node.AbsolutePosition - pitcher.AbsolutePosition).Length >
                 1.1f * (FCRoot.SceneManager.GetSceneNodeFromName("batter").AbsolutePosition -
-                pitch.AbsolutePosition).Length;
+                pitcher.AbsolutePosition).Length;
 
             return behindPlate && IsFoul();
         }
@@ -964,14 +964,14 @@ namespace Baseball
         private bool Pitch(int controller)
         {
             int x = FCRoot.MotionControllers.GetAxis(
-                (int)ControllerAxis.X, controller);
+                ControllerAxis.X, controller);
             int y = FCRoot.MotionControllers.GetAxis(
-                (int)ControllerAxis.Y, controller);
+                ControllerAxis.Y, controller);
             int z = FCRoot.MotionControllers.GetAxis(
-                (int)ControllerAxis.Z, controller);
+                ControllerAxis.Z, controller);
 
             if (FCRoot.MotionControllers.GetButton(
-                (int)ControllerButton.A, controller))
+                ControllerButton.A, controller))
             {
                 if (!_pitchAnimated)
                 {
@@ -1000,24 +1000,24 @@ namespace Baseball
             }
             else if (_pitchAnimated)
             {
-                Vector3D vel = FCRoot.SceneManager.GetSceneNodeFromName("home").AbsolutePosition -
+                Vector3D toHome = FCRoot.SceneManager.GetSceneNodeFromName("home").AbsolutePosition -
                         FCRoot.SceneManager.GetSceneNodeFromName("pitcher").AbsolutePosition;
 
                 // Speed is the peak Y divided by 10 toward home, plus a lift of 7. For example, a
                 // peak of 2000 gives a speed of 200.
-                Vector3D v = vel.Normalize() * _pitchMaxY / 10.0f + new Vector3D(0, 7, 0);
+                Vector3D velocity = toHome.Normalize() * _pitchMaxY / 10.0f + new Vector3D(0, 7, 0);
                 // x / 60 is integer division, so x = 130 gives a curve of 2. A Z above 500 adds a
                 // drop of -10.
-                Vector3D c = new Vector3D(x / 60, z > 500 ? -10 : 0, 0);
+                Vector3D curve = new Vector3D(x / 60, z > 500 ? -10 : 0, 0);
 
-                _ball.Pitch(v, c);
+                _ball.Pitch(velocity, curve);
 
                 // Only the local thrower sends the pitch. Velocity goes before curve, matching the
                 // order HisPitch expects. The ball node is then detached from physics.
                 if (_isNetworked && controller == 0)
                 {
-                    FCRoot.SkypeManager.SendData(V3DToString("PitchV", v));
-                    FCRoot.SkypeManager.SendData(V3DToString("PitchC", c));
+                    FCRoot.SkypeManager.SendData(V3DToString("PitchV", velocity));
+                    FCRoot.SkypeManager.SendData(V3DToString("PitchC", curve));
                     _ball.Entity.NodeAttached = false;
                 }
 
@@ -1038,9 +1038,9 @@ namespace Baseball
             //starting with the AI, once he decides to swing or not
             //lets wait until the ball enters the strike zone until
             //we attempt to swing
-            if (_aiSwingProbability == -1)
+            if (_aiSwingRoll == -1)
             {
-                _aiSwingProbability = FCHelper.Randomness.Next(10);
+                _aiSwingRoll = FCHelper.Randomness.Next(10);
             }
             
             // check to see if ball crossed plane of strike zone
@@ -1054,14 +1054,14 @@ namespace Baseball
             {
                 if (!_pitchWasBall)
                 {
-                    if (_aiSwingProbability == 0)
+                    if (_aiSwingRoll == 0)
                     {
                         _ball.Hit(_ball.Entity.LinearVelocity * -.25f);
                         _batter2.PlayAnimation();
-                        _aiSwingProbability = -1;
+                        _aiSwingRoll = -1;
                         return true;
                     }
-                    else if (_aiSwingProbability < 6)
+                    else if (_aiSwingRoll < 6)
                     {
                         //get random x and y speed in the correct range
                         float y = (FCHelper.GetRandom() * 200) + 1800;
@@ -1087,16 +1087,16 @@ namespace Baseball
 
                         _ball.Hit(vel);
                         _batter2.PlayAnimation();
-                        _aiSwingProbability = -1;
+                        _aiSwingRoll = -1;
                         return true;
                     }
                 }
-                else if (_aiSwingProbability < 4 && BallBehindPlate())
+                else if (_aiSwingRoll < 4 && BallBehindPlate())
                 {
                     _batter2.PlayAnimation();
 
                     _pitchWasBall = false;
-                    _aiSwingProbability = -1;
+                    _aiSwingRoll = -1;
                     return true;
                 }
             }
@@ -1104,7 +1104,7 @@ namespace Baseball
             // Resets the roll once the ball is past the plate, so the next pitch rolls again.
             if (BallBehindPlate())
             {
-                _aiSwingProbability = -1;
+                _aiSwingRoll = -1;
                 return true;
             }
 

@@ -81,9 +81,9 @@ namespace Baseball
             _node.Visible = false;
         }
 
-        public void ShowAt(Vector3D vector3D)
+        public void ShowAt(Vector3D position)
         {
-            Node.Position = vector3D;
+            Node.Position = position;
             _hidden = false;
             _node.Visible = true;
         }

@@ -37,7 +37,7 @@ namespace Baseball
             if (!_runTimer.HasFinished)
             {
                 // Holds the time left, not the time elapsed.
-                float elapsedTime = _runTimer.TimeSpan - _runTimer.ElapsedTime;
+                float timeLeft = _runTimer.TimeSpan - _runTimer.ElapsedTime;
 
                 // The run loop only begins 0.2 s in, after the idle-to-run blend has had time to
                 // play.
@@ -49,7 +49,7 @@ namespace Baseball
                 }
 
                 // Switches to the stop animation for the last 0.2 s of the 2.1 s run.
-                if (_animatingRun && elapsedTime < 0.2f)
+                if (_animatingRun && timeLeft < 0.2f)
                 {
                     Node.SetXAnimation("runToIdle");
                     Node.Play(1, false);

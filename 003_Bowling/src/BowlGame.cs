@@ -234,7 +234,7 @@ namespace Bowling
         {
             // In practice mode, holding the button speeds up the turn. The faster speed is kept
             // from then on.
-            if (base.PracticeMode() && FCRoot.MotionControllers.GetButton(1))
+            if (base.PracticeMode() && FCRoot.MotionControllers.GetButton(ControllerButton.B))
             {
                 _rotSpeed = 0.04f;
             }
@@ -245,7 +245,7 @@ namespace Bowling
 
             // True once the view has turned a full circle (2π). _angle starts at 2, so the first
             // pass turns a little less than a full circle.
-            return _angle >= 6.2831855f;
+            return _angle >= galreNia.Mathematics.PI2f;
         }
 
         public bool SlideCam()
@@ -253,7 +253,7 @@ namespace Bowling
             Vector3D finalPos = FCRoot.SceneManager.GetSceneNodeFromName("PlayerLocation").AbsolutePosition;
             finalPos.Y = FCRoot.SceneManager.ActiveCamera.Position.Y;
 
-            if (base.PracticeMode() && FCRoot.MotionControllers.GetButton(1))
+            if (base.PracticeMode() && FCRoot.MotionControllers.GetButton(ControllerButton.B))
             {
                 _camSpeed = 20;
             }
@@ -263,7 +263,7 @@ namespace Bowling
                 FCRoot.SceneManager.ActiveCamera.Position + 
                     (finalPos - FCRoot.SceneManager.ActiveCamera.Position).Normalize() * _camSpeed;
             // Facing at 2π matches the heading where RotateCam stops, so the view does not jump.
-            _angle = 6.2831855f;
+            _angle = galreNia.Mathematics.PI2f;
 
             FCRoot.SceneManager.ActiveCamera.Target =
                 FCRoot.SceneManager.ActiveCamera.Position +
@@ -280,7 +280,7 @@ namespace Bowling
             Vector3D finalPos = FCRoot.SceneManager.GetSceneNodeFromName("PlayerLocation").AbsolutePosition;
             finalPos.Y = FCRoot.SceneManager.ActiveCamera.Position.Y;
             FCRoot.SceneManager.ActiveCamera.Position = finalPos;
-            _angle = 6.2831855f;
+            _angle = galreNia.Mathematics.PI2f;
             FCRoot.SceneManager.ActiveCamera.Target =
                 FCRoot.SceneManager.ActiveCamera.Position +
                     new Vector3D(NewMath.FCos(_angle), 0, NewMath.FSin(_angle));
@@ -590,7 +590,7 @@ namespace Bowling
             {
                 if (_recievedData.Count > 0 && _recievedData.Peek().Contains("START"))
                 {
-                    String receivedData = _recievedData.Dequeue();
+                    _recievedData.Dequeue();
                     return true;
                 }
 
@@ -703,11 +703,11 @@ namespace Bowling
             // clears it.
             _readyToBowl = true;
 
-            if (FCRoot.MotionControllers.GetButtonPress((int)ControllerButton.A, controllerNum))
+            if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.A, controllerNum))
             {
                 // The X reading at the press sets the sideways aim. _minZ is reset so the deepest
                 // Z of this swing can be tracked.
-                _initX = FCRoot.MotionControllers.GetAxis((int)ControllerAxis.X, controllerNum);
+                _initX = FCRoot.MotionControllers.GetAxis(ControllerAxis.X, controllerNum);
                 _minZ = -1000;
                 return true;
             }
@@ -717,14 +717,14 @@ namespace Bowling
 
         public bool BowlMotionEnd(int controllerNum)
         {
-            if (FCRoot.MotionControllers.GetAxis((int)ControllerAxis.Z, controllerNum) < _minZ)
+            if (FCRoot.MotionControllers.GetAxis(ControllerAxis.Z, controllerNum) < _minZ)
             {
-                _minZ = FCRoot.MotionControllers.GetAxis((int)ControllerAxis.Z, controllerNum);
+                _minZ = FCRoot.MotionControllers.GetAxis(ControllerAxis.Z, controllerNum);
             }
 
             // The swing ends when the A button is released. Until then, the lowest Z reading is
             // kept.
-            return !FCRoot.MotionControllers.GetButton((int)ControllerButton.A, controllerNum);
+            return !FCRoot.MotionControllers.GetButton(ControllerButton.A, controllerNum);
         }
 
         public void ShootBall(int controllerNum)
@@ -734,7 +734,7 @@ namespace Bowling
             // ever lowered, so X is never below 100: a reading of -1000 gives 100, and -1160 gives
             // 100 - 2.5 * (-160) / 4 = 200. The sideways part comes from the X reading at the
             // press, so an _initX of 200 gives -20.
-            Vector3D dir = new Vector3D(100 - 2.5f * (_minZ + 1000) / 4, 0, -_initX / 10f);
+            Vector3D velocity = new Vector3D(100 - 2.5f * (_minZ + 1000) / 4, 0, -_initX / 10f);
             Vector3D rot;
 
             if (_bumpers)
@@ -745,13 +745,13 @@ namespace Bowling
             {
                 // Spin comes from the X reading at release. A reading of 160 gives -2. With
                 // bumpers on, the ball is always thrown with zero spin.
-                rot = new Vector3D(FCRoot.MotionControllers.GetAxis((int)ControllerAxis.X, controllerNum) / -80f, 0, 0);
+                rot = new Vector3D(FCRoot.MotionControllers.GetAxis(ControllerAxis.X, controllerNum) / -80f, 0, 0);
             }
 
             if (_isNetworked)
-                FCRoot.SkypeManager.SendData("SHOOT" + V3DToString("IVEL", dir) + V3DToString("IROT", rot));
+                FCRoot.SkypeManager.SendData("SHOOT" + V3DToString("IVEL", velocity) + V3DToString("IROT", rot));
 
-            _ball.Shoot(dir, rot, _pins.ToArray());
+            _ball.Shoot(velocity, rot, _pins.ToArray());
             // Cleared on every throw, local or remote.
             Pin.PlayedSound = false;
         }

@@ -31,7 +31,7 @@ namespace Bowling
             GameName = "DrabeTra";
             BuyNowUrl = "http://www.store.example/buy";
             // Reading the option here creates the "Bumpers" entry with False on the first run.
-            bool bumpers = Options.Bumpers;
+            _ = Options.Bumpers;
             // The base root calls these delegates to build the game and the options screen, so the
             // game can be local or networked and have one or two players.
             GetGame = GetBowlGame;

@@ -150,8 +150,8 @@ namespace Darts
         public Root() : base()
         {
             FCRoot.WindowCaption = "TeldaLix Darts";
-            bool d1 = Options.DoubleIn;
-            bool d2 = Options.DoubleOut;
+            _ = Options.DoubleIn;
+            _ = Options.DoubleOut;
 
             GetGame = GetDarts;
             GetOptionsMenuState = GetDartsOptionsMenuState;

@@ -69,9 +69,9 @@ namespace DrivingRange
             // The ball counts as settling when it is near the ground, past the far end of the
             // range and low, frozen and low, or behind the tee and still moving backward.
             if (this.Node.AbsolutePosition.Y < 6 ||
-                (this.Node.AbsolutePosition.X > (500 + 500 * 33.27f) && this.Node.AbsolutePosition.Y < 10) ||
+                (this.Node.AbsolutePosition.X > (500 + 500 * DRGame.UPY) && this.Node.AbsolutePosition.Y < 10) ||
                 (this._frozen && this.Node.AbsolutePosition.Y < 40) ||
-                ((this.Node.AbsolutePosition.X - 500) / 33.27f + 1 < 0 && this.Node.AbsolutePosition.Y < 40 && this._entity.LinearVelocity.X < 0))
+                ((this.Node.AbsolutePosition.X - 500) / DRGame.UPY + 1 < 0 && this.Node.AbsolutePosition.Y < 40 && this._entity.LinearVelocity.X < 0))
             {
                 this._sleepTimer++;
 
@@ -90,7 +90,7 @@ namespace DrivingRange
                 this._sleepTimer = 0;
             }
 
-            if (this.Node.AbsolutePosition.X > (500 + 500 * 33.27f))
+            if (this.Node.AbsolutePosition.X > (500 + 500 * DRGame.UPY))
             {
                 // Past the far end of the range, X velocity loses 15 percent every frame to pull
                 // the ball up.

@@ -323,7 +323,7 @@ namespace DrivingRange
         {
             if (this._swingTimer == null)
             {
-                if (FCRoot.MotionControllers.GetAxis(1, controller) > 1000)
+                if (FCRoot.MotionControllers.GetAxis(ControllerAxis.Y, controller) > 1000)
                 {
                     this._swingTimer = new FCIntegratedTimeSpan(0);
                     this._highTimer = null;
@@ -336,12 +336,12 @@ namespace DrivingRange
                 }
 
             }
-            else if (FCRoot.MotionControllers.GetAxis(1, controller) < 1000)
+            else if (FCRoot.MotionControllers.GetAxis(ControllerAxis.Y, controller) < 1000)
             {
                 // Dropping below 1000 before ever reaching 2000 cancels the swing without a shot.
                 this._swingTimer = null;
             }
-            else if (FCRoot.MotionControllers.GetAxis(1, controller) > 2000)
+            else if (FCRoot.MotionControllers.GetAxis(ControllerAxis.Y, controller) > 2000)
             {
                 // While the axis stays above 2000 the swing timer keeps restarting, so TimeSpan
                 // ends up measuring only the final stretch before release.
@@ -370,7 +370,7 @@ namespace DrivingRange
 
                 // The side axis of the controller bends the shot along Z; for example, a reading
                 // of 80 adds 10 units of sideways velocity.
-                direction += new Vector3D(0, 0, (float)(FCRoot.MotionControllers.GetAxis(2, controller) / 8));
+                direction += new Vector3D(0, 0, (float)(FCRoot.MotionControllers.GetAxis(ControllerAxis.Z, controller) / 8));
 
                 if (this._isNetworked)
                 {

@@ -20,9 +20,9 @@ namespace Darts.Games
             public static int CompareTo(DartPair d1, DartPair d2)
             {
             
-                bool value = d1.StartingRange > d2.StartingRange;
+                bool isGreater = d1.StartingRange > d2.StartingRange;
                 bool isEqual = d1.StartingRange == d2.StartingRange;
-                if (value)
+                if (isGreater)
                     return 1;
                 if (isEqual)
                     return 0;

@@ -53,7 +53,6 @@ namespace Darts.Games
         {
             Vector2D hit = new Vector2D(point.Y, point.Z);
             Vector2D dist = hit - new Vector2D(_center.Y, _center.Z);
-            float angle = GetAngleWithUpVector(dist);
 
             if (dist.Length > 0.5729 * _radius && dist.Length < 0.6294 * _radius)
             {
@@ -66,7 +65,6 @@ namespace Darts.Games
         {
             Vector2D hit = new Vector2D(point.Y, point.Z);
             Vector2D dist = hit - new Vector2D(_center.Y, _center.Z);
-            float angle = GetAngleWithUpVector(dist);
 
             if (dist.Length < 0.0374 * _radius)
             {

@@ -368,14 +368,13 @@ namespace Darts.Games
             // back.
             if (PracticeMode())
             {
-                if (FCRoot.MotionControllers.GetButton(1))
+                if (FCRoot.MotionControllers.GetButton(ControllerButton.B))
                 {
                     camSpeed = 20;
                 }
             }
 
-            SceneNode cameraNode = FCRoot.SceneManager.ActiveCamera;
-            cameraNode.Position += (FCRoot.SceneManager.GetSceneNodeFromName("PlayerLocation").AbsolutePosition - FCRoot.SceneManager.ActiveCamera.Position).Normalize() * camSpeed;
+            FCRoot.SceneManager.ActiveCamera.Position += (FCRoot.SceneManager.GetSceneNodeFromName("PlayerLocation").AbsolutePosition - FCRoot.SceneManager.ActiveCamera.Position).Normalize() * camSpeed;
             // Reports arrival once the camera is within two steps of the target, so the fixed-size
             // step cannot overshoot back and forth.
             return (FCRoot.SceneManager.ActiveCamera.Position - FCRoot.SceneManager.GetSceneNodeFromName("PlayerLocation").AbsolutePosition).Length < 2 * camSpeed;
@@ -835,22 +834,22 @@ namespace Darts.Games
             maxY = 0;
             // A throw starts on button 0's press edge. The first axis-1 reading is stored and the
             // running maximum is reset to zero.
-            if (FCRoot.MotionControllers.GetButtonPress(0, controller))
+            if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.A, controller))
             {
-                initY = FCRoot.MotionControllers.GetAxis(1, controller);
+                initY = FCRoot.MotionControllers.GetAxis(ControllerAxis.Y, controller);
                 return true;
             }
             return false;
         }
         private bool ThrowEnd(int controller)
         {
-            if (FCRoot.MotionControllers.GetAxis(1, controller) > maxY)
+            if (FCRoot.MotionControllers.GetAxis(ControllerAxis.Y, controller) > maxY)
             {
-                maxY = FCRoot.MotionControllers.GetAxis(1, controller);
+                maxY = FCRoot.MotionControllers.GetAxis(ControllerAxis.Y, controller);
             }
             // The throw ends on release of button 0. maxY holds the highest axis-1 value seen
             // during the hold.
-            return !FCRoot.MotionControllers.GetButton(0, controller);
+            return !FCRoot.MotionControllers.GetButton(ControllerButton.A, controller);
         }
         public void ShootDart(int controller)
         {
@@ -861,7 +860,7 @@ namespace Darts.Games
 
             // For lr, axis 0 is divided by 40. For up, maxY is offset by 850: maxY 1050 gives up
             // 200, so X velocity -220 and Y 24 before the lr term.
-            float lr = FCRoot.MotionControllers.GetAxis(0, controller) / 40f;
+            float lr = FCRoot.MotionControllers.GetAxis(ControllerAxis.X, controller) / 40f;
             float up = maxY - 850;
 
             // Sideways aim changes Z directly and also lowers Y by lr squared over 105, so wide
