@@ -1,5 +1,5 @@
 // Stand-in for the Irrlicht .NET wrapper (IrrlichtNETCP): the mouse event kinds, which 007's event
-// scripts accept as a call argument by name (SpecObject.ParseAsMouseEnum). Written by the 007 helper.
+// scripts accept as a call argument by name (SpecObject.ParseAsMouseEnum).
 namespace IrrlichtNETCP
 {
 	public enum EMOUSE_INPUT_EVENT
