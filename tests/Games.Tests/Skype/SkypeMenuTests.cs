@@ -155,7 +155,7 @@ namespace Games.Tests.Skype
 				Friends(menu, line);
 				// The friend quits as the player chooses them: the call fails.
 				object peers = typeof(SKYPE4COMLib.Skype).GetField("_peers", Any).GetValue(line.Peer);
-				foreach (object peer in ((System.Collections.IDictionary)peers).Values)
+				foreach (object peer in new System.Collections.ArrayList(((System.Collections.IDictionary)peers).Values))
 					((System.Net.Sockets.TcpClient)peer.GetType().GetField("Client").GetValue(peer)).Close();
 				Line.Until(() => !FCSkypeManager.OnlineFriends.Contains(line.Handle));
 				Choose(menu, line.Handle);
