@@ -11,7 +11,6 @@ using SkypeGame.Characters;
 using SkypeGame.Games;
 using PririTo.Timing;
 using System;
-using System.Globalization;
 
 
 namespace Darts.Games
@@ -484,7 +483,7 @@ namespace Darts.Games
                 // The last dart in the list is always the one in flight. The calls here assume at
                 // least one dart exists.
                 Vector3D position = _darts[_darts.Count - 1].Node.AbsolutePosition;
-                FCRoot.SkypeManager.SendData("BP " + position.X.ToString(CultureInfo.InvariantCulture) + " Y " + position.Y.ToString(CultureInfo.InvariantCulture) + " Z " + position.Z.ToString(CultureInfo.InvariantCulture));
+                FCRoot.SkypeManager.SendData(V3DToString("BP ", position));
             }
 
             // Counts as a hit once the dart reaches the board's X, or if it drops below the floor.
@@ -536,7 +535,7 @@ namespace Darts.Games
             if (_isNetworked)
             {
                 Vector3D position = _darts[_darts.Count - 1].Node.AbsolutePosition;
-                FCRoot.SkypeManager.SendData("HP " + position.X.ToString(CultureInfo.InvariantCulture) + " Y " + position.Y.ToString(CultureInfo.InvariantCulture) + " Z " + position.Z.ToString(CultureInfo.InvariantCulture));
+                FCRoot.SkypeManager.SendData(V3DToString("HP ", position));
             }
 
             int lastScore = _target.GetScoreAtPoint(_darts[_darts.Count - 1].Node.AbsolutePosition);
@@ -718,10 +717,7 @@ namespace Darts.Games
                 if (_recievedData.Count > 0 && _recievedData.Peek().Contains("BP"))
                 {
                     string msg = _recievedData.Dequeue();
-                    // The length uses IndexOf("V3"), which is -1 when absent, so this takes from
-                    // after "BP" up to just before " Y ". Offsets of +2 leave a leading space in
-                    // each part, which float.Parse accepts.
-                    Vector3D position = new Vector3D(float.Parse(msg.Substring(msg.IndexOf("BP") + 2, msg.IndexOf(" Y ") - msg.IndexOf("V3") - 2), CultureInfo.InvariantCulture), float.Parse(msg.Substring(msg.IndexOf(" Y ") + 2, msg.IndexOf(" Z ") - msg.IndexOf(" Y ") - 2), CultureInfo.InvariantCulture), float.Parse(msg.Substring(msg.IndexOf(" Z ") + 2), CultureInfo.InvariantCulture));
+                    Vector3D position = V3DFromString("BP", msg);
                     _darts[_darts.Count - 1].Node.Position = position;
                     // A BP message only moves the dart and keeps waiting. An HP message ends the
                     // remote throw.
@@ -730,7 +726,7 @@ namespace Darts.Games
                 else if (_recievedData.Count > 0 && _recievedData.Peek().Contains("HP"))
                 {
                     string msg = _recievedData.Dequeue();
-                    Vector3D position = new Vector3D(float.Parse(msg.Substring(msg.IndexOf("HP") + 2, msg.IndexOf(" Y ") - msg.IndexOf("V3") - 2), CultureInfo.InvariantCulture), float.Parse(msg.Substring(msg.IndexOf(" Y ") + 2, msg.IndexOf(" Z ") - msg.IndexOf(" Y ") - 2), CultureInfo.InvariantCulture), float.Parse(msg.Substring(msg.IndexOf(" Z ") + 2), CultureInfo.InvariantCulture));
+                    Vector3D position = V3DFromString("HP", msg);
                     _darts[_darts.Count - 1].Node.Position = position;
                     SkypeGameRoot.PlaySound("Dartboard impact");
                     return true;
