@@ -33,7 +33,7 @@ namespace galreNia
             List<Type> locations = new List<Type>();
             // A single result list is shared through the recursion, so all matches are collected
             // in one place.
-            FindVariableReferencesR(node, find, locations);
+            FindVariableReferencesR(node, find, locations, new List<object>());
 
             return locations;
         }
@@ -42,11 +42,6 @@ namespace galreNia
         /// This walks every instance field, and the items of any enumerable, depth first. Nodes
         /// already on the current path are not walked again.
         /// </summary>
-        private static void FindVariableReferencesR(object node, object find, List<Type> locations)
-        {
-            FindVariableReferencesR(node, find, locations, new List<object>());
-        }
-
         private static void FindVariableReferencesR(object node, object find, List<Type> locations, List<object> path)
         {
             if (node == null || path.Exists(seen => ReferenceEquals(seen, node)))
