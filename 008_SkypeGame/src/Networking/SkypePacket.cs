@@ -9,7 +9,7 @@ namespace SkypeGame.Networking
     public class SkypePacket
     {
         private Dictionary<string, string> _data;
-        internal Dictionary<string, string> Data { get { return _data; } set { _data = value; } }
+        internal Dictionary<string, string> Data { get { return _data; } }
 
         public SkypePacket()
         {
