@@ -199,12 +199,10 @@ namespace PririTo.States
         /// </summary>
         public void Clear()
         {
-            // We want to keep the initial state, so we'll never remove it.
-
             // first pop the current state... we can't remove it yet!
             PopState();
             
-            // then we remove everything BUT the initial state.
+            // then we remove everything BUT the popped state.
             while ( _stateStack.Count > 1 )
             {
                 // Removing the state just below the top each time leaves the popped top in place,
