@@ -12,10 +12,10 @@ namespace galreNia.PhysX {
 		private BodyDescription _body;
 
 		public virtual event EventHandler onDisposing;
-		protected virtual void raise_onDisposing( object value0, EventArgs value1 ) { EventHandler handler0; handler0 = onDisposing; if ( handler0 != null ) { handler0( value0, value1 ); } }
+		protected virtual void raise_onDisposing( object sender, EventArgs e ) { EventHandler handler; handler = onDisposing; if ( handler != null ) { handler( sender, e ); } }
 		
 		public virtual event EventHandler onDisposed;
-		protected virtual void raise_onDisposed( object value0, EventArgs value1 ) { EventHandler handler0; handler0 = onDisposed; if ( handler0 != null ) { handler0( value0, value1 ); } }
+		protected virtual void raise_onDisposed( object sender, EventArgs e ) { EventHandler handler; handler = onDisposed; if ( handler != null ) { handler( sender, e ); } }
 
 		/// <summary>
 		/// Allocates the native description and fills in its defaults.

@@ -160,8 +160,7 @@ namespace galreNia.PhysX
 		}
 
 		/// <summary>
-		/// The stream fields are never assigned in this class, so these getters return null unless
-		/// a subclass or other code sets them.
+		/// The stream fields are never assigned, so these getters always return null.
 		/// </summary>
 		public PhysicsStream PositionBuffer
 		{

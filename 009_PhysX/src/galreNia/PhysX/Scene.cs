@@ -7,11 +7,11 @@ using d = Microsoft.DirectX;
 
 namespace galreNia.PhysX {
 	public partial class Scene : Dependency, IDisposable {
+		private Core _core;
 		/// <summary>
 		/// The scene owns the wrapped native scene; a null pointer here is what IsDisposed reports
 		/// as disposed.
 		/// </summary>
-		private Core _core;
 		private unsafe NxScene* _scene;
 
 		private Material _defaultMaterial;
@@ -42,10 +42,10 @@ namespace galreNia.PhysX {
 		private string _name;
 
 		public virtual event EventHandler onDisposing;
-		protected virtual void raise_onDisposing( object value0, EventArgs value1 ) { EventHandler handler0; handler0 = onDisposing; if ( handler0 != null ) { handler0( value0, value1 ); } }
+		protected virtual void raise_onDisposing( object sender, EventArgs e ) { EventHandler handler; handler = onDisposing; if ( handler != null ) { handler( sender, e ); } }
 		
 		public virtual event EventHandler onDisposed;
-		protected virtual void raise_onDisposed( object value0, EventArgs value1 ) { EventHandler handler0; handler0 = onDisposed; if ( handler0 != null ) { handler0( value0, value1 ); } }
+		protected virtual void raise_onDisposed( object sender, EventArgs e ) { EventHandler handler; handler = onDisposed; if ( handler != null ) { handler( sender, e ); } }
 
 		#region Finalize
 

@@ -8,22 +8,22 @@ namespace galreNia.PhysX
 	{
 		public virtual event EventHandler onDisposing;
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_onDisposing(object value0, EventArgs value1)
+		protected virtual void raise_onDisposing(object sender, EventArgs e)
 		{
 			if (onDisposing != null)
 			{
-				onDisposing.Invoke(value0, value1);
+				onDisposing.Invoke(sender, e);
 			}
 			return;
 		}
 
 		public virtual event EventHandler onDisposed;
 		[System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_onDisposed(object value0, EventArgs value1)
+		protected virtual void raise_onDisposed(object sender, EventArgs e)
 		{
 			if (onDisposed != null)
 			{
-				onDisposed.Invoke(value0, value1);
+				onDisposed.Invoke(sender, e);
 			}
 			return;
 		}
@@ -214,18 +214,18 @@ namespace galreNia.PhysX
 			}
 			{
 				int staticStructure = *(int*)((nint)sceneDescription + 120);
-				// Only static pruning values 3 and 4 can pass. Every other value falls through to
-				// the false result below.
+				// Only static pruning DynamicAABBTree and StaticAABBTree can pass. Every other value
+				// falls through to the false result below.
 				switch (staticStructure)
 				{
-					case 3:
-					case 4:
+					case (int)PruningStructure.DynamicAABBTree:
+					case (int)PruningStructure.StaticAABBTree:
 						{
 							int dynamicStructure = *(int*)((nint) sceneDescription + 124);
-							// When dynamic pruning is 1 or 2, the field at offset 48 must also be
-							// nonzero. When it is 2, the up axis must be 1 or 2.
-							if (dynamicStructure == 1 ||
-								dynamicStructure == 2)
+							// When dynamic pruning is Octree or Quadtree, the field at offset 48 must
+							// also be nonzero. When it is Quadtree, the up axis must be Y or Z.
+							if (dynamicStructure == (int)PruningStructure.Octree ||
+								dynamicStructure == (int)PruningStructure.Quadtree)
 							{
 
 								if (*(int*)((nint)sceneDescription + 48) == 0)
@@ -233,13 +233,13 @@ namespace galreNia.PhysX
 									result = 0;
 									return result != 0;
 								}
-								if (dynamicStructure == 2)
+								if (dynamicStructure == (int)PruningStructure.Quadtree)
 								{
 									uint upAxis = (uint)(*(int*)((nint)sceneDescription + 112));
 									switch (upAxis)
 									{
-										case 1u:
-										case 2u:
+										case (uint)Axis.Y:
+										case (uint)Axis.Z:
 											break;
 										default:
 											result = 0;
@@ -248,10 +248,10 @@ namespace galreNia.PhysX
 								}
 							}
 							{
-								// While the field at offset 72 is nonzero, the internal thread
-								// count and the background thread count must both be zero.
-								uint local4 = (uint)(*(int*)((nint)sceneDescription + 72));
-								if (local4 != 0u)
+								// While the custom scheduler (offset 72) is nonzero, the internal
+								// thread count and the background thread count must both be zero.
+								uint customScheduler = (uint)(*(int*)((nint)sceneDescription + 72));
+								if (customScheduler != 0u)
 								{
 									if ((uint)(*(int*)((nint)sceneDescription + 88)) > 0u)
 									{
@@ -260,7 +260,7 @@ namespace galreNia.PhysX
 									}
 								}
 
-								if (local4 != 0u &&
+								if (customScheduler != 0u &&
 									(uint)(*(int*)((nint)sceneDescription + 104)) > 0u)
 								{
 									result = 0;
@@ -497,8 +497,7 @@ namespace galreNia.PhysX
 				{
 					enabled = true;
 				}
-				byte result = enabled ? (byte)1 : (byte)0;
-				return result != 0;
+				return enabled;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -521,8 +520,7 @@ namespace galreNia.PhysX
 				{
 					enabled = true;
 				}
-				byte result = enabled ? (byte)1 : (byte)0;
-				return result != 0;
+				return enabled;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set

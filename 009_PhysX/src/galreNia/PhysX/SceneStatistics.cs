@@ -6,7 +6,7 @@ namespace galreNia.PhysX
 	/// Represents a complex <see cref="galreNia.PhysX.SceneStatistics"/> interface.
 	/// </summary>
 	/// <remarks>
-	/// Scene statistics can be helpful for debugging and diagnostics, see <see cref="galreNia.PhysX.Scene.GetStats"/>.
+	/// Scene statistics can be helpful for debugging and diagnostics, see <see cref="galreNia.PhysX.Scene.GetStatistics"/>.
 	/// 
 	/// For profiling it is suggested to use an external tool such as Intel's VTune or AMD's Code Analyst. See the Performance Guide for more details.
 	/// 

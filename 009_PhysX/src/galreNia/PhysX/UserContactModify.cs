@@ -20,8 +20,7 @@ namespace galreNia.PhysX
 		#region Fields (2) 
 
 		/// <summary>
-		/// Never assigned in this class, so it stays null unless a subclass or other code sets it;
-		/// UnmanagedPointer then returns null.
+		/// Never assigned anything but null, so UnmanagedPointer always returns null.
 		/// </summary>
 		private unsafe InternalUserContactModify* _internalUserContactModify;
 		private Scene _scene;
