@@ -148,8 +148,8 @@ namespace PririTo
 
         private static bool WithinEpsilon(float a, float b)
         {
-            float num = a - b;
-            return ((-1.401298E-45f <= num) && (num <= float.Epsilon));
+            float difference = a - b;
+            return ((-float.Epsilon <= difference) && (difference <= float.Epsilon));
         }
 
         /// <summary>

@@ -200,9 +200,9 @@ namespace PririTo.EventScripting
         /// <summary>
         /// Parses an If instruction.
         /// </summary>
-        /// <param name="text">First token after "if" keyword.</param>
+        /// <param name="methodName">First token after "if" keyword.</param>
         /// <returns>An If instruction.</returns>
-        private If ParseIf(string text)
+        private If ParseIf(string methodName)
         {
             // If takes exactly one instruction per branch, so a branch cannot hold more than one
             // line.
@@ -216,7 +216,7 @@ namespace PririTo.EventScripting
 
             // The condition method is resolved before the branches are parsed, so a missing name
             // gives a null condition, not a parse error.
-            MethodInfo checkMethod = GetMethodInfo(text);
+            MethodInfo checkMethod = GetMethodInfo(methodName);
             // A branch line that is blank or unrecognised parses to null, and If then skips that
             // branch.
             Instruction ifBlock = tokens.Length == 0 ? null : ParseInstruction(tokens);
@@ -235,8 +235,8 @@ namespace PririTo.EventScripting
         /// This bypasses a super-duper costly Reflection call to get anything
         /// other than a public method.
         /// </summary>
-        /// <param name="text">Method name from script.</param>
-        private MethodInfo GetMethodInfo(string text)
+        /// <param name="methodName">Method name from script.</param>
+        private MethodInfo GetMethodInfo(string methodName)
         {
             //Get type
             Type type = script.ReferencedObject.GetType();
@@ -250,7 +250,7 @@ namespace PririTo.EventScripting
             {
                 //Look for the matching name; well really we just want the first one.
                 // Method names match case-sensitively, unlike the keywords.
-                if (methodInfo.Name.Equals(text))
+                if (methodInfo.Name.Equals(methodName))
                     return methodInfo;
             }
 

@@ -46,13 +46,13 @@ namespace PririTo.IO
 
             foreach (string key in rawData.Keys)
             {
-                Dictionary<string, string> d = rawData[key];
+                Dictionary<string, string> section = rawData[key];
                 T obj = new T();
                 data.Add(obj);
 
                 obj.Name = key;
 
-                foreach (string k in d.Keys)
+                foreach (string k in section.Keys)
                 {
                     PropertyInfo prop = null;
                     // If two properties differ only by case, the last match wins.
@@ -68,7 +68,7 @@ namespace PririTo.IO
 
                         // This lookup uses the lowercased property name, so a key with capital
                         // letters finds its property but is skipped here and never stored.
-                        if (d.ContainsKey(propName))
+                        if (section.ContainsKey(propName))
                         {
                             Type propType = prop.PropertyType;
 
@@ -78,17 +78,17 @@ namespace PririTo.IO
                             // filled. Properties of any other type are neither set nor added to
                             // CustomData.
                             if (propType == typeof(string))
-                                prop.SetValue(obj, d[propName], null);
+                                prop.SetValue(obj, section[propName], null);
                             else if (propType == typeof(IrrlichtNETCP.Vector3D))
-                                prop.SetValue(obj, SpecObject.ParseAsVector3D(d[propName]), null);
+                                prop.SetValue(obj, SpecObject.ParseAsVector3D(section[propName]), null);
                             else if (propType == typeof(float))
-                                prop.SetValue(obj, SpecObject.ParseAsFloat(d[propName]), null);
+                                prop.SetValue(obj, SpecObject.ParseAsFloat(section[propName]), null);
                             else if (propType == typeof(int))
-                                prop.SetValue(obj, SpecObject.ParseAsInt(d[propName]), null);
+                                prop.SetValue(obj, SpecObject.ParseAsInt(section[propName]), null);
                             else if (propType == typeof(bool))
-                                prop.SetValue(obj, SpecObject.ParseAsBool(d[propName]), null);
+                                prop.SetValue(obj, SpecObject.ParseAsBool(section[propName]), null);
                             else if (propType.IsEnum)
-                                prop.SetValue(obj, SpecObject.ParseAsEnumeration(d[propName], propType), null);
+                                prop.SetValue(obj, SpecObject.ParseAsEnumeration(section[propName], propType), null);
                             else
                                 validProp = false;
 
@@ -102,7 +102,7 @@ namespace PririTo.IO
                     {
                         // We couldn't find the property.
                         if (!obj.CustomData.ContainsKey(k))
-                            obj.CustomData.Add(k, d[k]);
+                            obj.CustomData.Add(k, section[k]);
                     }
 
                 }

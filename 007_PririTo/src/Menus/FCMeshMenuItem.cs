@@ -45,8 +45,7 @@ namespace PririTo.Menus
             InitCamera(manager, size);
             // The given node is cloned into this item's scene manager, and the original is removed
             // and disposed, so the caller must not use it afterward.
-            NativeElement temp = node.Clone(_sceneMgr.RootSceneNode, _sceneMgr);
-            _node = new AnimatedMeshSceneNode(temp.Raw);
+            _node = new AnimatedMeshSceneNode(node.Clone(_sceneMgr.RootSceneNode, _sceneMgr).Raw);
             _node.SetMaterialFlag(MaterialFlag.Lighting, true);
             node.Remove();
             node.Dispose();

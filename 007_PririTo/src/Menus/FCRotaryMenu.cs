@@ -70,20 +70,20 @@ namespace PririTo.Menus
             {
 
                 // Items are spaced by twice the menu angle, so the selection is found from -2 *
-                // angle wrapped into 0..2pi and rounded to the nearest slot. With 4 items and tmp
+                // angle wrapped into 0..2pi and rounded to the nearest slot. With 4 items and selectionAngle
                 // = 1.7, 1.7 / 1.571 + 0.5 gives slot 1.
-                float tmp = -this._menuAngle * 2f;
+                float selectionAngle = -this._menuAngle * 2f;
 
-                while( tmp > ( 2 * Math.PI ) )
+                while( selectionAngle > ( 2 * Math.PI ) )
                 {
-                    tmp -= 2 * (float)Math.PI;
+                    selectionAngle -= 2 * (float)Math.PI;
                 }
-                while( tmp < 0 )
+                while( selectionAngle < 0 )
                 {
-                    tmp += 2 * (float)Math.PI;
+                    selectionAngle += 2 * (float)Math.PI;
                 }
 
-                int currSelectedIndex = ( ( int )( ( tmp ) /
+                int currSelectedIndex = ( ( int )( ( selectionAngle ) /
                     ( ( MathF.PI * 2f ) / ( this.ItemCount ) ) + 0.5f ) )
                     % ItemCount;
 
@@ -133,18 +133,18 @@ namespace PririTo.Menus
             if( this.ItemCount > 0 )
             {
 
-                float tmp = -this._menuAngle * 2f;
+                float selectionAngle = -this._menuAngle * 2f;
 
-                while( tmp > ( 2 * Math.PI ) )
+                while( selectionAngle > ( 2 * Math.PI ) )
                 {
-                    tmp -= 2 * (float)Math.PI;
+                    selectionAngle -= 2 * (float)Math.PI;
                 }
-                while( tmp < 0 )
+                while( selectionAngle < 0 )
                 {
-                    tmp += 2 * (float)Math.PI;
+                    selectionAngle += 2 * (float)Math.PI;
                 }
 
-                int currSelectedIndex = ( ( int )( ( tmp ) /
+                int currSelectedIndex = ( ( int )( ( selectionAngle ) /
                     ( ( MathF.PI * 2f ) / ( this.ItemCount ) ) + 0.5f ) )
                     % ItemCount;
 

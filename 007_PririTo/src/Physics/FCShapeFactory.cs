@@ -61,12 +61,12 @@ namespace PririTo.Physics
             TriangleMeshDescription desc = new TriangleMeshDescription();
             // The 12-byte stride is three 4-byte floats per vertex, or three 4-byte ints per
             // triangle; sizes are given in bytes.
-            PhysicsStream verts1 = desc.AllocateVertices( verts.Length * 4 * 3, 12 );
-            PhysicsStream inds1 = desc.AllocateTriangles( inds.Length * 4, 12 );
-            PhysicsStream matInds1 = desc.AllocateMaterialIndices( matind.Length * 4, 4 );
-            verts1.Write( verts );
-            inds1.Write( inds );
-            matInds1.Write( matind );
+            PhysicsStream vertexStream = desc.AllocateVertices( verts.Length * 4 * 3, 12 );
+            PhysicsStream triangleStream = desc.AllocateTriangles( inds.Length * 4, 12 );
+            PhysicsStream materialIndexStream = desc.AllocateMaterialIndices( matind.Length * 4, 4 );
+            vertexStream.Write( verts );
+            triangleStream.Write( inds );
+            materialIndexStream.Write( matind );
 
             desc.VertexCount = vertexCount;
             // Integer division drops any indices beyond a multiple of 3.

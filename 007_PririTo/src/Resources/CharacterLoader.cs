@@ -137,15 +137,15 @@ namespace PririTo.Resources
                 MeshBuffer buffer = mesh.GetMesh( 0 ).GetMeshBuffer( i );
                 // A new Material is built and assigned back to the buffer. The second one is built
                 // from the just-assigned material, so the alpha type set here is kept.
-                Material mat1 = new Material( buffer.Material.Raw );
+                Material alphaMaterial = new Material( buffer.Material.Raw );
                 if ( alphalist != null && TextureContains( buffer.Material.Texture1, alphalist ) )
-                    mat1.MaterialType = MaterialType.TransparentAlphaChannel;
-                buffer.Material = mat1;
+                    alphaMaterial.MaterialType = MaterialType.TransparentAlphaChannel;
+                buffer.Material = alphaMaterial;
 
-                Material mat2 = new Material( buffer.Material.Raw );
+                Material cullingMaterial = new Material( buffer.Material.Raw );
                 if ( backfacelist != null && TextureContains( buffer.Material.Texture1, backfacelist ) )
-                    mat2.BackfaceCulling = false;
-                buffer.Material = mat2;
+                    cullingMaterial.BackfaceCulling = false;
+                buffer.Material = cullingMaterial;
             }
         }
 

@@ -128,14 +128,14 @@ namespace PririTo.Resources
         /// </summary>
         private static void ReadWriteStream(Stream readStream, Stream writeStream)
         {
-            int Length = 256;
-            Byte[] buffer = new Byte[Length];
-            int bytesRead = readStream.Read(buffer, 0, Length);
+            int chunkSize = 256;
+            Byte[] buffer = new Byte[chunkSize];
+            int bytesRead = readStream.Read(buffer, 0, chunkSize);
             // write the required bytes
             while (bytesRead > 0)
             {
                 writeStream.Write(buffer, 0, bytesRead);
-                bytesRead = readStream.Read(buffer, 0, Length);
+                bytesRead = readStream.Read(buffer, 0, chunkSize);
             }
             readStream.Close();
             writeStream.Close();
