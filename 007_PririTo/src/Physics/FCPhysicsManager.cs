@@ -93,7 +93,7 @@ namespace PririTo.Physics
 			sceneDescription.Flags = SceneFlag.SimulateSeparateThread;
 			sceneDescription.Gravity = gravity.ToDx();
 			// Index 1 selects Y as up, matching the -Y gravity default.
-			sceneDescription.UpAxis = 1;
+			sceneDescription.UpAxis = (int)Axis.Y;
 
 			_scene = _sdk.CreateScene( sceneDescription );
 

@@ -54,8 +54,8 @@ namespace PririTo.Graphics.PostEffects
             // _times is indexed by FadeState: 0 is FadingOut, 1 is Faded and 2 is FadingIn.
             // AdvanceState and StartFrom index it by (int)state, so the enum order must match
             // these slots.
-            get { return _times[0]; }
-            set { _times[0] = value; }
+            get { return _times[(int)FadeState.FadingOut]; }
+            set { _times[(int)FadeState.FadingOut] = value; }
         }
 
         /// <summary>
@@ -64,8 +64,8 @@ namespace PririTo.Graphics.PostEffects
         /// </summary>
         public float FadeInTime
         {
-            get { return _times[2]; }
-            set { _times[2] = value; }
+            get { return _times[(int)FadeState.FadingIn]; }
+            set { _times[(int)FadeState.FadingIn] = value; }
         }
 
         /// <summary>
@@ -74,8 +74,8 @@ namespace PririTo.Graphics.PostEffects
         /// </summary>
         public float FadedTime
         {
-            get { return _times[1]; }
-            set { _times[1] = value; }
+            get { return _times[(int)FadeState.Faded]; }
+            set { _times[(int)FadeState.Faded] = value; }
         }
         #endregion
         #region Events
@@ -116,13 +116,13 @@ namespace PririTo.Graphics.PostEffects
             // A white tint draws the texture in its own colour, so only the alpha is varied.
             _fadeColor = Color.White;
             _times = new float[3];
-            _times[0] = fadeOutTime;
-            _times[1] = fadedTime;
-            _times[2] = fadeInTime;
+            _times[(int)FadeState.FadingOut] = fadeOutTime;
+            _times[(int)FadeState.Faded] = fadedTime;
+            _times[(int)FadeState.FadingIn] = fadeInTime;
 
             // The timer is created with the fade-out time, but StartFrom below resets it, so a new
             // fade begins with the fade-in time.
-            _timer = new FCTimeSpan(_times[0]);
+            _timer = new FCTimeSpan(_times[(int)FadeState.FadingOut]);
             _timer.OnComplete += AdvanceState;
 
             _dest = new Rect();
