@@ -32,7 +32,7 @@ namespace PririTo
         /// </summary>
         public static float GetRandom()
         {
-            // Returns [0.0f, 1.0f).
+            // Returns [0.0f, 1.0f].
             double f = (double)_random.Next();
             f /= (double)(Int32.MaxValue);
 

@@ -74,8 +74,8 @@ namespace PririTo
         /// </summary>
         public static void Attach()
         {
-            // Assumes _skype has already been created. Nothing shown here assigns it, so calling
-            // this first would fail.
+            // Assumes Initialize has already created _skype, so calling this before Initialize
+            // would fail.
             _skype.Attach(PROTOCOL_VERSION, false);
         }
 

@@ -32,7 +32,7 @@ namespace PririTo.IO
         #endregion
 
 		/// <summary>
-		/// Reads the level spec file into the LevelSpec passed into the constructor.
+		/// Reads the level spec file named in the constructor into a new LevelSpec.
 		/// </summary>
 		/// <returns></returns>
 		internal LevelSpec ReadSpec()

@@ -99,8 +99,8 @@ namespace PririTo.Input
                 }
             }
 
-            // Throwing here stops the game from starting without a controller, since every later
-            // check assumes at least one is present.
+            // Throwing here stops the game from starting without a controller, though Update and
+            // the query methods would cope with none (they return early or give defaults).
             if (applicationDevices.Count == 0)
             {
                 throw new NoMotionControllerFoundException("No Motion Controller Found");
@@ -147,7 +147,8 @@ namespace PririTo.Input
                 try
                 {
                     // A device that is not acquired or has lost input throws here and is
-                    // re-acquired once; the state read below goes ahead either way.
+                    // re-acquired once; if that fails, the loop breaks and the state read below is
+                    // skipped.
                     device.Poll();
                 }
                 catch (InputException e)

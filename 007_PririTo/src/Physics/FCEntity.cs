@@ -87,7 +87,7 @@ namespace PririTo.Physics
             // set the new rotation
             Rotation = newRotation;
 
-            // find the offset (in radians)
+            // find the offset
             Microsoft.DirectX.Vector4 newActual = Microsoft.DirectX.Vector3.Transform( offDX, this.RotationMatrix );
             
             // get the change in the offset

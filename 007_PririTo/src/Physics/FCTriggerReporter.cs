@@ -28,11 +28,11 @@ namespace PririTo.Physics
         /// </summary>
         private FCPhysicsManager _manager;
         /// <summary>
-        /// List of triggers with same flags that will be activated.
+        /// List of receivers with same flags that will be activated.
         /// </summary>
         private List<IFCTriggerReceiver> tempReceivers = new List<IFCTriggerReceiver>(100);
         /// <summary>
-        /// List of triggers with same flags, but different combinations that will be activated.
+        /// List of receivers with same flags, but different combinations that will be activated.
         /// This is so we don't have them execute multiple times.
         /// </summary>
         private Dictionary<IFCTriggerReceiver, bool> uniqueReceivers = new Dictionary<IFCTriggerReceiver, bool>(100);
@@ -192,7 +192,7 @@ namespace PririTo.Physics
 
 
         /// <summary>
-        /// Returns whether the mapping between a trigger and entity exists.
+        /// Returns whether the trigger has an all-entities mapping.
         /// </summary>
         private bool MappingExists(FCTrigger trigger, bool all)
         {

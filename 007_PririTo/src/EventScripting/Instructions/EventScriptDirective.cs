@@ -120,7 +120,8 @@ namespace PririTo.EventScripting.Instructions
     };
 
     /// <summary>
-    /// Identical to Call, but no arguments are permitted.
+    /// Runs the method like Call, but does not wait for it to return true; no arguments are
+    /// permitted.
     /// </summary>
     class Fork : Instruction
     {

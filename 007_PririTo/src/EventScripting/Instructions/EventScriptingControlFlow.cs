@@ -12,8 +12,8 @@ namespace PririTo.EventScripting.Instructions
     class If : Instruction
     {
         /// <summary>
-        /// Indentifies the method to be checked at execution time.  Need not
-        /// be only boolean-returning.
+        /// Indentifies the method to be checked at execution time.  Must
+        /// return bool, since Execute casts its result to bool.
         /// </summary>
         MethodInfo methodInfo;
         /// <summary>

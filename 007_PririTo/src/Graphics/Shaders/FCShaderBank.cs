@@ -136,10 +136,10 @@ namespace PririTo.Graphics.Shaders
         }
 
         /// <summary>
-        /// Gets a list of shader names by
-        /// looking at the materials of the given AnimatedMesh,
-        /// getting the file names of the materials and removing
-        /// the file extensions.
+        /// Replaces each shader material of the given AnimatedMesh with
+        /// a new material using the shader named by the material's file
+        /// name without its extension, loading and caching that shader
+        /// if it is not already loaded.
         /// </summary>
         /// <param name="mesh">The AnimatedMesh to get shader names from.</param>
         public static void LoadShadersFromMesh(AnimatedMesh mesh)
