@@ -99,8 +99,7 @@ namespace PririTo.Input
                 }
             }
 
-            // Throwing here stops the game from starting without a controller, though Update and
-            // the query methods would cope with none (they return early or give defaults).
+            // Throwing here stops the game from starting without a controller.
             if (applicationDevices.Count == 0)
             {
                 throw new NoMotionControllerFoundException("No Motion Controller Found");

@@ -70,8 +70,8 @@ namespace PririTo.Menus
             {
 
                 // Items are spaced by twice the menu angle, so the selection is found from -2 *
-                // angle wrapped into 0..2pi and rounded to the nearest slot. With 4 items and selectionAngle
-                // = 1.7, 1.7 / 1.571 + 0.5 gives slot 1.
+                // angle wrapped into 0..2pi and rounded to the nearest slot. With 4 items and
+                // selectionAngle = 1.7, 1.7 / 1.571 + 0.5 gives slot 1.
                 float selectionAngle = -this._menuAngle * 2f;
 
                 while( selectionAngle > ( 2 * Math.PI ) )
