@@ -166,10 +166,10 @@ namespace SkypeGame.Games
 					if (_recievedData.Count > 0)
 						if (_recievedData.Peek().Contains("NAME"))
 						{
-							string output = _recievedData.Dequeue();
+							string message = _recievedData.Dequeue();
 							// Everything after the first "NAME" is taken as the name, so "NAMEBob"
 							// gives "Bob".
-							SkypeGameRoot.Player2.Name = output.Substring(output.IndexOf("NAME") + 4);
+							SkypeGameRoot.Player2.Name = message.Substring(message.IndexOf("NAME") + 4);
 							return true;
 						}
 				return false;
@@ -239,7 +239,7 @@ namespace SkypeGame.Games
 							_reset = false;
 							return true;
 						}
-			if (FCRoot.Keyboard.KeyPressedThisFrame(IrrlichtNETCP.KeyCode.Return) || FCRoot.MotionControllers.GetButtonPress(0))
+			if (FCRoot.Keyboard.KeyPressedThisFrame(IrrlichtNETCP.KeyCode.Return) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.A))
 			{
 				if (_isNetworked)
 					FCRoot.SkypeManager.SendData("RESET");
@@ -247,7 +247,7 @@ namespace SkypeGame.Games
 				_reset = true;
 				return true;
 			}
-			else if (FCRoot.Keyboard.KeyPressedThisFrame(IrrlichtNETCP.KeyCode.Escape) || FCRoot.MotionControllers.GetButtonPress(1))
+			else if (FCRoot.Keyboard.KeyPressedThisFrame(IrrlichtNETCP.KeyCode.Escape) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
 			{
 				if (_isNetworked)
 					FCRoot.SkypeManager.SendData("QUIT");
@@ -359,11 +359,10 @@ namespace SkypeGame.Games
 			// Expects the V3DToString layout "nameX Y y Z z". The first length is only right when
 			// name sits at index 0. The +2 offsets leave a leading space, which float.Parse
 			// accepts.
-			IrrlichtNETCP.Vector3D output = new IrrlichtNETCP.Vector3D(
+			return new IrrlichtNETCP.Vector3D(
 				float.Parse(content.Substring(content.IndexOf(name) + name.Length, content.IndexOf(" Y ") - name.Length), CultureInfo.InvariantCulture),
 				float.Parse(content.Substring(content.IndexOf(" Y ") + 2, content.IndexOf(" Z ") - content.IndexOf(" Y ") - 2), CultureInfo.InvariantCulture),
 				float.Parse(content.Substring(content.IndexOf(" Z ") + 2), CultureInfo.InvariantCulture));
-			return output;
 		}
 
 		protected string ColorToString(string name, IrrlichtNETCP.Color c)
@@ -375,12 +374,11 @@ namespace SkypeGame.Games
 
 		protected IrrlichtNETCP.Color ColorFromString(string name, string content)
 		{
-			IrrlichtNETCP.Color output = new IrrlichtNETCP.Color(
+			return new IrrlichtNETCP.Color(
 				int.Parse(content.Substring(content.IndexOf(name) + name.Length, content.IndexOf(" R ") - name.Length)),
 				int.Parse(content.Substring(content.IndexOf(" R ") + 2, content.IndexOf(" G ") - content.IndexOf(" R ") - 2)),
 				int.Parse(content.Substring(content.IndexOf(" G ") + 2, content.IndexOf(" B ") - content.IndexOf(" G ") - 2)),
 				int.Parse(content.Substring(content.IndexOf(" B ") + 2)));
-			return output;
 		}
 
 		/// <summary>

@@ -55,9 +55,8 @@ namespace SkypeGame.States
             float radius = 260;
 
             _menus = new List<FCRotaryMenu>();
-            // Eight menus, one per EditMode value below Name; adding a mode needs another menu
-            // here.
-            for (int i = 0; i < 8; ++i)
+            // One menu per EditMode value below Name.
+            for (int i = 0; i < (int)EditMode.Name; ++i)
             {
                 _menus.Add(new FCRotaryMenu(center));
                 _menus[i].Radius = radius;

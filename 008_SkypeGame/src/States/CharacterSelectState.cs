@@ -198,7 +198,7 @@ namespace SkypeGame.States
             {
                 if (_mode == mode.menu)
                 {
-                    if (FCRoot.MotionControllers.GetButtonPress(1))
+                    if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                     {
                         FCRoot.StateManager.PopState();
                     }
@@ -211,7 +211,7 @@ namespace SkypeGame.States
                 {
                     // Button 1 in a list mode returns to the action menu, but it leaves the screen
                     // entirely when already in menu mode.
-                    if (FCRoot.MotionControllers.GetButtonPress(1))
+                    if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                     {
                         _mode = mode.menu;
                     }

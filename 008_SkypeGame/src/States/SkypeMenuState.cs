@@ -156,7 +156,7 @@ namespace SkypeGame.States
                         SetGuiText("Skype not detected.\nPlease install or update Skype to use this feature.");
 
                         // Either controller button backs out of the error screen.
-                        if (FCRoot.MotionControllers.GetButtonPress(0) || FCRoot.MotionControllers.GetButtonPress(1))
+                        if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.A) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                             FCRoot.StateManager.PopState();
 
                         break;
@@ -170,7 +170,7 @@ namespace SkypeGame.States
                     case SkypeStatus.AttachRefused:
                         SetGuiText("Access to Skype has been Refused.\nPlease allow access in the Skype options menu.");
 
-                        if (FCRoot.MotionControllers.GetButtonPress(0) || FCRoot.MotionControllers.GetButtonPress(1))
+                        if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.A) || FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                             FCRoot.StateManager.PopState();
 
                         break;
@@ -180,7 +180,7 @@ namespace SkypeGame.States
                             InitializeMenu();
                             break;
                         }
-                        if (FCRoot.MotionControllers.GetButtonPress(1))
+                        if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                             FCRoot.StateManager.PopState();
                         else
                             _menu.Update(elapsed);
@@ -204,7 +204,7 @@ namespace SkypeGame.States
                         {
                             case CallStatus.NotConnected:
                                 SetGuiText("Call Ended.  Press right button to go back.");
-                                if (FCRoot.MotionControllers.GetButtonPress(1))
+                                if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                                 {
                                     FCRoot.StateManager.PopState();
                                 }
@@ -214,7 +214,7 @@ namespace SkypeGame.States
                                 break;
                             case CallStatus.Refused:
                                 SetGuiText("Connection refused by peer.  Press right button to go back.");
-                                if (FCRoot.MotionControllers.GetButtonPress(1))
+                                if (FCRoot.MotionControllers.GetButtonPress(ControllerButton.B))
                                 {
                                     FCRoot.StateManager.PopState();
                                 }
