@@ -54,7 +54,7 @@ namespace SkypeGame
             // cutting each other off.
             Mixer.ChannelsAllocated = 1000;
 
-            // Default the player 1 and 2 names to random ones if they've never been set
+            // A missing or unreadable play counter (first run) starts at 0.
             try
             {
                 int gamePlayCounter = SkypeGameOptions.GamePlayCounter;

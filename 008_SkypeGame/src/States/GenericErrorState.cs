@@ -10,7 +10,7 @@ using IrrlichtNETCP.Extensions;
 namespace SkypeGame.States
 {
     /// <summary>
-    /// Full-screen error notice that waits for Escape, A or Start to be pressed.
+    /// Full-screen error notice that waits for Escape, A or B to be pressed.
     /// </summary>
     class GenericErrorState : FCState
     {

@@ -59,7 +59,7 @@ namespace SkypeGame.States
 
 		public override void Draw()
 		{
-			// Nothing is drawn while terminating, so the background is not drawn during the pop.
+			// Only a hidden state skips drawing; the background still draws while the pop transitions off.
 			if (StateStatus != Status.Hidden)
 			{
 				FCRoot.VideoDriver.BeginScene(true, true, Color.Black);

@@ -198,7 +198,7 @@ namespace SkypeGame.States
                         FCRoot.StateManager.PushState(new GenericErrorState(ErrorType.NoInternetConnection));
                         break;
                     case SkypeStatus.Connecting:
-                        // Finished and Rejected wait for the right button before going back; the
+                        // NotConnected and Refused wait for the B button before going back; the
                         // other statuses only show progress.
                         switch (FCSkypeManager.CallStatus)
                         {
@@ -251,14 +251,14 @@ namespace SkypeGame.States
             Console.WriteLine("Skype Menu Draw, StateStatus: " + StateStatus);
             Console.WriteLine("FCSkypeManager.Status: " + FCSkypeManager.Status);
             
-            // A paused state does not draw its scene, so it cannot cover the state above it.
+            // A hidden state does not draw its scene, so it cannot cover the state above it.
             if (StateStatus != Status.Hidden)
             {
                 FCRoot.VideoDriver.BeginScene(true, true, Color.White);
 
                 FCRoot.VideoDriver.Draw2DImage(_bg, new Position2D(0,0), false);
 
-                // The menu draws only after it has been built for an initialized connection.
+                // The menu draws only after it has been built for an attached connection.
                 if (FCSkypeManager.Status == SkypeStatus.Attached && _menuInit)
                     _menu.Draw();
             
