@@ -291,7 +291,7 @@ internal sealed class NxControllerState : NxState
 	/// <summary>Moves axis by axis and stops at the first static or kinematic shape in the way.</summary>
 	public int Move(Vector3 displacement, uint activeGroups, float minDistance)
 	{
-		int collision = 0;
+		int collision = (int)ControllerMoveResult.None;
 		for (int axis = 0; axis < 3; axis++)
 		{
 			float step = NxMath.Get(displacement, axis);
@@ -317,7 +317,7 @@ internal sealed class NxControllerState : NxState
 				}
 			}
 			NxMath.Set(ref Position, axis, blocked);
-			collision |= axis == UpAxis ? ( step < 0 ? 4 : 2 ) : 1;
+			collision |= (int)(axis == UpAxis ? ( step < 0 ? ControllerMoveResult.Down : ControllerMoveResult.Up ) : ControllerMoveResult.Sides);
 		}
 		return collision;
 	}
@@ -364,7 +364,7 @@ internal sealed class NxSceneState : NxState
 	public const float DefaultSleepEnergy = 0.005f;
 	/// <summary>Bounds closer than this still count as touching.</summary>
 	public const float ContactDistance = 0.01f;
-	/// <summary>Normal speed under which an impact does not bounce.</summary>
+	/// <summary>An impact slower than four times this along the normal does not bounce.</summary>
 	public const float BounceThreshold = 0.5f;
 
 	private readonly NxSdkState _sdk;
