@@ -1063,7 +1063,7 @@ namespace Baseball
                     }
                     else if (_aiSwingRoll < 6)
                     {
-                        //get random x and y speed in the correct range
+                        //get random y and z speed in the correct range
                         float y = (FCHelper.GetRandom() * 200) + 1800;
                         float z = FCHelper.GetNormalRandom(-1200, 300);
 

@@ -243,8 +243,8 @@ namespace Bowling
             FCRoot.SceneManager.ActiveCamera.Target = FCRoot.SceneManager.ActiveCamera.Position +
                 new Vector3D(NewMath.FCos(_angle), 0, NewMath.FSin(_angle));
 
-            // True once the view has turned a full circle (2π). _angle starts at 2, so the first
-            // pass turns a little less than a full circle.
+            // True once the heading reaches 2π. From the start value 2 that is a turn of about
+            // 245 degrees.
             return _angle >= galreNia.Mathematics.PI2f;
         }
 

@@ -416,8 +416,8 @@ namespace galreNia
         /// <param name="array">The List to copy to</param>
         public virtual void CopyTo(List<T> array)
         {
-            // This appends to the target list and does not clear it first. The target is
-            // enumerated through this list's own enumerator.
+            // This appends to the target list and does not clear it first. The source (this list)
+            // is enumerated through its own enumerator; the target is only added to.
             foreach (T item in this)
             {
                 array.Add(item);

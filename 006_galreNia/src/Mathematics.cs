@@ -710,7 +710,7 @@ namespace galreNia
             }
             else
             { // if here, it's the Gimbal lock case
-                // (Ry == +- 90 degrees, Rz == +- 90 degrees)
+                // (Rx == +- 90 degrees)
 
                 // assume Ry == 0
                 ret.Z = (float)System.Math.Atan2(-matrix.M21, matrix.M11);

@@ -468,7 +468,7 @@ namespace Darts.Games
             }
 
             Dart dart = new Dart(this);
-            // Spawns 10 below and 10 in front of the camera, along -Z.
+            // Spawns 10 below and 10 to the side (-Z) of the camera.
             dart.Node.Position = FCRoot.SceneManager.ActiveCamera.Position + new Vector3D(0, -10, -10);
             _darts.Add(dart);
         }
