@@ -213,11 +213,11 @@ namespace Gesture
 
         public override Boolean checkSignature(String gestureName)
         {
-            foreach (GestureSignatureGroup signature in gestures)
+            foreach (GestureSignatureGroup gesture in gestures)
             {
-                if (signature.name == gestureName)
+                if (gesture.name == gestureName)
                 {
-                    return checkSignature(signature);
+                    return checkSignature(gesture);
                 }
             }
             throw new IndexOutOfRangeException("Gesture '" + gestureName + "' not loaded!");
@@ -370,11 +370,11 @@ namespace Gesture
 
         public override float checkScore(String gestureName)
         {
-            foreach (GestureSignatureGroup signature in gestures)
+            foreach (GestureSignatureGroup gesture in gestures)
             {
-                if (signature.name == gestureName)
+                if (gesture.name == gestureName)
                 {
-                    return checkScore(signature);
+                    return checkScore(gesture);
                 }
             }
             throw new IndexOutOfRangeException("Gesture '" + gestureName + "' not loaded!");
@@ -427,11 +427,11 @@ namespace Gesture
 
         public override float checkProgress(String gestureName)
         {
-            foreach (GestureSignatureGroup signature in gestures)
+            foreach (GestureSignatureGroup gesture in gestures)
             {
-                if (signature.name == gestureName)
+                if (gesture.name == gestureName)
                 {
-                    return checkProgress(signature);
+                    return checkProgress(gesture);
                 }
             }
             throw new IndexOutOfRangeException("Gesture '" + gestureName + "' not loaded!");

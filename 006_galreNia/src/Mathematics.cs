@@ -99,11 +99,11 @@ namespace galreNia
             // (0,0,0).
             Vector3 planeNormal = new Vector3(plane.A, plane.B, plane.C);
 
-            float dotOfNormals = Vector3.Dot(planeNormal, rayDirection);
+            float normalDotDirection = Vector3.Dot(planeNormal, rayDirection);
             // A ray parallel to the plane has no single hit, so the caller gets Intersection false
             // with a zero point and distance. The comparison is exact, so nearly parallel rays
             // give very large distances.
-            if (dotOfNormals == 0)
+            if (normalDotDirection == 0)
                 return new LineIntersectionResult(false, new Vector3(0, 0, 0), 0.0f);
 
             // Distance is in multiples of rayDirection's length. It is negative when the plane
@@ -624,10 +624,9 @@ namespace galreNia
             // with the midpoint at 2^2.5 ≈ 5.66. Values below about 0.71 round to 0.5 or less,
             // which the int cast turns into 0. value must be positive for the logarithm to be
             // finite.
-            double prevPow = System.Math.Log(value, 2);
-            double base2 = System.Math.Round(prevPow);
-            double retBase2 = System.Math.Pow(2, base2);
-            return (int)retBase2;
+            double exponent = System.Math.Log(value, 2);
+            double roundedExponent = System.Math.Round(exponent);
+            return (int)System.Math.Pow(2, roundedExponent);
         }
 
 

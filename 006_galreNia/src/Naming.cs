@@ -60,7 +60,7 @@ namespace galreNia
 
             // This flag is false only on the first pass. It lets the bare prefix be tried once
             // before any numbered name.
-            bool exists = false;
+            bool firstCandidateTried = false;
             for (int i = suffixNumber; i < int.MaxValue; i++)
             {
                 string name;
@@ -68,7 +68,7 @@ namespace galreNia
                 // When numberSuffix is false, the first candidate is the bare prefix. Because that
                 // pass uses up i, the next candidate is one higher: "Item" taken gives "Item 1",
                 // not "Item 0".
-                if (numberSuffix == false && !exists)
+                if (numberSuffix == false && !firstCandidateTried)
                 {
                     name = namePrefix;
                 }
@@ -78,7 +78,7 @@ namespace galreNia
                     // true, a plain "Item" starts at "Item 0".
                     name = namePrefix + " " + Convert.ToString(i);
                 }
-                exists = true;
+                firstCandidateTried = true;
 
                 int count = 0;
                 // The whole collection is scanned again for every candidate, so the cost grows
@@ -139,14 +139,14 @@ namespace galreNia
             }
             namePrefix = namePrefix.Trim();
 
-            bool exists = false;
+            bool firstCandidateTried = false;
             // The order of candidates is the same as above: the bare prefix first when
             // numberSuffix is false, then numbers counting up from the parsed suffix.
             for (int i = suffixNumber; i < int.MaxValue; i++)
             {
                 string name;
 
-                if (numberSuffix == false && !exists)
+                if (numberSuffix == false && !firstCandidateTried)
                 {
                     name = namePrefix;
                 }
@@ -154,7 +154,7 @@ namespace galreNia
                 {
                     name = namePrefix + " " + Convert.ToString(i);
                 }
-                exists = true;
+                firstCandidateTried = true;
 
                 bool isUsed = false;
                 // Names are compared with ordinal string equality, so case and surrounding spaces
