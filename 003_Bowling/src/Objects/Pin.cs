@@ -51,10 +51,7 @@ namespace Bowling.Objects
         /// </summary>
         public bool IsHit()
         {
-            bool tippedOver = IsTippedOver();
-            bool outOfBounds = IsOutOfBounds();
-
-            return tippedOver || outOfBounds;
+            return IsTippedOver() || IsOutOfBounds();
         }
 
         /// <summary>

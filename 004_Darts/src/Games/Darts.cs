@@ -193,7 +193,7 @@ namespace Darts.Games
 
             // Lights are moved to the root so their absolute positions no longer follow a parent.
             // The shader arrays are filled from those positions once, at load time.
-            if ((int)currNode.SceneNodeType == (int)SceneNodeType.Light)
+            if (currNode.SceneNodeType == SceneNodeType.Light)
             {
                 currNode.Parent = FCRoot.SceneManager.RootSceneNode;
                 _lights.Add(new LightSceneNode(currNode.Raw));
@@ -227,7 +227,7 @@ namespace Darts.Games
                 return;
             }
 
-            if ((int)currNode.SceneNodeType != (int)SceneNodeType.ParticleSystem)
+            if (currNode.SceneNodeType != SceneNodeType.ParticleSystem)
             {
                 for (int i = 0; i < currNode.MaterialCount; i++)
                 {
