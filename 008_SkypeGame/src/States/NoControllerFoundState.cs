@@ -59,7 +59,8 @@ namespace SkypeGame.States
 
 		public override void Draw()
 		{
-			// Only a hidden state skips drawing; the background still draws while the pop transitions off.
+			// Only a hidden state skips drawing; the background still draws while the pop
+			// transitions off.
 			if (StateStatus != Status.Hidden)
 			{
 				FCRoot.VideoDriver.BeginScene(true, true, Color.Black);

@@ -114,8 +114,7 @@ namespace galreNia.PhysX
         /// </summary>
         unsafe private void dispose()
         {
-			bool isDisposed = this.IsDisposed;
-			if( isDisposed != true )
+			if( this.IsDisposed != true )
 			{
 				// Raised before any field is cleared, so handlers can still read the descriptor
 				// and its particle data.
