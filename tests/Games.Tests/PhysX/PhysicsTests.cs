@@ -297,6 +297,19 @@ namespace Games.Tests.PhysX
 		}
 
 		[Fact]
+		public void DisposingADisposedFluidEmitterRaisesNoEvents()
+		{
+			FluidEmitter emitter = new FluidEmitter();
+			int events = 0;
+			emitter.onDisposing += delegate { events++; };
+			emitter.onDisposed += delegate { events++; };
+			emitter.Dispose();
+			emitter.Dispose();
+			Assert.True(emitter.IsDisposed);
+			Assert.Equal(0, events);
+		}
+
+		[Fact]
 		public void CharacterControllerStopsOnStaticBoxAndDrivesItsActor()
 		{
 			Contacts contacts;

@@ -64,17 +64,16 @@ namespace galreNia.PhysX
 
 		private void cleanup()
 		{
-			// Raised before the disposed check, so it fires on every Dispose call, including calls
-			// on an already disposed object.
-			this.raise_onDisposing( this, null );
-
-			// The check comes after onDisposing, so only onDisposed is skipped for a disposed
-			// object.
+			// The check comes first, so neither event fires for an already disposed object.
 			if( this.IsDisposed )
 				return;
 
-			// No field is cleared here, so IsDisposed keeps its earlier value and the shape and
+			this.raise_onDisposing( this, null );
+
+			// Only the native pointer is cleared here, which makes IsDisposed true; the shape and
 			// fluid links stay set.
+			unsafe { _fluidEmitter = null; }
+
 			this.raise_onDisposed( this, null );
 		}
 
