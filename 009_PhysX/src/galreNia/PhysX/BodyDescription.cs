@@ -120,17 +120,23 @@ namespace galreNia.PhysX
         #region Private Methods
 
         /// <summary>
-        /// Only drops the pointer; the 132-byte allocation is not returned here.
+        /// Returns the 132-byte allocation and drops the pointer.
         /// </summary>
         unsafe private void _Dispose()
         {
             if (_desc != null)
+            {
+                Module1.delete(_desc);
                 _desc = null;
+            }
         }
         unsafe private void _DisposeFinalizer()
         {
             if (_desc != null)
+            {
+                Module1.delete(_desc);
                 _desc = null;
+            }
         }
         /// <summary>
         /// Checks the bits returned by _fpclass through the 519 mask; a value passes when none of
@@ -259,7 +265,7 @@ namespace galreNia.PhysX
         #region Protected OverRidable/Abstract Methods
 
         /// <summary>
-        /// Both paths only clear the pointer.
+        /// Both paths free the descriptor and clear the pointer.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {

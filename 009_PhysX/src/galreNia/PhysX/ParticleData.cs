@@ -80,6 +80,11 @@ namespace galreNia.PhysX
         #region dispose
         unsafe private void dispose()
         {
+            if( _data != null )
+            {
+                Module1.delete( _data );
+                _data = null;
+            }
         }
         #endregion
 		#endregion
