@@ -263,9 +263,9 @@ namespace galreNia
         /// <remarks>Assumes both vectors start at origin (0, 0)</remarks>
         public static float VectorAngle(Vector2 angleFrom, Vector2 vector)
         {
-            // Acos of the raw dot product is the angle only for unit-length vectors; nothing here
-            // normalizes them. A dot outside [-1, 1] yields NaN.
-            float dot = Vector2.Dot(vector, angleFrom);
+            // Both vectors are normalized first, since Acos of the dot product is the angle only
+            // for unit-length vectors.
+            float dot = Vector2.Dot(Vector2.Normalize(vector), Vector2.Normalize(angleFrom));
             return (float)System.Math.Acos(dot);
         }
 

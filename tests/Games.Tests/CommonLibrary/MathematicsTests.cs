@@ -63,5 +63,12 @@ namespace Games.Tests.CommonLibrary
 			Assert.Equal(3 * HalfPi, Mathematics.DirectionToPitchYaw(new Vector3(-1, 0, 0)).Yaw, 4);
 			Assert.Equal(HalfPi, Mathematics.DirectionToPitchYaw(new Vector3(0, -1, 0)).Pitch, 4);
 		}
+
+		[Fact]
+		public void VectorAngleOfVectorsLongerThanOne()
+		{
+			Assert.Equal(HalfPi / 2, Mathematics.VectorAngle(new Vector2(3, 3)), 4);
+			Assert.Equal(2 * HalfPi, Mathematics.VectorAngle(new Vector2(2, 0), new Vector2(-5, 0)), 4);
+		}
 	}
 }
