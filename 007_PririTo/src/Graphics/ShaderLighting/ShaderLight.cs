@@ -59,10 +59,10 @@ namespace PririTo.Graphics.ShaderLighting
             {
                 Colorf c = _light.LightData.DiffuseColor;
                 float[] result = new float[4];
-                // Each channel is divided by 255, so a stored 255 becomes 1.0.
-                result[0] = c.R / 255.0f;
-                result[1] = c.G / 255.0f;
-                result[2] = c.B / 255.0f;
+                // The float colour is already in 0..1, as the shader takes it.
+                result[0] = c.R;
+                result[1] = c.G;
+                result[2] = c.B;
                 // The sign carries visibility and the size carries the falloff mode. For example,
                 // a visible InverseDistanceSquared light gives 20 and a hidden one gives -20.
                 result[3] = (_light.Visible ? 1 : -1) * (int)_falloff;
