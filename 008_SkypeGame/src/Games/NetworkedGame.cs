@@ -41,13 +41,13 @@ namespace SkypeGame.Games
         private void FCSkypeManager_NetDataRecieved(string data)
         {
             SkypePacket p = SkypePacketReceiver.DecodePacket(data);
-            // A packet that fails to decode keeps the last good packet, so subscribers get stale
-            // data instead of null.
+            // A packet that fails to decode keeps the last good packet and is not passed on, so
+            // subscribers never see the same packet twice.
             if (p != null)
             {
                 _receivedPacket = p;
+                PacketReceived(_receivedPacket);
             }
-            PacketReceived(_receivedPacket);
         }
         private void NetworkUpdateTimer_OnComplete()
         {
