@@ -69,6 +69,7 @@ namespace Games.Tests.CommonLibrary
 
 			Assert.Throws<Exception>(() => list.Add(new Named("ball")));
 			Assert.Throws<Exception>(() => list.Add(new Named("")));
+			Assert.Throws<Exception>(() => list.Insert(0, new Named("pin")));
 			Assert.Throws<Exception>(() => ball.Name = "pin");
 			Assert.Equal(2, list.Count);
 		}
